@@ -1,0 +1,438 @@
+using System;
+
+[Serializable]
+public class MissionPause : UnityEngine.MonoBehaviour
+{
+	private UnityEngine.Texture2D zemin;
+
+	private UnityEngine.Texture2D cap;
+
+	private UnityEngine.Texture2D banner;
+
+	private UnityEngine.Texture2D textarea;
+
+	private UnityEngine.Texture2D resume;
+
+	private UnityEngine.Texture2D home;
+
+	private UnityEngine.Texture2D card;
+
+	private UnityEngine.Font fnt;
+
+	private string texts = string.Empty;
+
+	private int[] stats = new int[3];
+
+	private int sho;
+
+	private int drate = -1;
+
+	private int dtime;
+
+	private int time;
+
+	private int shose;
+
+	private int shy;
+
+	private object fnt80;
+
+	private object fnt40;
+
+	private object fnt28;
+
+	private object fnt24;
+
+	private string[] txts;
+
+	public virtual void Start()
+	{
+		zemin = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/opps/zemin");
+		banner = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/pause/get");
+		textarea = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/mission/textarea");
+		resume = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/end/resume");
+		home = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/opps/home");
+		cap = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/opps/upred");
+		SetFonts();
+	}
+
+	public virtual void Update()
+	{
+		if (drate == 0)
+		{
+			if (shose == 0 && shy > 0)
+			{
+				sho -= shy;
+				shy -= 6;
+			}
+			else if (shose == 1)
+			{
+				shy += 6;
+				sho += shy;
+				if (sho >= UnityEngine.Screen.width)
+				{
+					drate = 1;
+					dtime = 3;
+				}
+			}
+		}
+		else if (drate == 1)
+		{
+			time++;
+			if (time == 50)
+			{
+				dtime--;
+				time = 0;
+				if (dtime == 0) SetAct();
+			}
+		}
+		if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
+		{
+			sho = 1;
+			shose = 1;
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		if (drate == 0)
+		{
+			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.skin.button.normal.background = (UnityEngine.Texture2D)null;
+			UnityEngine.GUI.skin.button.active.background = (UnityEngine.Texture2D)null;
+			UnityEngine.GUI.skin.button.hover.background = (UnityEngine.Texture2D)null;
+			UnityEngine.GUI.skin.label.font = fnt;
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(-sho), (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height));
+			var zeminw = (int)(UnityEngine.Screen.width * zemin.width / 800);
+			var zeminh = (int)(zeminw * zemin.height / zemin.width);
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 - zeminh / 2), (float)zeminw, (float)zeminh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)zeminw, (float)zeminh), zemin);
+			var capw = (int)(UnityEngine.Screen.width * cap.width / 800);
+			var caph = (int)(capw * cap.height / cap.width);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2), (float)(zeminh / 64), (float)capw, (float)caph), cap);
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2), (float)(-zeminh / 64 + 2), (float)capw, (float)caph), txts[0]);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2 + 2), (float)(-zeminh / 64), (float)capw, (float)caph), txts[0]);
+			var textareaw = (int)(UnityEngine.Screen.width * textarea.width / 800);
+			var textareah = (int)(textareaw * textarea.height / textarea.width);
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt28);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(zeminh / 2 - textareah * 2 + textareah / 3 - zeminh / 16), (float)textareaw, (float)textareah));
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.LowerCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 8), (float)2, (float)(textareaw - textareaw / 8), (float)textareah), texts);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 8 + 2), (float)0, (float)(textareaw - textareaw / 8), (float)textareah), texts);
+			UnityEngine.GUI.EndGroup();
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(zeminh / 2 - textareah - zeminh / 16), (float)zeminw, (float)(textareah * 2)));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(textareah / 2), (float)textareaw, (float)textareah), textarea);
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 4), (float)(textareah / 2 + 2), (float)(textareaw - textareaw / 8), (float)textareah), (object)stats[2] + " / " + (object)stats[1]);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 4 + 2), (float)(textareah / 2), (float)(textareaw - textareaw / 8), (float)textareah), (object)stats[2] + " / " + (object)stats[1]);
+			var cardw = (int)(UnityEngine.Screen.width * card.width / 800);
+			var cardh = (int)(cardw * card.height / card.width);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2 - cardw / 2), (float)(textareah - cardh / 2), (float)cardw, (float)cardh), card);
+			UnityEngine.GUI.EndGroup();
+			var bannerw = (int)(UnityEngine.Screen.width * banner.width / 800);
+			var bannerh = (int)(bannerw * banner.height / banner.width);
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - bannerw / 2), (float)(zeminh - zeminh / 16 - bannerh - zeminh / 10), (float)bannerw, (float)bannerh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)bannerw, (float)bannerh), banner);
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(bannerw / 3), (float)2, (float)(bannerw - bannerw / 3), (float)bannerh), txts[1]);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(bannerw / 3 + 2), (float)0, (float)(bannerw - bannerw / 3), (float)bannerh), txts[1]);
+			UnityEngine.GUI.EndGroup();
+			UnityEngine.GUI.EndGroup();
+			UnityEngine.GUI.EndGroup();
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)sho, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height));
+			var resumew = (int)(UnityEngine.Screen.width * resume.width / 800);
+			var resumeh = (int)(resumew * resume.height / resume.width);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - resumew / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10), (float)resumew, (float)resumeh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)resumew, (float)resumeh), resume);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)0, (float)0, (float)resumew, (float)resumeh), " "))
+			{
+				sho = 1;
+				shose = 1;
+				((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)3);
+			}
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)resumew, (float)resumeh), txts[2]);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)0, (float)resumew, (float)resumeh), txts[2]);
+			UnityEngine.GUI.EndGroup();
+			var homew = (int)(UnityEngine.Screen.width * home.width / 800);
+			var homeh = (int)(homew * home.height / home.width);
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt24);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10), (float)homew, (float)homeh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)homew, (float)homeh), home);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)(homeh / 2 + 2), (float)homew, (float)(homeh / 2)), txts[3]);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)(homeh / 2), (float)homew, (float)(homeh / 2)), txts[3]);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)0, (float)0, (float)homew, (float)homeh), " "))
+			{
+				home = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/opps/homef");
+				((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)1);
+				UnityEngine.Application.LoadLevel("MainScreen");
+			}
+			UnityEngine.GUI.EndGroup();
+			UnityEngine.GUI.EndGroup();
+		}
+		else if (drate == 1)
+		{
+			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt80);
+			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty + (object)dtime);
+			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
+			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty + (object)dtime);
+		}
+	}
+
+	public virtual void SetStatics(int[] sts)
+	{
+		stats = sts;
+		SetText(stats[0]);
+	}
+
+	public virtual void SetText(int id)
+	{
+		print("id = " + (object)id);
+		var lang = UnityEngine.PlayerPrefs.GetInt("lan");
+		switch (id)
+		{
+			case 1:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + " Altın Topla";
+						break;
+					default:
+						texts = "Collect  " + (object)stats[1] + "  Coins";
+						break;
+				}
+				break;
+			case 2:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Saniye Sür ";
+						break;
+					default:
+						texts = "Time Attack  " + (object)stats[1] + "  Seconds";
+						break;
+				}
+				break;
+			case 3:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Skore Yap ";
+						break;
+					default:
+						texts = "Make  " + (object)stats[1] + "  Score";
+						break;
+				}
+				break;
+			case 4:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Kez Atla ";
+						break;
+					default:
+						texts = "Jump  " + (object)stats[1] + "  times";
+						break;
+				}
+				break;
+			case 5:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Pizza Dilimi Topla ";
+						break;
+					default:
+						texts = "Collect  " + (object)stats[1] + "  Pizza pieces";
+						break;
+				}
+				break;
+			case 6:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Kez Egil";
+						break;
+					default:
+						texts = "Bend over  " + (object)stats[1] + "  times";
+						break;
+				}
+				break;
+			case 7:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Mıknatıs Al";
+						break;
+					default:
+						texts = "Collect  " + (object)stats[1] + "  Magnet";
+						break;
+				}
+				break;
+			case 8:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Kez Rampadan Atla";
+						break;
+					default:
+						texts = "High jump  " + (object)stats[1] + "  times";
+						break;
+				}
+				break;
+			case 9:
+				switch (lang)
+				{
+					case 1:
+						texts = (object)stats[1] + "  Kalkan Al";
+						break;
+					default:
+						texts = "Collect  " + (object)stats[1] + "  Shield";
+						break;
+				}
+				break;
+		}
+		card = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/mini/" + (object)id);
+	}
+
+	private void SetAct()
+	{
+		((UnityEngine.Component)this).SendMessage("Resumed");
+	}
+
+	private void SetFonts()
+	{
+		switch (UnityEngine.Screen.width > 1000)
+		{
+			case true:
+				fnt80 = 160;
+				fnt40 = 64;
+				fnt28 = 56;
+				fnt24 = 44;
+				break;
+			default:
+				switch (UnityEngine.Screen.width > 700)
+				{
+					case true:
+						fnt80 = 128;
+						fnt40 = 52;
+						fnt28 = 40;
+						fnt24 = 32;
+						break;
+					default:
+						fnt80 = 80;
+						fnt40 = 36;
+						fnt28 = 24;
+						fnt24 = 18;
+						break;
+				}
+				break;
+		}
+		SetAnim();
+		drate = 0;
+		SetLanguage();
+	}
+
+	private void SetAnim()
+	{
+		for (bool once = default(bool); !once;)
+		{
+			shy += 6;
+			sho += shy;
+			if (sho >= UnityEngine.Screen.width) once = true;
+		}
+		((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)2);
+	}
+
+	private void SetLanguage()
+	{
+		txts = new string[4];
+		var lang = UnityEngine.PlayerPrefs.GetInt("lan");
+		switch (lang)
+		{
+			case 1:
+				txts[0] = "Oyun Durduruldu !";
+				txts[1] = "Bedeva 3 Pizza";
+				txts[2] = "Devam";
+				txts[3] = "Ana Menü";
+				break;
+			case 2:
+				txts[0] = "Spiel Pausiert !";
+				txts[1] = "Kostenlos 3 Pizza";
+				txts[2] = "Lebenslauf";
+				txts[3] = "Zuhause";
+				break;
+			case 3:
+				txts[0] = "Juego En Pausa !";
+				txts[1] = "Libre 3 Pizza";
+				txts[2] = "Currículum";
+				txts[3] = "Casa";
+				break;
+			case 4:
+				txts[0] = "Gioco In Pausa !";
+				txts[1] = "Libero 3 Pizza";
+				txts[2] = "Curriculum Vitae";
+				txts[3] = "Casa";
+				break;
+			case 5:
+				txts[0] = "игра приостановлена !";
+				txts[1] = "бесплатно 3 Pizza";
+				txts[2] = "продолжить";
+				txts[3] = "домой";
+				break;
+			case 6:
+				txts[0] = "游戏暂停 !";
+				txts[1] = "免费 3 Pizza";
+				txts[2] = "简历";
+				txts[3] = "家";
+				break;
+			case 7:
+				txts[0] = "ゲームが一時停止 !";
+				txts[1] = "無料で 3 Pizza";
+				txts[2] = "履歴書";
+				txts[3] = "ホーム";
+				break;
+			case 8:
+				txts[0] = "게임이 일시 정지 !";
+				txts[1] = "무료 3 Pizza";
+				txts[2] = "이력서";
+				txts[3] = "홈";
+				break;
+			default:
+				txts[0] = "Game Paused !";
+				txts[1] = "Free 3 Pizza";
+				txts[2] = "Resume";
+				txts[3] = "Home";
+				break;
+		}
+		switch (lang)
+		{
+			case 1:
+				fnt = (UnityEngine.Font)UnityEngine.Resources.Load("fonts/calibri");
+				break;
+			default:
+				fnt = (UnityEngine.Font)UnityEngine.Resources.Load("fonts/fnt");
+				break;
+		}
+	}
+}

@@ -1,0 +1,148 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class RoadCreator : MonoBehaviour {
+
+	public GameObject levha3l;
+	public GameObject levha3r;
+	public GameObject levha2;
+	public GameObject gold;
+	public GameObject x2;
+	public GameObject gx2;
+	public GameObject waterbx;
+	private int l2created;
+	private int gcount;
+	private int gdirect;
+	private int gcreated;
+	
+	
+	public void  Start () {
+		this.CreateRoads();
+	}
+	
+	public void  Update () {
+		
+		var rr = (int) this.transform.position.z ;
+		
+		if(rr%2000<10){
+			if(gcreated==0){
+				gcreated = 1;
+			}
+		}else{
+			if(gcreated==1){
+				gcreated = 0;
+			}
+		}
+		
+		if(rr%1200<10){
+			if(l2created==0){
+				l2created = 1;
+			}
+		}else{
+			if(l2created==1){
+				l2created = 0;
+			}
+		}
+	}
+	
+	public void  CreateRoads () {
+		
+	}
+	
+	public void  CreateLevha2 (int posz) {
+		GameObject lev = null;	
+		var pp = posz + 400;
+		for(int i=0;i<8;i++){
+			
+			var rr = Random.Range(1,4);
+			switch(rr){
+				case 1:		
+					lev = (Instantiate(levha2) as GameObject);
+					var zx1 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx1);
+					var xx1 = Random.Range(-1,2)*10;
+					lev.transform.position = new Vector3(xx1, lev.transform.position.y, lev.transform.position.z);	
+					
+				break;
+				case 2:		
+					lev = (Instantiate(levha2) as GameObject);
+					var zx2 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx2);
+					var xx2 = 0;
+					lev.transform.position = new Vector3(xx2, lev.transform.position.y, lev.transform.position.z);	
+					lev = (Instantiate(levha2) as GameObject);
+					var zx3 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx3);
+					var dd = Random.Range(0,2);
+					if(dd==0){
+						var xx3 = -10;
+						lev.transform.position = new Vector3(xx3, lev.transform.position.y, lev.transform.position.z);	
+					}
+					if(dd==1){
+						var xx4 = 10;
+						lev.transform.position = new Vector3(xx4, lev.transform.position.y, lev.transform.position.z);	
+					}
+					
+				break;
+				case 3:		
+					lev = (Instantiate(levha2) as GameObject);
+					var zx10 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx10);
+					var xx10 = 0;
+					lev.transform.position = new Vector3(xx10, lev.transform.position.y, lev.transform.position.z);	
+					lev = (Instantiate(levha2) as GameObject);
+					var zx20 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx20);
+					var xx20 = -10;
+					lev.transform.position = new Vector3(xx20, lev.transform.position.y, lev.transform.position.z);	
+					lev = (Instantiate(levha2) as GameObject);
+					var zx30 =  pp+i*150;
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx30);
+					var xx30 = 10;
+					lev.transform.position = new Vector3(xx30, lev.transform.position.y, lev.transform.position.z);	
+					
+				break;
+			}
+		}
+	}
+	
+	public void  CreateGold (int posz) {
+		GameObject lev = null;	
+		var pp = posz + 430;
+		for(int i=0;i<60;i++){
+			var xrr=0;
+			if(Random.Range(0,5)==0 && gcount==0){
+				xrr = Random.Range(0,2);
+				if(xrr==0)
+					lev = ( Instantiate(x2) as GameObject);
+				else if(xrr==1)
+					lev = ( Instantiate(gx2) as GameObject);
+			}	
+			else
+				lev = (Instantiate(gold) as GameObject);
+			if(gcount < 0){
+				gcount = Random.Range(4,10);
+				gdirect = Random.Range(-1,2);
+			}
+			var dd = gdirect*10;
+			lev.transform.position = new Vector3(dd, lev.transform.position.y, lev.transform.position.z);
+			var zx =  pp + i*30;
+			lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx);	
+			gcount--;
+		}
+	}
+	
+	private void  CreateWaterBox () {
+		
+		for(int i=0; i<10; i++){
+			var yy = Random.Range(5,20);
+			Instantiate(waterbx);
+			var zz = i*3000+ yy*100 + 25;
+			waterbx.transform.position = new Vector3(waterbx.transform.position.x, waterbx.transform.position.y, zz);
+			var xx = Random.Range(-1,2)*10;
+			waterbx.transform.position = new Vector3(xx, waterbx.transform.position.y, waterbx.transform.position.z);	
+
+		}
+	}
+}

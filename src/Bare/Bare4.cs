@@ -1,0 +1,91 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Bare4 : MonoBehaviour {
+	
+	
+	//Attributes
+	Texture2D icon;
+	Texture2D barbg;
+	Texture2D energy;
+	
+	int crx;
+	int enex;
+	int brx;
+	int barx;
+	
+	int very;	
+	
+	//Events
+	void Start(){
+		icon   = (Texture2D)Resources.Load ("textures/bars/e4");
+		barbg = (Texture2D)Resources.Load ("textures/bars/barbg");
+		energy = (Texture2D)Resources.Load ("textures/bars/energy");
+		
+		brx=barx=(Screen.width * energy.width /1080);
+		
+		crx=enex = PlayerPrefs.GetInt("e4");
+		
+		
+	}
+	
+	void Update(){
+		crx--;
+		brx = (crx * barx / enex); brx--;
+		
+		if(brx < 0){
+			SendMessage("FiniBar", 4);
+			Destroy (GetComponent("Bare4"));
+		}
+	}
+
+	
+	void OnGUI(){
+		
+		int x = (Screen.width * icon.width /1080);
+		int y = x * icon.height / icon.width;
+		
+		GUI.DrawTexture(new Rect(Screen.width/32, Screen.height - Screen.width/32 - y - very, x, y), icon);
+		
+		int z = (Screen.width * barbg.width /1080);
+		int t = z * barbg.height / barbg.width;
+		
+		GUI.BeginGroup(new Rect(Screen.width/32 + x, Screen.height - Screen.width/32 - y - very,z,y));
+		
+		GUI.DrawTexture(new Rect(0, (y/2 - t/2)+y/64,z,t), barbg);
+		
+		z = (Screen.width * energy.width /1080);
+		t = z * energy.height / energy.width;
+		
+		GUI.BeginGroup(new Rect(0,(y/2 - t/2)+y/64,brx,t));
+		
+		GUI.DrawTexture(new Rect(0,0,z,t), energy);
+		
+		GUI.EndGroup();
+		
+		
+		GUI.EndGroup();
+		
+		
+		
+	}
+	
+	//Methods
+	public void SetVer(){
+		very += (Screen.width * icon.width /1080);
+	}
+	
+	public void ByDest(){
+		Destroy (GetComponent("Bare4"));
+	}
+	
+	public void VerDown(){
+		if(very >= (Screen.width * icon.width /1080))
+			very -=(Screen.width * icon.width /1080);
+
+	}
+	
+	public void EnergyFull(){
+		crx = enex = PlayerPrefs.GetInt("e4");
+	}	
+}

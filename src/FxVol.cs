@@ -1,0 +1,14 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class FxVol : MonoBehaviour
+{
+	public virtual void Awake()
+	{
+		if (PlayerPrefs.GetInt("Fx") == 1)
+		{
+			((Component)this).audio.volume = (float)0;
+		}
+	}
+}

@@ -1,0 +1,494 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class GuiController : MonoBehaviour
+{
+	public AudioSource btnso;
+
+	public AudioSource siso;
+
+	public AudioSource yupi;
+
+	private Texture2D price;
+
+	private Texture2D pizza;
+
+	private Texture2D gold;
+
+	private Texture2D home;
+
+	private Texture2D boo;
+
+	private Texture2D[] charcs;
+
+	private Font fnt;
+
+	private string[] names;
+
+	private string[] prices;
+
+	private int gcnt;
+
+	private int pcnt;
+
+	[NonSerialized]
+	public static int cid;
+
+	private int scoud;
+
+	public GameObject ccontroler;
+
+	private int horx;
+
+	private int accx;
+
+	private int sho;
+
+	private int shy;
+
+	private object fnt40;
+
+	private object fnt28;
+
+	private object fnt24;
+
+	private string[] txts;
+
+	public GuiController()
+	{
+		names = new string[7];
+		prices = new string[7];
+	}
+
+	public virtual void Start()
+	{
+		price = (Texture2D)Resources.Load("textures/select/price");
+		pizza = (Texture2D)Resources.Load("textures/select/pizza");
+		gold = (Texture2D)Resources.Load("textures/select/gold");
+		home = (Texture2D)Resources.Load("textures/opps/home");
+		boo = (Texture2D)Resources.Load("textures/select/boo");
+		charcs = new Texture2D[7];
+		int i = 0;
+		int count = charcs.Length;
+		while (i < count)
+		{
+			charcs[i] = (Texture2D)Resources.Load(RuntimeServices.op_Addition("textures/select/", (object)i));
+			i++;
+		}
+		horx = Screen.width / 6;
+		if (PlayerPrefs.GetInt("Fx") == 1)
+		{
+			((Component)siso).audio.volume = (float)0;
+			((Component)btnso).audio.volume = (float)0;
+		}
+		else
+		{
+			siso.Play();
+		}
+	}
+
+	public virtual void Awake()
+	{
+		cid = 0;
+		Time.timeScale = 1f;
+		Application.targetFrameRate = 60;
+		gcnt = PlayerPrefs.GetInt("gold");
+		pcnt = PlayerPrefs.GetInt("pizza");
+		scoud = PlayerPrefs.GetInt("scoud");
+		SetFonts();
+	}
+
+	public virtual void Update()
+	{
+		if (shy > 0)
+		{
+			sho -= shy;
+			shy -= 4;
+		}
+		Touch[] touches = Input.touches;
+		int i = 0;
+		int length = touches.Length;
+		while (i < length)
+		{
+			Touch touch = touches[i];
+			if (touch.phase == TouchPhase.Began)
+			{
+				accx = 0;
+			}
+			if (touch.phase == TouchPhase.Moved)
+			{
+				int deltaX = (int)Input.GetTouch(0).deltaPosition.x;
+				int rowHeight = Screen.width * ((Texture)charcs[0]).width / 768 * ((Texture)charcs[0]).height / ((Texture)charcs[0]).width;
+				if (Input.mousePosition.y < (float)(rowHeight * 3) && Input.mousePosition.y > (float)rowHeight)
+				{
+					accx += deltaX * 8;
+				}
+			}
+			i++;
+		}
+		if (Mathf.Abs((float)accx) > (float)0)
+		{
+			horx += accx / 8;
+			accx -= accx / 8;
+		}
+		if ((float)horx < (float)(-Screen.width))
+		{
+			accx = -1 * (horx + Screen.width);
+		}
+		else if ((double)horx > (double)Screen.width / 4.0)
+		{
+			accx = -1 * (horx - Screen.width / 4);
+		}
+		if (Input.GetKeyDown(KeyCode.Escape))
+		{
+			PlayerPrefs.SetInt("niadd", 1);
+			Application.LoadLevel("MainScreen");
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin.button.normal.background = (Texture2D)null;
+		GUI.skin.button.active.background = (Texture2D)null;
+		GUI.skin.button.hover.background = (Texture2D)null;
+		GUI.skin.label.font = fnt;
+		int width = Screen.width * ((Texture)price).width / 768;
+		int height = width * ((Texture)price).height / ((Texture)price).width;
+		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+		GUI.BeginGroup(new Rect((float)(Screen.width / 4 - width / 2), (float)(Screen.height / 2 - height / 2), (float)width, (float)height));
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)price);
+		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
+		GUI.skin.label.normal.textColor = (Color)new Color32((byte)6, (byte)77, (byte)111, byte.MaxValue);
+		GUI.Label(new Rect((float)(width / 4), (float)2, (float)(width - width / 4), (float)height), prices[cid]);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)(width / 4 + 2), (float)0, (float)(width - width / 4), (float)height), prices[cid]);
+		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), string.Empty))
+		{
+			SetAction(cid);
+		}
+		GUI.EndGroup();
+		width = Screen.width / 2;
+		height = Screen.width / 8;
+		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
+		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.height / 2 - height * 2), (float)width, (float)height));
+		GUI.skin.label.normal.textColor = (Color)new Color32((byte)6, (byte)77, (byte)111, byte.MaxValue);
+		GUI.Label(new Rect((float)0, (float)5, (float)width, (float)height), names[cid]);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)5, (float)0, (float)width, (float)height), names[cid]);
+		GUI.EndGroup();
+		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt24);
+		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
+		GUI.BeginGroup(new Rect((float)0, (float)(-sho), (float)Screen.width, (float)Screen.height));
+		width = Screen.width * ((Texture)gold).width / 768;
+		height = width * ((Texture)gold).height / ((Texture)gold).width;
+		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.width / 32), (float)width, (float)height));
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)gold);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), RuntimeServices.op_Addition(string.Empty, (object)gcnt));
+		GUI.EndGroup();
+		width = Screen.width * ((Texture)pizza).width / 768;
+		height = width * ((Texture)pizza).height / ((Texture)pizza).width;
+		GUI.BeginGroup(new Rect((float)(Screen.width - Screen.width / 32 - width), (float)(Screen.width / 32), (float)width, (float)height));
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)pizza);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), RuntimeServices.op_Addition(string.Empty, (object)pcnt));
+		GUI.EndGroup();
+		GUI.EndGroup();
+		GUI.BeginGroup(new Rect((float)0, (float)sho, (float)Screen.width, (float)Screen.height));
+		width = Screen.width * ((Texture)home).width / 768;
+		height = width * ((Texture)home).height / ((Texture)home).width;
+		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.height - height - Screen.width / 32), (float)width, (float)height));
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)home);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)2, (float)(height / 2), (float)width, (float)(height / 2)), txts[0]);
+		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), " "))
+		{
+			home = (Texture2D)Resources.Load("textures/opps/homef");
+			btnso.Play();
+			PlayerPrefs.SetInt("niadd", 1);
+			Application.LoadLevel("MainScreen");
+		}
+		GUI.EndGroup();
+		width = Screen.width * ((Texture)boo).width / 768;
+		height = width * ((Texture)boo).height / ((Texture)boo).width;
+		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
+		GUI.BeginGroup(new Rect((float)(Screen.width - width - Screen.width / 32), (float)(Screen.height - height - Screen.width / 32), (float)width, (float)height));
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)boo);
+		GUI.skin.label.normal.textColor = Color.white;
+		GUI.Label(new Rect((float)(width / 2 + 2), (float)0, (float)width, (float)height), txts[1]);
+		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), " "))
+		{
+			boo = (Texture2D)Resources.Load("textures/select/boof");
+			btnso.Play();
+			Application.LoadLevel("StoreScene");
+		}
+		GUI.EndGroup();
+		GUI.EndGroup();
+		width = Screen.width * ((Texture)charcs[0]).width / 768;
+		height = width * ((Texture)charcs[0]).height / ((Texture)charcs[0]).width;
+		int step = width + Screen.width / 32;
+		GUI.BeginGroup(new Rect((float)0, (float)(Screen.height - height * 2 - height / 4), (float)Screen.width, (float)height));
+		for (int i = 0; i < 7; i++)
+		{
+			GUI.DrawTexture(new Rect((float)(horx + step * i), (float)0, (float)width, (float)height), (Texture)charcs[i]);
+			if (GUI.Button(new Rect((float)(horx + step * i), (float)0, (float)width, (float)height), " "))
+			{
+				btnso.Play();
+				ccontroler.SendMessage("SelectedDown", i);
+				cid = i;
+			}
+		}
+		GUI.EndGroup();
+	}
+
+	private void SetCharNames()
+	{
+		names = new string[7];
+		prices = new string[7];
+		names[0] = "FIRE DRAGON";
+		names[1] = "SWEETY GIRL";
+		names[2] = "RAPPER";
+		names[3] = "NEONMAN";
+		names[4] = "?";
+		names[5] = "?";
+		names[6] = "?";
+		prices[0] = txts[2];
+		if (PlayerPrefs.GetInt("scs1") == 0)
+		{
+			prices[1] = "15000";
+		}
+		else
+		{
+			prices[1] = txts[2];
+		}
+		if (PlayerPrefs.GetInt("scs2") == 0)
+		{
+			prices[2] = "60000";
+		}
+		else
+		{
+			prices[2] = txts[2];
+		}
+		if (PlayerPrefs.GetInt("scs3") == 0)
+		{
+			prices[3] = "100000";
+		}
+		else
+		{
+			prices[3] = txts[2];
+		}
+		prices[4] = "150000";
+		prices[5] = "200000";
+		prices[6] = "250000";
+		prices[scoud] = txts[3];
+		SetAnim();
+	}
+
+	private void SetFonts()
+	{
+		if (Screen.width > 1000)
+		{
+			fnt40 = 64;
+			fnt28 = 56;
+			fnt24 = 44;
+		}
+		else if (Screen.width > 700)
+		{
+			fnt40 = 52;
+			fnt28 = 40;
+			fnt24 = 32;
+		}
+		else
+		{
+			fnt40 = 32;
+			fnt28 = 24;
+			fnt24 = 18;
+		}
+		SetLanguage();
+	}
+
+	private void SetAnim()
+	{
+		bool flag = default(bool);
+		while (!flag)
+		{
+			shy += 4;
+			sho += shy;
+			if (sho >= Screen.height / 4)
+			{
+				flag = true;
+			}
+		}
+	}
+
+	private void SetAction(int id)
+	{
+		int goldLeft = 0;
+		int choice = id;
+		if (choice == 0)
+		{
+			if (scoud != 0)
+			{
+				prices[0] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 0;
+				PlayerPrefs.SetInt("scoud", scoud);
+				btnso.Play();
+			}
+		}
+		else if (choice == 1)
+		{
+			if (PlayerPrefs.GetInt("scs1") == 1 && scoud != 1)
+			{
+				prices[1] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 1;
+				PlayerPrefs.SetInt("scoud", scoud);
+				btnso.Play();
+			}
+			else if (PlayerPrefs.GetInt("scs1") == 0 && gcnt >= 15000)
+			{
+				goldLeft = PlayerPrefs.GetInt("gold");
+				goldLeft -= 15000;
+				PlayerPrefs.SetInt("gold", goldLeft);
+				gcnt = goldLeft;
+				prices[1] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 1;
+				PlayerPrefs.SetInt("scoud", scoud);
+				PlayerPrefs.SetInt("scs1", 1);
+				yupi.Play();
+			}
+		}
+		else if (choice == 2)
+		{
+			if (PlayerPrefs.GetInt("scs2") == 1 && scoud != 2)
+			{
+				prices[2] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 2;
+				PlayerPrefs.SetInt("scoud", scoud);
+				btnso.Play();
+			}
+			else if (PlayerPrefs.GetInt("scs2") == 0 && gcnt >= 60000)
+			{
+				goldLeft = PlayerPrefs.GetInt("gold");
+				goldLeft -= 60000;
+				PlayerPrefs.SetInt("gold", goldLeft);
+				gcnt = goldLeft;
+				prices[2] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 2;
+				PlayerPrefs.SetInt("scoud", scoud);
+				PlayerPrefs.SetInt("scs2", 1);
+				yupi.Play();
+			}
+		}
+		else if (choice == 3)
+		{
+			if (PlayerPrefs.GetInt("scs3") == 1 && scoud != 3)
+			{
+				prices[3] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 3;
+				PlayerPrefs.SetInt("scoud", scoud);
+				btnso.Play();
+			}
+			else if (PlayerPrefs.GetInt("scs3") == 0 && gcnt >= 100000)
+			{
+				goldLeft = PlayerPrefs.GetInt("gold");
+				goldLeft -= 100000;
+				PlayerPrefs.SetInt("gold", goldLeft);
+				gcnt = goldLeft;
+				prices[3] = txts[3];
+				prices[scoud] = txts[2];
+				scoud = 3;
+				PlayerPrefs.SetInt("scoud", scoud);
+				PlayerPrefs.SetInt("scs3", 1);
+				yupi.Play();
+			}
+		}
+	}
+
+	private void SetLanguage()
+	{
+		txts = new string[4];
+		int lang = PlayerPrefs.GetInt("lan");
+		int choice = lang;
+		if (choice == 1)
+		{
+			txts[0] = "Ana Menü";
+			txts[1] = "Yükselt";
+			txts[2] = "Seç";
+			txts[3] = "Seçildi";
+		}
+		else if (choice == 2)
+		{
+			txts[0] = "Zuhause";
+			txts[1] = "Boosts";
+			txts[2] = "Wählen";
+			txts[3] = "Ausgewählt";
+		}
+		else if (choice == 3)
+		{
+			txts[0] = "Casa";
+			txts[1] = "Aumenta";
+			txts[2] = "Seleccione";
+			txts[3] = "Seleccionado";
+		}
+		else if (choice == 4)
+		{
+			txts[0] = "Casa";
+			txts[1] = "Aumenta";
+			txts[2] = "Selezionare";
+			txts[3] = "Selezionato";
+		}
+		else if (choice == 5)
+		{
+			txts[0] = "домой";
+			txts[1] = "повышает";
+			txts[2] = "выберите";
+			txts[3] = "выбран";
+		}
+		else if (choice == 6)
+		{
+			txts[0] = "家";
+			txts[1] = "提升";
+			txts[2] = "选择";
+			txts[3] = "选择";
+		}
+		else if (choice == 7)
+		{
+			txts[0] = "ホーム";
+			txts[1] = "ブースト";
+			txts[2] = "選択する";
+			txts[3] = "選択した";
+		}
+		else if (choice == 8)
+		{
+			txts[0] = "홈";
+			txts[1] = "부스트";
+			txts[2] = "선택";
+			txts[3] = "선택";
+		}
+		else
+		{
+			txts[0] = "Home";
+			txts[1] = "Boosts";
+			txts[2] = "Select";
+			txts[3] = "Selected";
+		}
+		int fontChoice = lang;
+		if (fontChoice == 1)
+		{
+			fnt = (Font)Resources.Load("fonts/calibri");
+		}
+		else
+		{
+			fnt = (Font)Resources.Load("fonts/fnt");
+		}
+		SetCharNames();
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class ObjCread : MonoBehaviour
+{
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        Destroy(transform.parent.parent.gameObject);
+    }
+}
