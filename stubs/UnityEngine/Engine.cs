@@ -66,10 +66,18 @@ namespace UnityEngine
 			Input.queued.Enqueue(new[] { new Touch { touchPhase = TouchPhase.Ended } });
 		}
 
+		// Clicks the button where no button drawn before it covers it (the first button under a click takes it);
+		// where the placeholder art leaves it wholly covered, the click goes to the button by its place in the order.
 		internal static void Click(int button)
 		{
-			Rect r = GUI.drawn.Where(d => d.kind == "button").ElementAt(button).rect;
-			GUI.click = new Vector2(r.x + r.width / 2, r.y + r.height / 2);
+			List<Rect> buttons = GUI.drawn.Where(d => d.kind == "button").Select(d => d.rect).ToList();
+			Rect r = buttons[button];
+			GUI.clickButton = button;
+			for (int i = -1; i < 10 * 10 && GUI.clickButton >= 0; i++)
+			{
+				Vector2 p = new Vector2(r.x + r.width * (i < 0 ? 0.5f : (i % 10 + 0.5f) / 10), r.y + r.height * (i < 0 ? 0.5f : (i / 10 + 0.5f) / 10));
+				if (!buttons.Take(button).Any(b => b.Contains(p))) { GUI.click = p; GUI.clickButton = -1; }
+			}
 			Frame();
 		}
 
@@ -93,6 +101,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in all) if (b.started && Live(b)) Call(b, "Update", null, false);
 			GUI.drawn = new List<GUI.Drawn>();
 			GUI.clickTaken = false;
+			GUI.buttons = 0;
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.started && Live(b)) { GUI.groups.Clear(); Call(b, "OnGUI", null, false); }
 			foreach (Object o in toDestroy.ToArray())
@@ -104,6 +113,7 @@ namespace UnityEngine
 			Input.down.Clear();
 			Input.mouseUp = false;
 			GUI.click = null;
+			GUI.clickButton = -1;
 			Time.levelTime += Time.deltaTime;
 			Time.realTime += Time.step;
 			if (pendingLevel != null)

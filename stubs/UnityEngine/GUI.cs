@@ -16,6 +16,7 @@ namespace UnityEngine
 		internal static List<Drawn> drawn = new List<Drawn>();
 		internal static readonly Stack<Vector2> groups = new Stack<Vector2>();
 		internal static Vector2? click;
+		internal static int clickButton = -1, buttons;
 		internal static bool clickTaken;
 
 		public static GUISkin skin { get { return defaultSkin; } }
@@ -35,7 +36,8 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			Rect s = Draw("button", position, text);
-			if (clickTaken || click == null || !s.Contains(click.Value)) return false;
+			bool hit = clickButton >= 0 ? buttons++ == clickButton : click != null && s.Contains(click.Value);
+			if (clickTaken || !hit) return false;
 			clickTaken = true;
 			return true;
 		}

@@ -363,8 +363,8 @@ public class Boosts : MonoBehaviour
 			gcnt   		= con;
 			PlayerPrefs.SetInt("boost"+id,ystates[id]);
 			SendMessage("PlaySo",1);
+			SetPower(id);
 		}
-		SetPower(id);
 	}
 
 	private void SetPower (int id)

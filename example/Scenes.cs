@@ -1,0 +1,253 @@
+// The scene and prefab files Unity would load (shared/SCENES.md): the least layout each scene needs, built in
+// plain C# - objects, names, tags, the game's own components and their inspector fields. No game logic.
+using System.IO;
+using UnityEngine;
+
+internal static class Scenes
+{
+	internal static readonly string[] names = { "MainScreen", "SelectScreen", "StoreScene", "MissionScene", "GameScreen" };
+
+	internal static string ResourcesFolder
+	{
+		get
+		{
+			string dir = System.AppContext.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(dir, "src", "Assets", "Resources"))) dir = Path.GetDirectoryName(dir);
+			return Path.Combine(dir, "src", "Assets", "Resources");
+		}
+	}
+
+	// The engine state a fresh start has: scripts, prefabs and art in place, nothing in the scene.
+	internal static void Start()
+	{
+		Engine.Reset();
+		Resources.folder = ResourcesFolder;
+		Engine.buildScene = Build;
+		Prefabs();
+	}
+
+	internal static void Build(string scene)
+	{
+		switch (scene)
+		{
+			case "MainScreen": MainScreen(); break;
+			case "SelectScreen": SelectScreen(); break;
+			case "StoreScene": StoreScene(); break;
+			case "MissionScene": MissionScene(); break;
+			case "GameScreen": GameScreen(); break;
+			default: throw new System.ArgumentException("no scene named " + scene);
+		}
+	}
+
+	private static GameObject Obj(string name, GameObject parent = null, string tag = null)
+	{
+		GameObject go = new GameObject(name);
+		if (tag != null) go.tagName = tag;
+		if (parent != null) go.transform.parent = parent.transform;
+		return go;
+	}
+
+	private static AudioSource Sound(string name, GameObject parent)
+	{
+		return Obj(name, parent).Add<AudioSource>();
+	}
+
+	// An inspector texture: blank placeholder art, as the files under Resources are.
+	private static Texture2D Blank(string name)
+	{
+		return new Texture2D { w = 200, h = 100, name = name };
+	}
+
+	private static GameObject MainCamera(GameObject parent = null)
+	{
+		GameObject cam = Obj("Main Camera", parent, "MainCamera");
+		cam.Add<Camera>();
+		return cam;
+	}
+
+	private static GameObject Marker(string name, GameObject parent, string tag = null)
+	{
+		GameObject go = Obj(name, parent, tag);
+		go.Add<Collider>();
+		return go;
+	}
+
+	private static void MainScreen()
+	{
+		GameObject services = Obj("Services");
+		services.Add<JSUseExample>();
+		GameObject cam = MainCamera(services);
+		Userface user = cam.Add<Userface>();
+		AudioSource btnso = Sound("btnso", cam);
+		btnso.gameObject.Add<FxVol>();
+		user.btnso = btnso;
+		user.siso = Sound("siso", cam);
+		GameObject menu = Obj("Menu");
+		user.ocon = menu;
+		GameObject theme = Obj("Theme");
+		GameObject music = Obj("theme");
+		AudioSource song = music.Add<AudioSource>();
+		song.playOnAwake = true;
+		music.Add<MusicOps>();
+		theme.Add<ThemeMusic>().theme = song;
+		Engine.Add(services);
+		Engine.Add(menu);
+		Engine.Add(theme);
+	}
+
+	private static void SelectScreen()
+	{
+		GameObject cam = MainCamera();
+		GuiController gui = cam.Add<GuiController>();
+		gui.btnso = Sound("btnso", cam);
+		gui.siso = Sound("siso", cam);
+		gui.yupi = Sound("yupi", cam);
+		GameObject carousel = Obj("Carousel");
+		carousel.Add<CharSelect>();
+		gui.ccontroler = carousel;
+		for (int i = 0; i < 7; i++)
+		{
+			GameObject ces = Obj("Ces" + i, carousel);
+			ces.activeSelf = i == 0;
+			if (i < 3) { ces.Add<Animator>(); ces.Add<Character>(); }
+			if (i > 3) { ces.Add<TextMesh>(); ces.Add<ComingSoon>(); }
+		}
+		GameObject street = Obj("Street");
+		CreateStreet create = street.Add<CreateStreet>();
+		create.cars = new GameObject[2];
+		for (int i = 0; i < 2; i++)
+		{
+			GameObject car = Obj("car" + i);
+			car.Add<Animator>();
+			car.Add<FreeCar>();
+			car.Add<b>();
+			car.Add<Char2AnimContoller>();
+			create.cars[i] = car;
+		}
+		Engine.Add(cam);
+		Engine.Add(carousel);
+		Engine.Add(street);
+	}
+
+	private static void StoreScene()
+	{
+		GameObject cam = MainCamera();
+		BoostController boost = cam.Add<BoostController>();
+		boost.btnso = Sound("btnso", cam);
+		boost.seso = Sound("seso", cam);
+		boost.siso = Sound("siso", cam);
+		cam.Add<Boosts>();
+		Engine.Add(cam);
+	}
+
+	private static void MissionScene()
+	{
+		GameObject cam = MainCamera();
+		MissionPage page = cam.Add<MissionPage>();
+		page.btnso = Sound("btnso", cam);
+		page.siso = Sound("siso", cam);
+		page.bg1 = Blank("bg1");
+		page.bg2 = Blank("bg2");
+		page.locked = Blank("locked");
+		page.unlocked = Blank("unlocked");
+		Engine.Add(cam);
+	}
+
+	private static void GameScreen()
+	{
+		GameObject player = Obj("Player");
+		player.Add<SpeedCo>();
+		MoveContoller move = player.Add<MoveContoller>();
+		move.swso = Sound("swso", player);
+		move.juso = Sound("juso", player);
+		move.beso = Sound("beso", player);
+		GameObject cam = MainCamera(player);
+		cam.Add<CameraController>();
+		GameObject hole = Marker("Hole", player);
+		hole.Add<Hole>();
+		hole.transform.localPosition = new Vector3(-200, 0, 0);
+
+		GameObject track = Obj("Track");
+		TrackContoller tc = track.Add<TrackContoller>();
+		track.Add<RoadController>();
+		tc.pists = new Transform[4];
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject piece = Obj("piece" + i);
+			Marker("col", piece, "tra");
+			tc.pists[i] = piece.transform;
+		}
+		tc.blcks = new Transform[25];
+		for (int i = 0; i < 25; i++) tc.blcks[i] = Block("block" + i).transform;
+		Engine.Add(player);
+		Engine.Add(track);
+	}
+
+	private static GameObject Block(string name)
+	{
+		GameObject block = Obj(name);
+		Marker("end", block, "brocoli").transform.localPosition = new Vector3(3200, 0, 0);
+		for (int i = 0; i < 6; i++) Obj("gif" + i, block).transform.localPosition = new Vector3(400 + i * 400, 0, 0);
+		for (int i = 0; i < 3; i++) Marker("coin", block, "gold").Add<GoldStates>();
+		Marker("ramp", block, "rampa").Add<RampaStates>();
+		Marker("upper", block);
+		Marker("under", block);
+		Marker("obstacle", block, "obstacle");
+		return block;
+	}
+
+	// The Resources paths the scripts instantiate.
+	private static void Prefabs()
+	{
+		for (int i = 0; i < 4; i++)
+		{
+			GameObject driver = Obj("cr" + i);
+			driver.Add<Animator>();
+			driver.Add<ScooterContoller>();
+			GameObject chr = Obj("chr", driver);
+			chr.Add<Animator>();
+			Char1AnimContoller anim = chr.Add<Char1AnimContoller>();
+			Obj("sha", chr).Add<Renderer>();
+			GameObject cern = Marker("cern", driver);
+			cern.Add<CharContoller>().character = chr;
+			anim.mycll = cern.transform;
+			Marker("micol", cern).Add<SetMicol>();
+			GameObject mac = Marker("mac", driver);
+			mac.Add<CoinState>().para = cern.transform;
+			Resources.prefabs["chars/cr" + i] = driver;
+			Resources.prefabs["cses/Ces" + i] = Obj("Ces" + i);
+		}
+		foreach (string s in new[] { "coso", "boso" })
+		{
+			GameObject so = Obj(s);
+			so.Add<AudioSource>();
+			Resources.prefabs["Sounds/" + s] = so;
+		}
+		for (int i = 0; i < 3; i++)
+		{
+			GameObject tut = Obj("tut" + i);
+			if (i == 0) tut.Add<Tutorial>();
+			else tut.Add<Touchhh>();
+			foreach (string m in new[] { "rig", "lef", "up", "dow" }) Marker(m, tut, "tut").Add<Tutophy>();
+			Marker("end", tut, "brocoli").transform.localPosition = new Vector3(3200, 0, 0);
+			Resources.prefabs["blocks/tut" + i] = tut;
+		}
+		string[] gifts = { "mag", "shi", "x2", "gx2", "pizza", "time" };
+		for (int i = 0; i <= 9; i++)
+		{
+			if (i > 5 && i < 9) continue;
+			GameObject gift = Marker("gift" + i, null, i == 9 ? "word" : gifts[i]);
+			gift.Add<MagnetMove>();
+			if (i == 9) { gift.Add<Renderer>(); gift.Add<SetWordSheet>(); }
+			Resources.prefabs["gifts/" + i] = gift;
+		}
+		Resources.prefabs["objects/ramp"] = Marker("ramp", null, "rampa");
+		Resources.prefabs["objects/coinsis"] = Obj("coinsis");
+		Resources.prefabs["objects/picup"] = Obj("picup");
+		((GameObject)Resources.prefabs["objects/picup"]).Add<Pickup>();
+		GameObject play = Obj("play");
+		play.Add<TextMesh>();
+		play.Add<Taptoplay>();
+		Resources.prefabs["objects/play"] = play;
+	}
+}

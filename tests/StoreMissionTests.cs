@@ -1,0 +1,82 @@
+using UnityEngine;
+using Xunit;
+
+public class StoreTests : Play
+{
+	[Fact]
+	public void BoostLevelIsBoughtOnlyWithEnoughGoldAndBelowLevelFive()
+	{
+		PlayerPrefs.SetInt("gold", 3000);
+		PlayerPrefs.SetInt("e2", 320);
+		PlayerPrefs.SetInt("boost2", 5);
+		PlayerPrefs.SetInt("e3", 320);
+		Load("StoreScene", 40);
+		Click(2);
+		Assert.Equal(1, PlayerPrefs.GetInt("boost1"));
+		Assert.Equal(448, PlayerPrefs.GetInt("e2"));
+		Assert.Equal(2500, PlayerPrefs.GetInt("gold"));
+		Click(3);
+		Assert.Equal(5, PlayerPrefs.GetInt("boost2"));
+		Assert.Equal(320, PlayerPrefs.GetInt("e3"));
+		Assert.Equal(2500, PlayerPrefs.GetInt("gold"));
+		Click(2);
+		Assert.Equal(2, PlayerPrefs.GetInt("boost1"));
+		Assert.Equal(0, PlayerPrefs.GetInt("gold"));
+		Click(2);
+		Assert.Equal(2, PlayerPrefs.GetInt("boost1"));
+		Assert.Equal(576, PlayerPrefs.GetInt("e2"));
+	}
+
+	[Fact]
+	public void FreeCoinsPayOnceAndTabsSwitchScreens()
+	{
+		Load("StoreScene", 40);
+		Click("Free Coins", 40);
+		Assert.NotNull(Camera("FreeCoins"));
+		Assert.Null(Camera("Boosts"));
+		Click(4);
+		Assert.Equal(2000, PlayerPrefs.GetInt("gold"));
+		Assert.Contains("OpenURL https://social.example/pages/studio", Engine.log);
+		Click(4);
+		Assert.Equal(2000, PlayerPrefs.GetInt("gold"));
+		Click("Store", 40);
+		Assert.NotNull(Camera("Store"));
+		Assert.Null(Camera("FreeCoins"));
+		Click("Boosts", 40);
+		Assert.NotNull(Camera("Boosts"));
+		Key(KeyCode.Escape);
+		Assert.Equal("MainScreen", Engine.scene);
+	}
+}
+
+public class MissionMapTests : Play
+{
+	[Fact]
+	public void PickingTheOpenMissionShowsItsGoalAndPlayStartsIt()
+	{
+		Load("MissionScene", 40);
+		Click(1, 20);
+		Assert.Contains("Collect  190  Coins", Labels());
+		Assert.Equal(1, PlayerPrefs.GetInt("missid"));
+		Click("Play", 30);
+		Assert.Equal("GameScreen", Engine.scene);
+	}
+
+	[Fact]
+	public void ArrowKeysScrollTheMapAndBackLeavesTheGoal()
+	{
+		PlayerPrefs.SetInt("mm", 3);
+		Load("MissionScene", 40);
+		Click(1, 20);
+		Assert.Contains("Make  3700  Score", Labels());
+		Assert.Equal(3, PlayerPrefs.GetInt("missid"));
+		Click(3, 20);
+		Assert.Equal("MissionScene", Engine.scene);
+		Assert.DoesNotContain("Play", Labels());
+		float top = GUI.drawn.Find(d => d.text == "bg2").rect.y;
+		Input.held.Add(KeyCode.UpArrow);
+		Frames(10);
+		Input.held.Clear();
+		Assert.True(GUI.drawn.Find(d => d.text == "bg2").rect.y > top);
+	}
+}
