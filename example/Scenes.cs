@@ -75,9 +75,11 @@ internal static class Scenes
 	private static void MainScreen()
 	{
 		GameObject services = Obj("Services");
+		services.Add<PlayServices>();
 		services.Add<JSUseExample>();
 		GameObject cam = MainCamera(services);
 		Userface user = cam.Add<Userface>();
+		cam.Add<HeeeyZapMain>();
 		AudioSource btnso = Sound("btnso", cam);
 		btnso.gameObject.Add<FxVol>();
 		user.btnso = btnso;
@@ -144,6 +146,7 @@ internal static class Scenes
 	{
 		GameObject cam = MainCamera();
 		MissionPage page = cam.Add<MissionPage>();
+		cam.Add<PlayServices>();
 		page.btnso = Sound("btnso", cam);
 		page.siso = Sound("siso", cam);
 		page.bg1 = Blank("bg1");
@@ -163,6 +166,7 @@ internal static class Scenes
 		move.beso = Sound("beso", player);
 		GameObject cam = MainCamera(player);
 		cam.Add<CameraController>();
+		cam.Add<HeeeyZapMain>();
 		GameObject hole = Marker("Hole", player);
 		hole.Add<Hole>();
 		hole.transform.localPosition = new Vector3(-200, 0, 0);
