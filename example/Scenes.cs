@@ -165,13 +165,17 @@ internal static class Scenes
 		move.juso = Sound("juso", player);
 		move.beso = Sound("beso", player);
 		GameObject cam = MainCamera(player);
-		cam.Add<CameraController>();
+		CameraController camera = cam.Add<CameraController>();
+		camera.btnso = Sound("btnso", cam);
+		camera.siso = Sound("siso", cam);
+		camera.sayso = Sound("sayso", cam);
 		cam.Add<HeeeyZapMain>();
 		GameObject hole = Marker("Hole", player);
 		hole.Add<Hole>();
 		hole.transform.localPosition = new Vector3(-200, 0, 0);
 
 		GameObject track = Obj("Track");
+		camera.track = track;
 		TrackContoller tc = track.Add<TrackContoller>();
 		track.Add<RoadController>();
 		tc.pists = new Transform[4];
@@ -209,7 +213,7 @@ internal static class Scenes
 			driver.Add<Animator>();
 			driver.Add<ScooterContoller>();
 			GameObject chr = Obj("chr", driver);
-			chr.Add<Animator>();
+			chr.Add<Animator>().state = "go";  // its controller starts in "go"
 			Char1AnimContoller anim = chr.Add<Char1AnimContoller>();
 			Obj("sha", chr).Add<Renderer>();
 			GameObject cern = Marker("cern", driver);

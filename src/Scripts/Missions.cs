@@ -194,7 +194,9 @@ public class Missions : MonoBehaviour {
 		this.SetAnim();
 	}
 	private void FreeSets () {
-		int l=PlayerPrefs.GetInt("freedom");if(l==0) l=1; int [] sta = new int[3];
+		int l=PlayerPrefs.GetInt("freedom");if(l==0) l=1; this.FreeLevel(FreeGoals(l));
+	}
+	public static int [] FreeGoals (int l) { int [] sta = new int[3];
 			switch (l) {
 				case 1: 	sta[0]=7000;	sta[1]=350;	sta[2]=1;		break;	
 				case 2: 	sta[0]=15000;	sta[1]=370;	sta[2]=1;		break;
@@ -229,7 +231,7 @@ public class Missions : MonoBehaviour {
 				case 31:	sta[0]=850000;	sta[1]=1770;	sta[2]=2;		break;
 				case 32:	sta[0]=930000;	sta[1]=1620;	sta[2]=2;		break;
 			}
-		this.FreeLevel(sta);
+		return sta;
 	}
 
 }

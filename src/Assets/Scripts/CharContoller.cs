@@ -36,8 +36,8 @@ public class CharContoller : MonoBehaviour
 	private int curcnt;
 	private System.Object fnt32;
 	private System.Object fnt24;
-	private int hdf;
-	private int mype;
+	public static int hdf;
+	public static int mype;
 
 	void Start () {
 		goldarea = (Texture2D) Resources.Load ("textures/game/gorea");
@@ -47,6 +47,7 @@ public class CharContoller : MonoBehaviour
 		SetFonts ();
 		collect = 0;
 		runtype = 0;
+		mype = 0;
 		mhx = Screen.width - (Screen.width / 32) - ((Screen.width * marea.width) / 720) - ((Screen.width * mull.width) / 720);
 		SetMulti ();
 	}
