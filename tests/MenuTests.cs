@@ -123,4 +123,26 @@ public class MenuTests : Play
 		Assert.Contains(street.children, c => c.GetComponent("FreeCar") != null && !c.gameObject.destroyed);
 		NoErrors();
 	}
+
+	[Fact]
+	public void ThemeStartsOnceSurvivesScenesAndFollowsTheMusicOption()
+	{
+		ThemeMusic.theping = 0;
+		PlayerPrefs.SetInt("Fx", 1);
+		Load("MainScreen");
+		AudioSource theme = Host.All().Single(g => g.GetComponent("MusicOps") != null && g.keep).audio;
+		Assert.True(theme.isPlaying);
+		Assert.Equal(0.25f, theme.volume);
+		Assert.Equal(0f, UnityEngine.Camera.main.transform.Find("btnso").audio.volume);
+		Load("SelectScreen");
+		Load("MainScreen");
+		Assert.Single(Host.All(), g => g.GetComponent("MusicOps") != null && g.keep);
+		Assert.False(theme.destroyed);
+		PlayerPrefs.SetInt("Music", 1);
+		Frames(1);
+		Assert.False(theme.isPlaying);
+		PlayerPrefs.SetInt("Music", 0);
+		Frames(1);
+		Assert.True(theme.isPlaying);
+	}
 }

@@ -47,7 +47,7 @@ public class CharContoller : MonoBehaviour
 		SetFonts ();
 		collect = 0;
 		runtype = 0;
-		mype = 0;
+		mype = 0; mime = -1;
 		mhx = Screen.width - (Screen.width / 32) - ((Screen.width * marea.width) / 720) - ((Screen.width * mull.width) / 720);
 		SetMulti ();
 	}
