@@ -9,7 +9,7 @@ public class CreateSecs : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (PlayerPrefs.GetInt("Tut") == 0)
+		if (PlayerPrefs.GetInt("tuto") == 0)
 		{
 			CreaTuts();
 			return;

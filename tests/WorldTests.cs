@@ -1,0 +1,246 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Scripts outside the x track: rotating sections, pieces moving along z, animation-event targets. Each test
+// builds the least layout the scripts' own lookups need, as a scene would.
+public class WorldTests
+{
+	public WorldTests()
+	{
+		Scenes.Start();
+	}
+
+	private static GameObject Obj(string name, GameObject parent = null, string tag = null)
+	{
+		GameObject go = new GameObject(name);
+		if (tag != null) go.tagName = tag;
+		if (parent != null) go.transform.parent = parent.transform;
+		return go;
+	}
+
+	private static GameObject Trigger(GameObject parent)
+	{
+		GameObject t = Obj("trigger", parent);
+		t.Add<Collider>();
+		t.Add<SecController>();
+		return t;
+	}
+
+	// The camera's parent moves the world: along z here, with SpeedCo for CoSpeed.
+	private static GameObject Player()
+	{
+		GameObject player = Obj("Player");
+		player.Add<SpeedCo>();
+		Obj("Main Camera", player, "MainCamera").Add<Camera>();
+		return Engine.Add(player);
+	}
+
+	private static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++) Engine.Frame();
+	}
+
+	private static void Same(Vector3 euler, Quaternion q)
+	{
+		Vector3 a = Quaternion.Rotate(Quaternion.Euler(euler), new Vector3(1, 2, 3));
+		Vector3 b = Quaternion.Rotate(q, new Vector3(1, 2, 3));
+		Assert.True(Vector3.Distance(a, b) < 0.01f, euler + " vs " + q.eulerAngles);
+	}
+
+	private static GameObject Road(out GameObject first)
+	{
+		GameObject road = Obj("Road");
+		RoadController rc = road.Add<RoadController>();
+		GameObject sec = Obj("sec");
+		CreateSecs cs = sec.Add<CreateSecs>();
+		Trigger(sec);
+		cs.s1 = new GameObject[26];
+		for (int i = 0; i < 26; i++)
+		{
+			cs.s1[i] = Obj("s" + i);
+			for (int g = 0; g < 6; g++) Obj("gif" + g, cs.s1[i]);
+		}
+		rc.blocks = new[] { sec };
+		first = Obj("first", road);
+		first.Add<Sector1>();
+		Trigger(first);
+		return Engine.Add(road);
+	}
+
+	[Fact]
+	public void PassingASectionMakesTheNextOneRotatedThirtyDegreesOn()
+	{
+		PlayerPrefs.SetInt("tuto", 1);
+		GameObject driver = Player();
+		GameObject first;
+		GameObject road = Road(out first);
+		Frames(1);
+		Engine.Contact(first.transform.Find("trigger").gameObject, driver);
+		Frames(2);
+		Assert.True(first.destroyed);
+		Transform sec3 = road.transform.Find("sec3");
+		Same(new Vector3(-30, 180, 180), sec3.localRotation);
+		Same(new Vector3(0, 0, -15), sec3.Find("boc0").localRotation);
+		Same(new Vector3(0, 0, -45), sec3.Find("boc1").localRotation);
+		Engine.Contact(sec3.Find("trigger").gameObject, driver);
+		Frames(2);
+		Assert.True(sec3.destroyed);
+		Same(new Vector3(-60, 180, 180), road.transform.Find("sec4").localRotation);
+	}
+
+	[Fact]
+	public void SectionsGetGiftsAndRampsAndClearRoadReplacesTheOneBehind()
+	{
+		PlayerPrefs.SetInt("tuto", 1);
+		PlayerPrefs.SetString("word", "");
+		Player();
+		GameObject first;
+		Transform sec = Road(out first).transform;
+		Frames(1);
+		sec.gameObject.SendMessage("CreateBlock");
+		Frames(2);
+		Transform secs = sec.Find("sec3");
+		secs.SendMessage("ClearRoad");
+		Frames(2);
+		Assert.Null(secs.Find("boc0"));
+		Assert.NotNull(secs.Find("boc2"));
+		secs.SendMessage("ClearRoad");
+		Frames(2);
+		Assert.NotNull(secs.Find("boc3").GetComponent("SetBonus"));
+		Assert.Null(secs.Find("boc2").GetComponent("SetBonus"));
+		Assert.Contains(secs.Find("boc3").children, c => c.name.StartsWith("gift"));
+		for (int i = 0; i < 44; i++) { secs.SendMessage("ClearRoad"); Frames(1); }
+		Assert.NotNull(secs.Find("boc47").GetComponent("PutRamp"));
+		Assert.Contains(secs.Find("boc47").children, c => c.tag == "rampa");
+		Assert.Null(secs.Find("boc46").GetComponent("PutRamp"));
+	}
+
+	[Fact]
+	public void SectionsStartWithTheTutorialUntilItIsDone()
+	{
+		PlayerPrefs.SetInt("tuto", 0);
+		Player();
+		GameObject first;
+		Transform road = Road(out first).transform;
+		Frames(1);
+		road.gameObject.SendMessage("CreateBlock");
+		Frames(2);
+		Transform secs = road.Find("sec3");
+		Assert.NotNull(secs.Find("boc0").GetComponent("Touchhh"));
+		Assert.NotNull(secs.Find("boc1").GetComponent("Touchhh"));
+	}
+
+	[Fact]
+	public void PiecesAlongZMoveOnOnceThePlayerPassesThem()
+	{
+		GameObject player = Player();
+		GameObject road = Obj("road");
+		road.Add<RoadUpdate>();
+		road.transform.localPosition = new Vector3(0, 0, 100);
+		GameObject box = Obj("box");
+		box.Add<BoxCome>();
+		GameObject coin = Obj("gold");
+		coin.Add<ObjectTurn>();
+		coin.transform.localPosition = new Vector3(0, 0, 50);
+		GameObject tree = Obj("tree");
+		tree.Add<ObjectTurn>();
+		tree.transform.localPosition = new Vector3(0, 0, 50);
+		GameObject sign = Obj("sign");
+		sign.Add<Levha2Update>();
+		GameObject lamp = Obj("lamp");
+		lamp.Add<ObjHorPos>();
+		foreach (GameObject g in new[] { road, box, coin, tree, sign, lamp }) Engine.Add(g);
+		Frames(2);
+		Assert.Equal(1200f, box.transform.position.z);
+		Assert.Contains(sign.transform.localPosition.x, new[] { 0f, -13f, 13f });
+		Assert.Contains(lamp.transform.localPosition.x, new[] { 0f, -13.5f, 13.5f });
+		Quaternion turned = coin.transform.localRotation;
+		Frames(1);
+		Assert.NotEqual(turned, coin.transform.localRotation);
+		player.transform.localPosition = new Vector3(0, 0, 200);
+		Frames(2);
+		Assert.Equal(600f, road.transform.position.z);
+		Assert.True(tree.destroyed);
+		Assert.False(coin.destroyed);
+		player.transform.localPosition = new Vector3(0, 0, 1300);
+		Frames(2);
+		Assert.Equal(2400f, box.transform.position.z);
+	}
+
+	[Fact]
+	public void ContactRemovesTheBlockAndRampsStayHalfTheTime()
+	{
+		GameObject block = Obj("block");
+		GameObject row = Obj("row", block);
+		GameObject car = Obj("car", row);
+		car.Add<Collider>();
+		car.Add<ObjCread>();
+		Engine.Add(block);
+		GameObject hit = Engine.Add(Obj("driver"));
+		Engine.Contact(car, hit);
+		Frames(1);
+		Assert.True(block.destroyed);
+		Random.rng = new System.Random(7);
+		GameObject[] ramps = Enumerable.Range(0, 40).Select(i => Obj("ramp", null, "rampa")).ToArray();
+		foreach (GameObject r in ramps) { r.Add<RampaStates>(); Engine.Add(r); }
+		Frames(1);
+		int kept = ramps.Count(r => !r.destroyed);
+		Assert.InRange(kept, 10, 30);
+	}
+
+	[Fact]
+	public void AnimationEventTargetsDoTheirPart()
+	{
+		GameObject fade = Obj("fade");
+		Renderer r = fade.Add<Renderer>();
+		AlphaPlay alpha = fade.Add<AlphaPlay>();
+		GameObject riser = Obj("riser");
+		riser.Add<UpCharRise>();
+		GameObject character = Obj("character", riser);
+		character.Add<Animator>();
+		character.Add<Char1AnimContoller>();
+		GameObject mover = Obj("mover");
+		mover.Add<CharLeftMove>();
+		mover.Add<CharContollerJump>();
+		mover.transform.localPosition = new Vector3(0, 3, 0);
+		GameObject car = Obj("car");
+		Animator carAnim = car.Add<Animator>();
+		car.Add<b>();
+		GameObject scooter = Obj("scooter");
+		scooter.Add<Animator>();
+		scooter.Add<ScooterContoller>();
+		scooter.transform.localPosition = new Vector3(1, 2, 3);
+		foreach (GameObject g in new[] { fade, riser, mover, car, scooter }) Engine.Add(g);
+		Frames(1);
+		r.enabled = false;
+		fade.SendMessage("_OpacityUp", 1);
+		Assert.True(r.enabled);
+		Assert.Equal(0f, r.material.color.a);
+		Frames(2);
+		Assert.Equal(0.1f, r.material.color.a, 2);
+		fade.SendMessage("AlphaFinished");
+		Frames(1);
+		Assert.Equal(1f, r.material.color.a);
+		Assert.Null(fade.GetComponent("AlphaPlay"));
+		riser.SendMessage("CharRise");
+		Frames(40);
+		Assert.True(riser.transform.localPosition.y >= 12);
+		Assert.Equal("jumpnor", character.transform.GetComponent<Animator>().state);
+		mover.SendMessage("GoLeft");
+		mover.SendMessage("LetsJump", 1);
+		Frames(20);
+		Assert.Equal(13.5f, mover.transform.position.x, 1);
+		Assert.Equal(24f, mover.transform.position.y, 1);
+		mover.SendMessage("LetsJump", -1);
+		Frames(20);
+		Assert.Equal(3f, mover.transform.position.y);
+		Assert.False(carAnim.enabled);
+		Frames(240);
+		Assert.True(carAnim.enabled);
+		car.SendMessage("SetCarDir", 1);
+		Same(new Vector3(0, 270, 0), car.transform.localRotation);
+		scooter.SendMessage("SetSco");
+		Assert.Equal(0f, scooter.transform.localPosition.z);
+	}
+}
