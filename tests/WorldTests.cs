@@ -89,18 +89,24 @@ public class WorldTests
 		Same(new Vector3(-60, 180, 180), road.transform.Find("sec4").localRotation);
 	}
 
+	// The road's first made section (sec3), its CreateSecs started.
+	private static Transform Sections(int tuto)
+	{
+		PlayerPrefs.SetInt("tuto", tuto);
+		Player();
+		GameObject first;
+		Transform road = Road(out first).transform;
+		Frames(1);
+		road.gameObject.SendMessage("CreateBlock");
+		Frames(2);
+		return road.Find("sec3");
+	}
+
 	[Fact]
 	public void SectionsGetGiftsAndRampsAndClearRoadReplacesTheOneBehind()
 	{
-		PlayerPrefs.SetInt("tuto", 1);
 		PlayerPrefs.SetString("word", "");
-		Player();
-		GameObject first;
-		Transform sec = Road(out first).transform;
-		Frames(1);
-		sec.gameObject.SendMessage("CreateBlock");
-		Frames(2);
-		Transform secs = sec.Find("sec3");
+		Transform secs = Sections(1);
 		secs.SendMessage("ClearRoad");
 		Frames(2);
 		Assert.Null(secs.Find("boc0"));
@@ -119,14 +125,7 @@ public class WorldTests
 	[Fact]
 	public void SectionsStartWithTheTutorialUntilItIsDone()
 	{
-		PlayerPrefs.SetInt("tuto", 0);
-		Player();
-		GameObject first;
-		Transform road = Road(out first).transform;
-		Frames(1);
-		road.gameObject.SendMessage("CreateBlock");
-		Frames(2);
-		Transform secs = road.Find("sec3");
+		Transform secs = Sections(0);
 		Assert.NotNull(secs.Find("boc0").GetComponent("Touchhh"));
 		Assert.NotNull(secs.Find("boc1").GetComponent("Touchhh"));
 	}
