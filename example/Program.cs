@@ -73,6 +73,7 @@ internal static class Program
 		foreach (GUI.Drawn d in GUI.drawn.Where(d => d.kind != "button" && !string.IsNullOrWhiteSpace(d.text) && d.kind != "texture").GroupBy(d => d.text).Select(g => g.First()))
 			Console.WriteLine("  " + d.text);
 		foreach (string text in Host.Texts()) Console.WriteLine("  text: " + text);
+		Console.WriteLine("  pictures: " + string.Join(" ", GUI.drawn.Where(d => d.kind == "texture" && d.text != null).Select(d => d.text).Distinct()));
 		int n = 0;
 		foreach (GUI.Drawn b in GUI.drawn.Where(d => d.kind == "button"))
 			Console.WriteLine("  [" + ++n + "] " + string.Join(" | ", Host.Inside(b)));
