@@ -56,7 +56,7 @@ public class MenuTests : Play
 		Click("German");
 		Click(11, 30);
 		Assert.Equal(2, PlayerPrefs.GetInt("lan"));
-		Click(5, 40);
+		Key(KeyCode.Escape, 40);
 		Assert.Null(Camera("Options"));
 		Assert.Contains("Tippen, Um Zu Spielen", Host.Texts());
 		Assert.Contains("Partitur", Labels());

@@ -46,6 +46,11 @@ public class RunTests : Play
 		Frames(3);
 		Assert.Equal("jump", Driver.Find("chr").GetComponent<Animator>().state);
 		Assert.Equal(12f, Driver.Find("cern").localPosition.y);
+		float y = UnityEngine.Camera.main.transform.localPosition.y;
+		Hit("rampa");
+		Frames(20);
+		Assert.Equal("high", Driver.GetComponent<Animator>().state);
+		Assert.Equal(y + 13, UnityEngine.Camera.main.transform.localPosition.y, 1);
 		int score = int.Parse(Labels()[0]);
 		Frames(10);
 		Assert.Equal(score + 8, int.Parse(Labels()[0]));
