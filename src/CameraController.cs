@@ -37,11 +37,15 @@ public class CameraController : MonoBehaviour {
 		transform.parent.SendMessage("SetGoGo");
 		track.SendMessage("RoadResumed",type);
 	}
+	int FreeLevel(){
+		int lvl=PlayerPrefs.GetInt("freedom");
+		return lvl<1?1:lvl;
+	}
 	void SaveRun(int point,int collect,int pie){
 		PlayerPrefs.SetInt("gold",PlayerPrefs.GetInt("gold")+collect);
 		if(point>PlayerPrefs.GetInt("record"))PlayerPrefs.SetInt("record",point);
 		if(PlayerPrefs.GetInt("missid")>0)return;
-		int lvl=PlayerPrefs.GetInt("freedom");if(lvl<1)lvl=1;
+		int lvl=FreeLevel();
 		int[] goal=Missions.FreeGoals(lvl);
 		if(point>=goal[0] && collect>=goal[1] && pie>=goal[2] && lvl<32)PlayerPrefs.SetInt("freedom",lvl+1);
 	}
@@ -52,8 +56,7 @@ public class CameraController : MonoBehaviour {
 			gameObject.AddComponent("MissionPause");
 			SendMessage("SetStatics",new int[]{CharContoller.mype,CharContoller.hdf,sts[2]});
 		}else{
-			int lvl=PlayerPrefs.GetInt("freedom");if(lvl<1)lvl=1;
-			int[] goal=Missions.FreeGoals(lvl);
+			int[] goal=Missions.FreeGoals(FreeLevel());
 			gameObject.AddComponent("PauseScreen");
 			SendMessage("SetStatics",new int[]{sts[0],goal[0],sts[1],goal[1],sts[2],goal[2]});
 		}

@@ -44,7 +44,6 @@ namespace UnityEngine
 		internal static void Reset()
 		{
 			foreach (GameObject go in roots.ToArray()) Kill(go);
-			roots.Clear();
 			toDestroy.Clear();
 			log.Clear();
 			Resources.prefabs.Clear();
@@ -73,10 +72,10 @@ namespace UnityEngine
 			List<Rect> buttons = GUI.drawn.Where(d => d.kind == "button").Select(d => d.rect).ToList();
 			Rect r = buttons[button];
 			GUI.clickButton = button;
-			for (int i = -1; i < 10 * 10 && GUI.clickButton >= 0; i++)
+			for (int i = -1; i < 10 * 10; i++)
 			{
 				Vector2 p = new Vector2(r.x + r.width * (i < 0 ? 0.5f : (i % 10 + 0.5f) / 10), r.y + r.height * (i < 0 ? 0.5f : (i / 10 + 0.5f) / 10));
-				if (!buttons.Take(button).Any(b => b.Contains(p))) { GUI.click = p; GUI.clickButton = -1; }
+				if (!buttons.Take(button).Any(b => b.Contains(p))) { GUI.click = p; GUI.clickButton = -1; break; }
 			}
 			Frame();
 		}
