@@ -1,5 +1,6 @@
 // The scene and prefab files Unity would load (shared/SCENES.md): the least layout each scene needs, built in
 // plain C# - objects, names, tags, the game's own components and their inspector fields. No game logic.
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -204,6 +205,13 @@ internal static class Scenes
 		return block;
 	}
 
+	// The character's animator controller asset: the states Char1AnimContoller triggers.
+	private static readonly Dictionary<string, string> character = new Dictionary<string, string>
+	{
+		{ "Down", "down" }, { "Return", "go" }, { "NBigJump", "pbjump" }, { "Nrake", "nrake" },
+		{ "Nloop", "nloop" }, { "Nremove", "nremove" }, { "Fall", "fall" }
+	};
+
 	// The Resources paths the scripts instantiate.
 	private static void Prefabs()
 	{
@@ -213,7 +221,9 @@ internal static class Scenes
 			driver.Add<Animator>();
 			driver.Add<ScooterContoller>();
 			GameObject chr = Obj("chr", driver);
-			chr.Add<Animator>().state = "go";  // its controller starts in "go"
+			Animator chrAnim = chr.Add<Animator>();
+			chrAnim.state = chrAnim.entry = "go";
+			chrAnim.transitions = character;
 			Char1AnimContoller anim = chr.Add<Char1AnimContoller>();
 			Obj("sha", chr).Add<Renderer>();
 			GameObject cern = Marker("cern", driver);

@@ -46,6 +46,10 @@ public class RunTests : Play
 		Frames(3);
 		Assert.Equal("jump", Driver.Find("chr").GetComponent<Animator>().state);
 		Assert.Equal(12f, Driver.Find("cern").localPosition.y);
+		Frames(60);
+		Engine.Swipe(0, 60);
+		Frames(3);
+		Assert.Equal(12f, Driver.Find("cern").localPosition.y);
 		float y = UnityEngine.Camera.main.transform.localPosition.y;
 		Hit("rampa");
 		Frames(20);
@@ -64,6 +68,16 @@ public class RunTests : Play
 		Assert.Null(Track.Find("broo0"));
 		Assert.NotNull(Track.Find("broo6").GetComponent("SetBonus"));
 		Assert.Null(Track.Find("broo5").GetComponent("SetBonus"));
+		Hit("obstacle");
+		Assert.False(Shows("ContinueScreen"));
+		Frames(300);
+		Assert.Equal(y, UnityEngine.Camera.main.transform.localPosition.y, 1);
+		Engine.Swipe(60, 0);
+		Frames(3);
+		Assert.Equal("mright", Driver.GetComponent<Animator>().state);
+		Hit("obstacle");
+		Frames(2);
+		Assert.True(Shows("ContinueScreen"));
 		NoErrors();
 	}
 

@@ -32,6 +32,7 @@ public class WorldTests
 	{
 		GameObject player = Obj("Player");
 		player.Add<SpeedCo>();
+		player.Add<Collider>();
 		Obj("Main Camera", player, "MainCamera").Add<Camera>();
 		return Engine.Add(player);
 	}
@@ -176,7 +177,9 @@ public class WorldTests
 		car.Add<Collider>();
 		car.Add<ObjCread>();
 		Engine.Add(block);
-		GameObject hit = Engine.Add(Obj("driver"));
+		GameObject hit = Obj("driver");
+		hit.Add<Collider>();
+		Engine.Add(hit);
 		Engine.Contact(car, hit);
 		Frames(1);
 		Assert.True(block.destroyed);

@@ -43,12 +43,22 @@ namespace UnityEngine
 		public void Stop() { playing = false; }
 	}
 
+	// The controller asset a scene gives an Animator: its entry state and the state each trigger leads to. Every clip
+	// is missing art, so under a controller a state lasts one placeholder length of game time, then goes to the entry.
 	public class Animator : Behaviour
 	{
-		internal string state = "";
-		internal readonly List<string> triggers = new List<string>();
+		private const float clip = 0.5f;
+		internal string entry;
+		internal Dictionary<string, string> transitions;
+		private string now = "";
+		private float since;
+		internal string state
+		{
+			get { if (transitions != null && Time.levelTime - since >= clip) now = entry; return now; }
+			set { now = value; since = Time.levelTime; }
+		}
 		public void Play(string stateName) { state = stateName; }
-		public void SetTrigger(string name) { triggers.Add(name); }
+		public void SetTrigger(string name) { if (transitions != null && transitions.ContainsKey(name)) state = transitions[name]; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { state = state }; }
 	}
 

@@ -80,10 +80,18 @@ namespace UnityEngine
 			Frame();
 		}
 
+		// As in Unity, no trigger where either collider is disabled or its object inactive.
 		internal static void Contact(GameObject a, GameObject b)
 		{
+			if (!Touchable(a) || !Touchable(b)) return;
 			Send(a, "OnTriggerEnter", b.Get(typeof(Collider)), true, false);
 			Send(b, "OnTriggerEnter", a.Get(typeof(Collider)), true, false);
+		}
+
+		private static bool Touchable(GameObject go)
+		{
+			Collider c = (Collider)go.Get(typeof(Collider));
+			return go.activeInHierarchy && c != null && c.isEnabled;
 		}
 
 		internal static void Broadcast(string message, object value)
