@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
@@ -13,9 +14,11 @@ public class CameraController : MonoBehaviour {
 	private Vector3 camgoal;
 	private int[] stats;
 	private int conts;
+	private List<int> bars=new List<int>();
 
 	public virtual void Start (){
 		isMagnet=0;
+		Time.timeScale=1;
 		campos=camgoal=transform.localPosition;
 	}
 	public virtual void Update (){
@@ -28,12 +31,14 @@ public class CameraController : MonoBehaviour {
 	}
 	void StopRun(){
 		Time.timeScale=0;
+		Bars(false);
 		transform.parent.SendMessage("SetStay");
 		track.SendMessage("RoadPaused");
 	}
 	void GoRun(int type){
-		CharContoller.runtype=0;
+		CharContoller.runtype=GetComponent("Bare2")!=null?-4:0;
 		Time.timeScale=1;
+		Bars(true);
 		transform.parent.SendMessage("SetGoGo");
 		track.SendMessage("RoadResumed",type);
 	}
@@ -82,6 +87,7 @@ public class CameraController : MonoBehaviour {
 	public virtual void Goon(){
 		conts++;
 		Destroy(GetComponent("ContinueScreen"));
+		camgoal.z=campos.z;
 		GoRun(1);
 	}
 	public virtual void TimeFailed(){
@@ -107,22 +113,27 @@ public class CameraController : MonoBehaviour {
 	}
 	public virtual void DrawBar(int n){
 		if(n==1)isMagnet=1;
-		Component bar=GetComponent("Bare"+n);
-		if(bar!=null){
-			switch(n){
-			case 1:((Bare1)bar).EnergyFull();break;
-			case 2:((Bare2)bar).EnergyFull();break;
-			case 3:((Bare3)bar).EnergyFull();break;
-			case 4:((Bare4)bar).EnergyFull();break;
-			case 5:((Bare5)bar).EnergyFull();break;}
-			return;
-		}
-		for(int i=1;i<6;i++)if(GetComponent("Bare"+i)!=null){SendMessage("SetVer");break;}
+		if(bars.Contains(n)){BarDo(n,true);return;}
+		if(bars.Count>0)SendMessage("SetVer");
+		bars.Add(n);
 		gameObject.AddComponent("Bare"+n);
 	}
 	public virtual void FiniBar(int n){
 		if(n==1)isMagnet=0;
-		for(int i=1;i<6;i++)if(i!=n && GetComponent("Bare"+i)!=null){SendMessage("VerDown");break;}
+		for(int i=0;i<bars.IndexOf(n);i++)BarDo(bars[i],false);
+		bars.Remove(n);
+	}
+	void Bars(bool on){
+		foreach(int n in bars)((MonoBehaviour)GetComponent("Bare"+n)).enabled=on;
+	}
+	void BarDo(int n,bool full){
+		Component bar=GetComponent("Bare"+n);
+		switch(n){
+		case 1:if(full)((Bare1)bar).EnergyFull();else ((Bare1)bar).VerDown();break;
+		case 2:if(full)((Bare2)bar).EnergyFull();else ((Bare2)bar).VerDown();break;
+		case 3:if(full)((Bare3)bar).EnergyFull();else ((Bare3)bar).VerDown();break;
+		case 4:if(full)((Bare4)bar).EnergyFull();else ((Bare4)bar).VerDown();break;
+		case 5:if(full)((Bare5)bar).EnergyFull();else ((Bare5)bar).VerDown();break;}
 	}
 	public virtual void WordTaked(){
 		PlayerPrefs.SetInt("useword",PlayerPrefs.GetInt("useword")+1);

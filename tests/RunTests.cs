@@ -114,30 +114,39 @@ public class RunTests : Play
 	public void MagnetPullsCoinsWhileItsBarRunsAndARunningBarIsRefilled()
 	{
 		Run();
+		PlayerPrefs.SetInt("e4", 45);
 		Hit("x2");
 		Hit("mag");
+		Hit("gx2");
 		Assert.Equal(1, CameraController.isMagnet);
 		Frames(2);
-		float bottom = GUI.drawn.Last(d => d.text == "e1").rect.y;
-		Assert.True(GUI.drawn.Last(d => d.text == "e5").rect.y < bottom);
+		float bottom = Bar("e4"), middle = Bar("e1");
+		Assert.True(Bar("e5") < middle && middle < bottom);
 		Frames(20);
 		Hit("mag");
 		Frames(20);
 		Assert.False(Shows("Bare5"));
-		Assert.True(Shows("Bare1"));
 		Assert.Equal(1, CameraController.isMagnet);
-		Assert.Equal(bottom, GUI.drawn.Last(d => d.text == "e1").rect.y);
+		Assert.Equal(middle, Bar("e1"));
+		Assert.Equal(bottom, Bar("e4"));
+		Frames(8);
+		Assert.False(Shows("Bare4"));
+		Assert.Equal(bottom, Bar("e1"));
 		Frames(20);
 		Assert.False(Shows("Bare1"));
 		Assert.Equal(0, CameraController.isMagnet);
 		Assert.DoesNotContain(Engine.log, l => l.Contains("no receiver"));
 	}
 
+	private static float Bar(string icon) { return GUI.drawn.Last(d => d.text == icon).rect.y; }
+
 	[Fact]
 	public void PauseShowsTheLevelGoalsAndResumesAfterTheCountdown()
 	{
 		Run();
 		Hit("pizza");
+		Hit("x2");
+		Hit("shi");
 		Click("<pause>", 30);
 		Assert.True(Shows("PauseScreen"));
 		Assert.Contains("Score 7000 points for one run.", Labels());
@@ -150,8 +159,15 @@ public class RunTests : Play
 		Click(1, 30);
 		Frames(150);
 		Assert.False(Shows("PauseScreen"));
-		Assert.Equal(0, CharContoller.runtype);
+		Assert.Equal(-4, CharContoller.runtype);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.True(Shows("Bare2") && Shows("Bare5"));
+		Assert.Contains("2x", Labels());
+		Hit("obstacle");
+		Assert.False(Shows("ContinueScreen"));
+		Frames(40);
+		Assert.Contains("1x", Labels());
+		Assert.Equal(0, CharContoller.runtype);
 		x = Player.localPosition.x;
 		Frames(1);
 		Assert.Equal(8f, Player.localPosition.x - x);
@@ -179,7 +195,8 @@ public class RunTests : Play
 	{
 		Run();
 		Host.Pass();
-		Frames(1);
+		Engine.Swipe(-60, 0);
+		Frames(20);
 		Crash();
 		Assert.True(Shows("ContinueScreen"));
 		Assert.False(Driver.gameObject.activeSelf);
@@ -189,6 +206,8 @@ public class RunTests : Play
 		Assert.Equal(4, PlayerPrefs.GetInt("pizza"));
 		Assert.True(Driver.gameObject.activeSelf);
 		Assert.Equal(0, CharContoller.runtype);
+		Frames(10);
+		Assert.Equal(0f, UnityEngine.Camera.main.transform.localPosition.z);
 		Assert.Null(Track.Find("broo1"));
 		Assert.NotNull(Track.Find("broo3"));
 		Crash();
@@ -225,6 +244,7 @@ public class RunTests : Play
 		Assert.Equal(1, PlayerPrefs.GetInt("freedom"));
 		Click("Play", 3);
 		Assert.Equal("GameScreen", Engine.scene);
+		Assert.Equal(1f, Time.timeScale);
 		NoErrors();
 	}
 
