@@ -61,14 +61,20 @@ internal static class Host
 			.Where(t => t != null && !string.IsNullOrEmpty(t.text)).Select(t => t.text);
 	}
 
+	// The AudioSources playing, by their objects' names, with the volume where it is below 1.
+	internal static IEnumerable<string> Sounds()
+	{
+		return All().Where(g => g.activeInHierarchy).Select(g => g.Get(typeof(AudioSource)) as AudioSource)
+			.Where(a => a != null && a.isPlaying).Select(a => a.gameObject.name + (a.volume < 1 ? " " + a.volume : ""));
+	}
+
 	// The button's own text, then the labels and (in brackets) the pictures drawn inside it.
 	internal static IEnumerable<string> Inside(GUI.Drawn button)
 	{
 		if (!string.IsNullOrWhiteSpace(button.text)) yield return button.text;
-		foreach (GUI.Drawn d in GUI.drawn.Where(d => d.kind != "button" && !string.IsNullOrWhiteSpace(d.text)).GroupBy(d => d.text).Select(g => g.First()))
+		foreach (GUI.Drawn d in GUI.drawn.Where(d => d.kind != "button" && !string.IsNullOrWhiteSpace(d.text)
+			&& button.rect.Contains(new Vector2(d.rect.x + d.rect.width / 2, d.rect.y + d.rect.height / 2))).GroupBy(d => d.text).Select(g => g.First()))
 		{
-			float x = d.rect.x + d.rect.width / 2, y = d.rect.y + d.rect.height / 2;
-			if (!button.rect.Contains(new Vector2(x, y))) continue;
 			if (d.kind != "texture") yield return d.text;
 			else if (d.rect.width * d.rect.height <= 1.5f * button.rect.width * button.rect.height) yield return "<" + d.text + ">";
 		}

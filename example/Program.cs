@@ -43,7 +43,7 @@ internal static class Program
 			case "screen": Screen(); break;
 			case "click": Engine.Click(int.Parse(arg) - 1); break;
 			case "key": Input.down.Add(Enum.Parse<KeyCode>(arg)); Engine.Frame(); break;
-			case "tap": Input.mouseUp = true; Engine.Frame(); break;
+			case "tap": Engine.Tap(); Engine.Frame(); Engine.Frame(); break;
 			case "swipe": Swipe(arg); break;
 			case "hit": Host.Hit(arg); Engine.Frame(); break;
 			case "touch": Host.Touch(arg); Engine.Frame(); break;
@@ -77,5 +77,6 @@ internal static class Program
 		int n = 0;
 		foreach (GUI.Drawn b in GUI.drawn.Where(d => d.kind == "button"))
 			Console.WriteLine("  [" + ++n + "] " + string.Join(" | ", Host.Inside(b)));
+		Console.WriteLine("  sounds: " + string.Join(" ", Host.Sounds()));
 	}
 }

@@ -53,10 +53,18 @@ internal static class Scenes
 		return Obj(name, parent).Add<AudioSource>();
 	}
 
-	// An inspector texture: blank placeholder art, as the files under Resources are.
-	private static Texture2D Blank(string name)
+	// An effect sound: FxVol mutes it when the Sound Fx option is off.
+	private static AudioSource FxSound(string name, GameObject parent)
 	{
-		return new Texture2D { w = 200, h = 100, name = name };
+		AudioSource so = Sound(name, parent);
+		so.gameObject.Add<FxVol>();
+		return so;
+	}
+
+	// An inspector texture: blank placeholder art, as the files under Resources are.
+	private static Texture2D Blank(string name, int w = 200, int h = 100)
+	{
+		return new Texture2D { w = w, h = h, name = name };
 	}
 
 	private static GameObject MainCamera(GameObject parent = null)
@@ -81,16 +89,14 @@ internal static class Scenes
 		GameObject cam = MainCamera(services);
 		Userface user = cam.Add<Userface>();
 		cam.Add<HeeeyZapMain>();
-		AudioSource btnso = Sound("btnso", cam);
-		btnso.gameObject.Add<FxVol>();
-		user.btnso = btnso;
+		user.btnso = FxSound("btnso", cam);
 		user.siso = Sound("siso", cam);
 		GameObject menu = Obj("Menu");
 		user.ocon = menu;
 		GameObject theme = Obj("Theme");
 		GameObject music = Obj("theme");
 		AudioSource song = music.Add<AudioSource>();
-		song.playOnAwake = true;
+		song.playOnAwake = song.loop = true;
 		music.Add<MusicOps>();
 		theme.Add<ThemeMusic>().theme = song;
 		Engine.Add(services);
@@ -150,8 +156,8 @@ internal static class Scenes
 		cam.Add<PlayServices>();
 		page.btnso = Sound("btnso", cam);
 		page.siso = Sound("siso", cam);
-		page.bg1 = Blank("bg1");
-		page.bg2 = Blank("bg2");
+		page.bg1 = Blank("bg1", 768, 432);
+		page.bg2 = Blank("bg2", 768, 432);
 		page.locked = Blank("locked");
 		page.unlocked = Blank("unlocked");
 		Engine.Add(cam);
@@ -162,14 +168,14 @@ internal static class Scenes
 		GameObject player = Obj("Player");
 		player.Add<SpeedCo>();
 		MoveContoller move = player.Add<MoveContoller>();
-		move.swso = Sound("swso", player);
-		move.juso = Sound("juso", player);
-		move.beso = Sound("beso", player);
+		move.swso = FxSound("swso", player);
+		move.juso = FxSound("juso", player);
+		move.beso = FxSound("beso", player);
 		GameObject cam = MainCamera(player);
 		CameraController camera = cam.Add<CameraController>();
-		camera.btnso = Sound("btnso", cam);
-		camera.siso = Sound("siso", cam);
-		camera.sayso = Sound("sayso", cam);
+		camera.btnso = FxSound("btnso", cam);
+		camera.siso = FxSound("siso", cam);
+		camera.sayso = FxSound("sayso", cam);
 		cam.Add<HeeeyZapMain>();
 		GameObject hole = Marker("Hole", player);
 		hole.Add<Hole>();
@@ -237,9 +243,7 @@ internal static class Scenes
 		}
 		foreach (string s in new[] { "coso", "boso" })
 		{
-			GameObject so = Obj(s);
-			so.Add<AudioSource>();
-			Resources.prefabs["Sounds/" + s] = so;
+			Resources.prefabs["Sounds/" + s] = FxSound(s, null).gameObject;
 		}
 		for (int i = 0; i < 3; i++)
 		{

@@ -131,9 +131,11 @@ public class MenuTests : Play
 		PlayerPrefs.SetInt("Fx", 1);
 		Load("MainScreen");
 		AudioSource theme = Host.All().Single(g => g.GetComponent("MusicOps") != null && g.keep).audio;
-		Assert.True(theme.isPlaying);
-		Assert.Equal(0.25f, theme.volume);
-		Assert.Equal(0f, UnityEngine.Camera.main.transform.Find("btnso").audio.volume);
+		Assert.Equal(new[] { "theme(Clone) 0.25" }, Host.Sounds());
+		Click("Options", 1);
+		Assert.Contains("btnso 0", Host.Sounds());
+		Frames(40);
+		Assert.DoesNotContain("btnso 0", Host.Sounds());
 		Load("SelectScreen");
 		Load("MainScreen");
 		Assert.Single(Host.All(), g => g.GetComponent("MusicOps") != null && g.keep);
@@ -144,5 +146,10 @@ public class MenuTests : Play
 		PlayerPrefs.SetInt("Music", 0);
 		Frames(1);
 		Assert.True(theme.isPlaying);
+		PlayerPrefs.SetInt("tuto", 1);
+		Load("GameScreen", 10);
+		for (int i = 0; i < 40; i++) { Host.Hit("gold"); Engine.Frame(); }
+		Assert.Contains("coso(Clone) 0", Host.Sounds());
+		Assert.Equal("co1", Host.All().First(g => g.name == "coso(Clone)").audio.clip.name);
 	}
 }

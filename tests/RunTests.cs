@@ -194,6 +194,7 @@ public class RunTests : Play
 	public void CrashThenContinuePaidInPizzaGoesOnWithoutTheBlock()
 	{
 		Run();
+		PlayerPrefs.SetInt("pizza", 1);
 		Host.Pass();
 		Engine.Swipe(-60, 0);
 		Frames(20);
@@ -203,7 +204,7 @@ public class RunTests : Play
 		Assert.Contains("1", Host.Inside(GUI.drawn.Find(d => d.kind == "button")));
 		Click(1);
 		Assert.False(Shows("ContinueScreen"));
-		Assert.Equal(4, PlayerPrefs.GetInt("pizza"));
+		Assert.Equal(0, PlayerPrefs.GetInt("pizza"));
 		Assert.True(Driver.gameObject.activeSelf);
 		Assert.Equal(0, CharContoller.runtype);
 		Frames(10);
@@ -212,10 +213,9 @@ public class RunTests : Play
 		Assert.NotNull(Track.Find("broo3"));
 		Crash();
 		Assert.Contains("2", Host.Inside(GUI.drawn.Find(d => d.kind == "button")));
-		PlayerPrefs.SetInt("pizza", 1);
 		Click(1);
 		Assert.True(Shows("ContinueScreen"));
-		Assert.Equal(1, PlayerPrefs.GetInt("pizza"));
+		Assert.Equal(0, PlayerPrefs.GetInt("pizza"));
 		NoErrors();
 	}
 
@@ -370,7 +370,8 @@ public class RunTests : Play
 		Frames(100);
 		Assert.Contains(GUI.drawn, d => d.text == "touch" || d.text == "move");
 		Assert.Equal(0, PlayerPrefs.GetInt("tuto"));
-		Frames(200);
+		Engine.Tap();
+		Frames(2);
 		Assert.Equal(1, PlayerPrefs.GetInt("tuto"));
 	}
 }

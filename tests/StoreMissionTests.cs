@@ -63,20 +63,22 @@ public class MissionMapTests : Play
 	}
 
 	[Fact]
-	public void ArrowKeysScrollTheMapAndBackLeavesTheGoal()
+	public void TheMapScrollsToMissionFortyAndBackLeavesTheGoal()
 	{
-		PlayerPrefs.SetInt("mm", 3);
+		PlayerPrefs.SetInt("mm", 40);
 		Load("MissionScene", 40);
 		Click(1, 20);
-		Assert.Contains("Make  3700  Score", Labels());
-		Assert.Equal(3, PlayerPrefs.GetInt("missid"));
+		Assert.Contains("Mission 40", Labels());
 		Click(3, 20);
 		Assert.Equal("MissionScene", Engine.scene);
 		Assert.DoesNotContain("Play", Labels());
-		float top = GUI.drawn.Find(d => d.text == "bg2").rect.y;
-		Input.held.Add(KeyCode.UpArrow);
-		Frames(10);
-		Input.held.Clear();
-		Assert.True(GUI.drawn.Find(d => d.text == "bg2").rect.y > top);
+		float end = GUI.drawn.Find(d => d.text == "bg2").rect.y;
+		for (int i = 0; i < 10; i++) Key(KeyCode.DownArrow);
+		Assert.True(GUI.drawn.Find(d => d.text == "bg2").rect.y < end);
+		for (int i = 0; i < 20; i++) Key(KeyCode.UpArrow);
+		Click(1, 20);
+		Click("Play", 30);
+		Assert.Equal("GameScreen", Engine.scene);
+		Assert.Equal(40, PlayerPrefs.GetInt("missid"));
 	}
 }

@@ -32,14 +32,18 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
+	// A source not set to loop stops after its clip; the clips are empty placeholders, so each lasts half a second
+	// (of the frame clock, which timeScale doesn't stop, as it doesn't stop Unity's audio).
 	public class AudioSource : Behaviour
 	{
-		internal bool playOnAwake;
-		internal bool playing;
+		private const float length = 0.5f;
+		internal bool playOnAwake, loop;
+		private bool playing;
+		private float since;
 		public AudioClip clip { internal get; set; }
 		public float volume { internal get; set; } = 1;
-		public bool isPlaying { get { return playing; } }
-		public void Play() { playing = true; }
+		public bool isPlaying { get { return playing && (loop || Time.realTime - since < length); } }
+		public void Play() { playing = true; since = Time.realTime; }
 		public void Stop() { playing = false; }
 	}
 

@@ -65,6 +65,14 @@ namespace UnityEngine
 			Input.queued.Enqueue(new[] { new Touch { touchPhase = TouchPhase.Ended } });
 		}
 
+		// A tap on a phone: a touch (Began, then Ended) and the mouse-up Unity makes of it.
+		internal static void Tap()
+		{
+			Input.mouseUp = true;
+			Input.queued.Enqueue(new[] { new Touch { touchPhase = TouchPhase.Began } });
+			Input.queued.Enqueue(new[] { new Touch { touchPhase = TouchPhase.Ended } });
+		}
+
 		// Clicks the button where no button drawn before it covers it (the first button under a click takes it);
 		// where the placeholder art leaves it wholly covered, the click goes to the button by its place in the order.
 		internal static void Click(int button)
