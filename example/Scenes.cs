@@ -6,8 +6,6 @@ using UnityEngine;
 
 internal static class Scenes
 {
-	internal static readonly string[] names = { "MainScreen", "SelectScreen", "StoreScene", "MissionScene", "GameScreen" };
-
 	internal static string ResourcesFolder
 	{
 		get

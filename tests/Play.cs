@@ -2,6 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // Plays the game as a player would: the host's scene builders, the engine stand-in's frame loop, input.
 public abstract class Play
 {

@@ -115,11 +115,15 @@ public class RunTests : Play
 	{
 		Run();
 		PlayerPrefs.SetInt("e4", 45);
+		Frames(90);
 		Hit("x2");
 		Hit("mag");
 		Hit("gx2");
 		Assert.Equal(1, CameraController.isMagnet);
+		Transform coin = CoinBehind();
+		float x = coin.position.x;
 		Frames(2);
+		Assert.True(coin.position.x > x);
 		float bottom = Bar("e4"), middle = Bar("e1");
 		Assert.True(Bar("e5") < middle && middle < bottom);
 		Frames(20);
@@ -135,7 +139,20 @@ public class RunTests : Play
 		Frames(20);
 		Assert.False(Shows("Bare1"));
 		Assert.Equal(0, CameraController.isMagnet);
+		coin = CoinBehind();
+		x = coin.position.x;
+		Frames(2);
+		Assert.Equal(x, coin.position.x);
 		Assert.DoesNotContain(Engine.log, l => l.Contains("no receiver"));
+	}
+
+	// A coin of the track put just behind the driver's coin collider, inside the magnet's reach.
+	private static Transform CoinBehind()
+	{
+		Transform coin = Host.All().First(g => g.GetComponent("GoldStates") != null && g.activeInHierarchy && !g.destroyed).transform;
+		Vector3 mac = Driver.Find("mac").position;
+		coin.position = new Vector3(mac.x - 100, mac.y, mac.z);
+		return coin;
 	}
 
 	private static float Bar(string icon) { return GUI.drawn.Last(d => d.text == icon).rect.y; }
@@ -177,16 +194,17 @@ public class RunTests : Play
 	}
 
 	[Fact]
-	public void PauseIsIgnoredWhileAScreenShows()
+	public void EscapePausesOnceAndAMissionPauseShowsItsProgress()
 	{
 		Run();
-		Engine.Broadcast("OnApplicationPause", true);
-		Engine.Broadcast("OnApplicationPause", true);
+		Key(KeyCode.Escape);
+		Key(KeyCode.Escape);
 		Assert.Single(UnityEngine.Camera.main.gameObject.comps.OfType<PauseScreen>());
 		Run(4);
+		for (int i = 0; i < 3; i++) { Host.Touch("upper"); Frames(1); }
 		Key(KeyCode.Escape, 30);
 		Assert.True(Shows("MissionPause"));
-		Assert.Contains("0 / 10", Labels());
+		Assert.Contains("3 / 10", Labels());
 		Assert.False(Shows("PauseScreen"));
 	}
 

@@ -54,31 +54,26 @@ public class MissionMapTests : Play
 	[Fact]
 	public void PickingTheOpenMissionShowsItsGoalAndPlayStartsIt()
 	{
+		PlayerPrefs.SetInt("mm", 40);
 		Load("MissionScene", 40);
 		Click(1, 20);
-		Assert.Contains("Collect  190  Coins", Labels());
-		Assert.Equal(1, PlayerPrefs.GetInt("missid"));
+		Assert.Contains("Mission 40", Labels());
+		Assert.Contains("Make  41000  Score", Labels());
+		Assert.Equal(40, PlayerPrefs.GetInt("missid"));
 		Click("Play", 30);
 		Assert.Equal("GameScreen", Engine.scene);
 	}
 
 	[Fact]
-	public void TheMapScrollsToMissionFortyAndBackLeavesTheGoal()
+	public void ArrowKeysScrollTheMapAndBackLeavesTheGoal()
 	{
-		PlayerPrefs.SetInt("mm", 40);
 		Load("MissionScene", 40);
 		Click(1, 20);
-		Assert.Contains("Mission 40", Labels());
 		Click(3, 20);
 		Assert.Equal("MissionScene", Engine.scene);
 		Assert.DoesNotContain("Play", Labels());
-		float end = GUI.drawn.Find(d => d.text == "bg2").rect.y;
-		for (int i = 0; i < 10; i++) Key(KeyCode.DownArrow);
-		Assert.True(GUI.drawn.Find(d => d.text == "bg2").rect.y < end);
-		for (int i = 0; i < 20; i++) Key(KeyCode.UpArrow);
-		Click(1, 20);
-		Click("Play", 30);
-		Assert.Equal("GameScreen", Engine.scene);
-		Assert.Equal(40, PlayerPrefs.GetInt("missid"));
+		float top = GUI.drawn.Find(d => d.text == "bg2").rect.y;
+		for (int i = 0; i < 10; i++) Key(KeyCode.UpArrow);
+		Assert.True(GUI.drawn.Find(d => d.text == "bg2").rect.y > top);
 	}
 }

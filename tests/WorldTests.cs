@@ -1,16 +1,12 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Scripts outside the x track: rotating sections, pieces moving along z, animation-event targets. Each test
-// builds the least layout the scripts' own lookups need, as a scene would.
-public class WorldTests
+// Scripts outside the x track: rotating sections, pieces moving along z, animation-event targets. Where no
+// scene of the program holds a script, the test builds the least layout its own lookups need, as a scene would.
+public class WorldTests : Play
 {
-	public WorldTests()
-	{
-		Scenes.Start();
-	}
-
 	private static GameObject Obj(string name, GameObject parent = null, string tag = null)
 	{
 		GameObject go = new GameObject(name);
@@ -37,16 +33,11 @@ public class WorldTests
 		return Engine.Add(player);
 	}
 
-	private static void Frames(int n)
-	{
-		for (int i = 0; i < n; i++) Engine.Frame();
-	}
-
 	private static void Same(Vector3 euler, Quaternion q)
 	{
 		Vector3 a = Quaternion.Rotate(Quaternion.Euler(euler), new Vector3(1, 2, 3));
 		Vector3 b = Quaternion.Rotate(q, new Vector3(1, 2, 3));
-		Assert.True(Vector3.Distance(a, b) < 0.01f, euler + " vs " + q.eulerAngles);
+		Assert.True(Vector3.Distance(a, b) < 0.01f);
 	}
 
 	private static GameObject Road(out GameObject first)
@@ -150,11 +141,12 @@ public class WorldTests
 		sign.Add<Levha2Update>();
 		GameObject lamp = Obj("lamp");
 		lamp.Add<ObjHorPos>();
+		Random.rng = new System.Random(1);
 		foreach (GameObject g in new[] { road, box, coin, tree, sign, lamp }) Engine.Add(g);
 		Frames(2);
 		Assert.Equal(1200f, box.transform.position.z);
-		Assert.Contains(sign.transform.localPosition.x, new[] { 0f, -13f, 13f });
-		Assert.Contains(lamp.transform.localPosition.x, new[] { 0f, -13.5f, 13.5f });
+		Assert.Equal(-13f, sign.transform.localPosition.x);
+		Assert.Equal(13.5f, lamp.transform.localPosition.x);
 		Quaternion turned = coin.transform.localRotation;
 		Frames(1);
 		Assert.NotEqual(turned, coin.transform.localRotation);
@@ -169,7 +161,7 @@ public class WorldTests
 	}
 
 	[Fact]
-	public void ContactRemovesTheBlockAndRampsStayHalfTheTime()
+	public void ContactRemovesTheBlockAndTheTracksRampsStayHalfTheTime()
 	{
 		GameObject block = Obj("block");
 		GameObject row = Obj("row", block);
@@ -184,36 +176,40 @@ public class WorldTests
 		Frames(1);
 		Assert.True(block.destroyed);
 		Random.rng = new System.Random(7);
-		GameObject[] ramps = Enumerable.Range(0, 40).Select(i => Obj("ramp", null, "rampa")).ToArray();
-		foreach (GameObject r in ramps) { r.Add<RampaStates>(); Engine.Add(r); }
-		Frames(1);
-		int kept = ramps.Count(r => !r.destroyed);
-		Assert.InRange(kept, 10, 30);
+		PlayerPrefs.SetInt("tuto", 1);
+		Load("GameScreen", 10);
+		Dictionary<Transform, bool> ramps = new Dictionary<Transform, bool>();
+		for (int i = 0; i < 20; i++)
+		{
+			foreach (GameObject g in Host.All().Where(g => g.name.StartsWith("broo"))) ramps[g.transform] = g.transform.Find("ramp") != null;
+			Host.Pass();
+			Frames(1);
+		}
+		Assert.InRange(ramps.Values.Count(kept => kept), ramps.Count / 4, ramps.Count * 3 / 4);
 	}
 
 	[Fact]
 	public void AnimationEventTargetsDoTheirPart()
 	{
+		Load("SelectScreen", 2);
+		GameObject car = Host.All().First(g => g.GetComponent("b") != null && !g.destroyed);
+		Assert.False(car.transform.GetComponent<Animator>().enabled);
+		car.SendMessage("SetCarDir", 1);
+		Same(new Vector3(0, 270, 0), car.transform.localRotation);
 		GameObject fade = Obj("fade");
 		Renderer r = fade.Add<Renderer>();
-		AlphaPlay alpha = fade.Add<AlphaPlay>();
-		GameObject riser = Obj("riser");
-		riser.Add<UpCharRise>();
-		GameObject character = Obj("character", riser);
-		character.Add<Animator>();
-		character.Add<Char1AnimContoller>();
+		fade.Add<AlphaPlay>();
 		GameObject mover = Obj("mover");
 		mover.Add<CharLeftMove>();
 		mover.Add<CharContollerJump>();
 		mover.transform.localPosition = new Vector3(0, 3, 0);
-		GameObject car = Obj("car");
-		Animator carAnim = car.Add<Animator>();
-		car.Add<b>();
-		GameObject scooter = Obj("scooter");
-		scooter.Add<Animator>();
-		scooter.Add<ScooterContoller>();
-		scooter.transform.localPosition = new Vector3(1, 2, 3);
-		foreach (GameObject g in new[] { fade, riser, mover, car, scooter }) Engine.Add(g);
+		foreach (GameObject g in new[] { fade, mover }) Engine.Add(g);
+		// The driver prefab: UpCharRise lifts it and finds its character under the name it looks for.
+		Transform driver = ((GameObject)Object.Instantiate(Resources.Load("chars/cr0"))).transform;
+		driver.gameObject.AddComponent("UpCharRise");
+		Transform chr = driver.Find("chr");
+		chr.name = "character";
+		driver.localPosition = new Vector3(1, 0, 3);
 		Frames(1);
 		r.enabled = false;
 		fade.SendMessage("_OpacityUp", 1);
@@ -225,10 +221,13 @@ public class WorldTests
 		Frames(1);
 		Assert.Equal(1f, r.material.color.a);
 		Assert.Null(fade.GetComponent("AlphaPlay"));
-		riser.SendMessage("CharRise");
+		driver.SendMessage("CharRise");
 		Frames(40);
-		Assert.True(riser.transform.localPosition.y >= 12);
-		Assert.Equal("jumpnor", character.transform.GetComponent<Animator>().state);
+		Assert.True(driver.localPosition.y >= 12);
+		Assert.Equal("pbjump", chr.GetComponent<Animator>().state);
+		Assert.False(chr.Find("sha").renderer.enabled);
+		driver.SendMessage("SetSco");
+		Assert.Equal(0f, driver.localPosition.z);
 		mover.SendMessage("GoLeft");
 		mover.SendMessage("LetsJump", 1);
 		Frames(20);
@@ -237,12 +236,8 @@ public class WorldTests
 		mover.SendMessage("LetsJump", -1);
 		Frames(20);
 		Assert.Equal(3f, mover.transform.position.y);
-		Assert.False(carAnim.enabled);
-		Frames(240);
-		Assert.True(carAnim.enabled);
-		car.SendMessage("SetCarDir", 1);
-		Same(new Vector3(0, 270, 0), car.transform.localRotation);
-		scooter.SendMessage("SetSco");
-		Assert.Equal(0f, scooter.transform.localPosition.z);
+		Frames(150);
+		Assert.True(car.transform.GetComponent<Animator>().enabled);
+		NoErrors();
 	}
 }

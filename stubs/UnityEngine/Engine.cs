@@ -48,7 +48,7 @@ namespace UnityEngine
 			log.Clear();
 			Resources.prefabs.Clear();
 			PlayerPrefs.values.Clear();
-			Input.down.Clear(); Input.held.Clear(); Input.queued.Clear();
+			Input.down.Clear(); Input.queued.Clear();
 			Input.current = new Touch[0];
 			Input.mouseUp = false;
 			GUI.click = null;
@@ -100,11 +100,6 @@ namespace UnityEngine
 		{
 			Collider c = (Collider)go.Get(typeof(Collider));
 			return go.activeInHierarchy && c != null && c.isEnabled;
-		}
-
-		internal static void Broadcast(string message, object value)
-		{
-			foreach (MonoBehaviour b in Behaviours()) if (Live(b)) Call(b, message, value, true);
 		}
 
 		internal static void Frame()

@@ -33,7 +33,6 @@ namespace UnityEngine
 			return Add(current, Add(target, current * -1) * (maxDistanceDelta / dist));
 		}
 
-		public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
 	}
 
 	public struct Quaternion
@@ -44,24 +43,7 @@ namespace UnityEngine
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
 		// Unity's order: z, then x, then y (degrees).
-		public Vector3 eulerAngles
-		{
-			internal get
-			{
-				double sx = Math.Clamp(2 * (w * x - y * z), -1.0, 1.0);
-				double ex = Math.Asin(sx);
-				double ey = Math.Atan2(2 * (w * y + z * x), 1 - 2 * (x * x + y * y));
-				double ez = Math.Atan2(2 * (w * z + x * y), 1 - 2 * (z * z + x * x));
-				return new Vector3(Deg(ex), Deg(ey), Deg(ez));
-			}
-			set { this = Euler(value); }
-		}
-
-		private static float Deg(double rad)
-		{
-			double d = Math.Round(rad * 180 / Math.PI, 3) % 360;
-			return (float)(d < 0 ? d + 360 : d);
-		}
+		public Vector3 eulerAngles { set { this = Euler(value); } }
 
 		internal static Quaternion Euler(Vector3 e)
 		{
