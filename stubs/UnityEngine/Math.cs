@@ -32,7 +32,6 @@ namespace UnityEngine
 			if (dist <= maxDistanceDelta || dist == 0) return target;
 			return Add(current, Add(target, current * -1) * (maxDistanceDelta / dist));
 		}
-
 	}
 
 	public struct Quaternion
