@@ -25,7 +25,7 @@ public class MenuTests : Play
 		Click(8, 20);
 		Assert.Equal("StoreScene", Engine.scene);
 		Load("MainScreen");
-		Input.mouseUp = true;
+		Engine.Tap();
 		Frames(120);
 		Assert.Equal("GameScreen", Engine.scene);
 		Assert.Equal(-1, PlayerPrefs.GetInt("missid"));
