@@ -38,7 +38,7 @@ internal static class Scenes
 		}
 	}
 
-	private static GameObject Obj(string name, GameObject parent = null, string tag = null)
+	internal static GameObject Obj(string name, GameObject parent = null, string tag = null)
 	{
 		GameObject go = new GameObject(name);
 		if (tag != null) go.tagName = tag;
@@ -65,14 +65,14 @@ internal static class Scenes
 		return new Texture2D { w = w, h = h, name = name };
 	}
 
-	private static GameObject MainCamera(GameObject parent = null)
+	internal static GameObject MainCamera(GameObject parent = null)
 	{
 		GameObject cam = Obj("Main Camera", parent, "MainCamera");
 		cam.Add<Camera>();
 		return cam;
 	}
 
-	private static GameObject Marker(string name, GameObject parent, string tag = null)
+	internal static GameObject Marker(string name, GameObject parent, string tag = null)
 	{
 		GameObject go = Obj(name, parent, tag);
 		go.Add<Collider>();

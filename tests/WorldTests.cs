@@ -2,34 +2,18 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 // Scripts outside the x track: rotating sections, pieces moving along z, animation-event targets. Where no
 // scene of the program holds a script, the test builds the least layout its own lookups need, as a scene would.
 public class WorldTests : Play
 {
-	private static GameObject Obj(string name, GameObject parent = null, string tag = null)
-	{
-		GameObject go = new GameObject(name);
-		if (tag != null) go.tagName = tag;
-		if (parent != null) go.transform.parent = parent.transform;
-		return go;
-	}
-
-	private static GameObject Trigger(GameObject parent)
-	{
-		GameObject t = Obj("trigger", parent);
-		t.Add<Collider>();
-		t.Add<SecController>();
-		return t;
-	}
-
 	// The camera's parent moves the world: along z here, with SpeedCo for CoSpeed.
 	private static GameObject Player()
 	{
-		GameObject player = Obj("Player");
+		GameObject player = Marker("Player", null);
 		player.Add<SpeedCo>();
-		player.Add<Collider>();
-		Obj("Main Camera", player, "MainCamera").Add<Camera>();
+		MainCamera(player);
 		return Engine.Add(player);
 	}
 
@@ -46,7 +30,7 @@ public class WorldTests : Play
 		RoadController rc = road.Add<RoadController>();
 		GameObject sec = Obj("sec");
 		CreateSecs cs = sec.Add<CreateSecs>();
-		Trigger(sec);
+		Marker("trigger", sec).Add<SecController>();
 		cs.s1 = new GameObject[26];
 		for (int i = 0; i < 26; i++)
 		{
@@ -56,7 +40,7 @@ public class WorldTests : Play
 		rc.blocks = new[] { sec };
 		first = Obj("first", road);
 		first.Add<Sector1>();
-		Trigger(first);
+		Marker("trigger", first).Add<SecController>();
 		return Engine.Add(road);
 	}
 
@@ -165,12 +149,10 @@ public class WorldTests : Play
 	{
 		GameObject block = Obj("block");
 		GameObject row = Obj("row", block);
-		GameObject car = Obj("car", row);
-		car.Add<Collider>();
+		GameObject car = Marker("car", row);
 		car.Add<ObjCread>();
 		Engine.Add(block);
-		GameObject hit = Obj("driver");
-		hit.Add<Collider>();
+		GameObject hit = Marker("driver", null);
 		Engine.Add(hit);
 		Engine.Contact(car, hit);
 		Frames(1);
