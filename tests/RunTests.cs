@@ -371,7 +371,8 @@ public class RunTests : Play
 	public void TutorialBlocksShowTheSwipeHintsAndTheTouchHintEndsTheTutorial()
 	{
 		Run(-1, 0);
-		Assert.Contains(Track.children, c => c.GetComponent("Tutorial") != null);
+		Assert.NotNull(Track.Find("broo0").GetComponent("Tutorial"));
+		Assert.NotNull(Track.Find("broo1").GetComponent("Touchhh"));
 		Host.Touch("rig");
 		Frames(2);
 		Assert.Contains(GUI.drawn, d => d.text == "right");
@@ -382,8 +383,12 @@ public class RunTests : Play
 		Frames(2);
 		Assert.Contains(GUI.drawn, d => d.text == "left");
 		Assert.Equal(0, PlayerPrefs.GetInt("tuto"));
-		Host.Pass();
-		Frames(1);
+		Crash();
+		Click(1);
+		Assert.Null(Track.Find("broo0"));
+		Assert.NotNull(Track.Find("broo1"));
+		Assert.NotNull(Track.Find("broo2"));
+		NoErrors();
 		Host.Touch("rig");
 		Frames(100);
 		Assert.Contains(GUI.drawn, d => d.text == "touch" || d.text == "move");

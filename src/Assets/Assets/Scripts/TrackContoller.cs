@@ -271,11 +271,13 @@ public class TrackContoller : MonoBehaviour
 		bid = 0;
 		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut0"));
 		gameObject.transform.parent = transform;
+		gameObject.name = RuntimeServices.op_Addition("broo", bid);
 		bid++;
 		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
 		bpos += 3200;
 		gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut1"));
 		gameObject.transform.parent = transform;
+		gameObject.name = RuntimeServices.op_Addition("broo", bid);
 		bid++;
 		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
 		bpos += 3200;
