@@ -119,9 +119,9 @@ public class GuiController : MonoBehaviour
 			}
 			if (touch.phase == TouchPhase.Moved)
 			{
-				int deltaX = (int)Input.GetTouch(0).deltaPosition.x;
+				int deltaX = (int)touch.deltaPosition.x;
 				int rowHeight = Screen.width * ((Texture)charcs[0]).width / 768 * ((Texture)charcs[0]).height / ((Texture)charcs[0]).width;
-				if (Input.mousePosition.y < (float)(rowHeight * 3) && Input.mousePosition.y > (float)rowHeight)
+				if (touch.position.y < (float)(rowHeight * 3) && touch.position.y > (float)rowHeight)
 				{
 					accx += deltaX * 8;
 				}

@@ -22,6 +22,15 @@ public class RunTests : Play
 		for (int i = 0; i < times; i++) { Host.Hit(tag); Engine.Frame(); }
 	}
 
+	// A time pickup that reaches the driver's body as well as its coin collider.
+	private static void TimeOnBody()
+	{
+		GameObject time = Engine.Add(new GameObject("time") { tagName = "time" });
+		time.Add<Collider>();
+		Engine.Contact(time, Driver.Find("cern").gameObject);
+		Object.Destroy(time);
+	}
+
 	private static Transform Player { get { return UnityEngine.Camera.main.transform.parent; } }
 	private static Transform Driver { get { return Player.Find("driver"); } }
 	private static Transform Track { get { return Host.All().First(g => g.name == "Track").transform; } }
@@ -93,6 +102,8 @@ public class RunTests : Play
 		Assert.Equal(5, CharContoller.collect);
 		Hit("pizza");
 		Assert.Equal(6, PlayerPrefs.GetInt("pizza"));
+		Hit("x2");
+		Assert.Contains("2x", Labels());
 		Hit("x2");
 		Assert.Contains("2x", Labels());
 		Hit("shi");
@@ -201,11 +212,15 @@ public class RunTests : Play
 		Key(KeyCode.Escape);
 		Assert.Single(UnityEngine.Camera.main.gameObject.comps.OfType<PauseScreen>());
 		Run(4);
+		TimeOnBody();
+		Frames(170);
 		for (int i = 0; i < 3; i++) { Host.Touch("upper"); Frames(1); }
 		Key(KeyCode.Escape, 30);
 		Assert.True(Shows("MissionPause"));
 		Assert.Contains("3 / 10", Labels());
 		Assert.False(Shows("PauseScreen"));
+		Assert.False(Shows("MissionSuccess"));
+		Assert.Equal(1, PlayerPrefs.GetInt("mm"));
 	}
 
 	[Fact]
@@ -271,10 +286,10 @@ public class RunTests : Play
 	{
 		Run();
 		PlayerPrefs.SetInt("e5", 100000);
-		Hit("x2", 4);
+		Hit("x2");
 		Hit("gold", 350);
 		Hit("pizza");
-		Frames(600);
+		Frames(4400);
 		Assert.True(int.Parse(Labels()[0]) >= 7000);
 		Crash();
 		Frames(600);

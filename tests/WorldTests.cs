@@ -213,7 +213,7 @@ public class WorldTests : Play
 		mover.SendMessage("GoLeft");
 		mover.SendMessage("LetsJump", 1);
 		Frames(20);
-		Assert.Equal(13.5f, mover.transform.position.x, 1);
+		Assert.Equal(15.2f, mover.transform.position.x, 1);
 		Assert.Equal(24f, mover.transform.position.y, 1);
 		mover.SendMessage("LetsJump", -1);
 		Frames(20);

@@ -90,7 +90,7 @@ public class FreeCoins : MonoBehaviour
 		
 		    if (touch.phase == TouchPhase.Moved) 
 		    {
-				int vobjsy = (int)(Input.GetTouch(0)).deltaPosition.y;
+				int vobjsy = (int)touch.deltaPosition.y;
 				accy += vobjsy*6;
 				finger = 1;			    
 		    }	

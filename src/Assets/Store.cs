@@ -85,7 +85,7 @@ public class Store : MonoBehaviour {
 				accy = 0;
 			}
 			if (t.phase==TouchPhase.Moved) {
-				var dy = (int)Input.GetTouch(0).deltaPosition.y;
+				var dy = (int)t.deltaPosition.y;
 				accy += dy*6;
 				finger = 1;
 			}

@@ -12,7 +12,7 @@ public class CharLeftMove : MonoBehaviour {
 		marray[11]=1.3f;	marray[12]=1.4f;	marray[13]=1.5f;	marray[14]=1.6f;	marray[15]=1.7f;	mid=0;
 	}
 	public virtual void Update () {
-		if(goleft==1 && mid < marray.Length -1) {
+		if(goleft==1 && mid < marray.Length) {
 			Vector3 pos=transform.position;
 			pos.x=pos.x + marray[mid];
 			transform.position=pos;

@@ -61,7 +61,7 @@ public class MissionFailed : MonoBehaviour
             else
                 cntcl = pcollect;
             if (cntsc < pscore - pscore / sayl)
-                cntsc += pscore / sayl;
+                cntsc += Mathf.Max(1, pscore / sayl);
             else
             {
                 cntsc = pscore;

@@ -84,7 +84,7 @@ public class MissionSuccess : MonoBehaviour
             if (cntcl < pcollect - pcollect / sayl) cntcl += pcollect / sayl;
             else
                 cntcl = pcollect;
-            if (cntsc < pscore - pscore / sayl) cntsc += pscore / sayl;
+            if (cntsc < pscore - pscore / sayl) cntsc += Mathf.Max(1, pscore / sayl);
             else
             {
                 cntsc = pscore;

@@ -75,8 +75,10 @@ namespace UnityEngine
 
 		// Clicks the button where no button drawn before it covers it (the first button under a click takes it);
 		// where the placeholder art leaves it wholly covered, the click goes to the button by its place in the order.
+		// As in Unity, the click is also the frame's mouse-up.
 		internal static void Click(int button)
 		{
+			Input.mouseUp = true;
 			List<Rect> buttons = GUI.drawn.Where(d => d.kind == "button").Select(d => d.rect).ToList();
 			Rect r = buttons[button];
 			GUI.clickButton = button;

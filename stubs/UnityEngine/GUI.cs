@@ -75,4 +75,13 @@ namespace UnityEngine
 	{
 		public static void RotateAroundPivot(float angle, Vector2 pivotPoint) { }
 	}
+
+	public enum EventType { Repaint }
+
+	// The one OnGUI pass a frame stands for Unity's repaint pass (it takes the click too).
+	public class Event
+	{
+		public static readonly Event current = new Event();
+		public EventType type { get { return EventType.Repaint; } }
+	}
 }

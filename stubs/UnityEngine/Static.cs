@@ -99,6 +99,7 @@ namespace UnityEngine
 		internal Vector2 delta;
 		public TouchPhase phase { get { return touchPhase; } }
 		public Vector2 deltaPosition { get { return delta; } }
+		public Vector2 position { get { return new Vector2(Screen.width / 2, Screen.height / 2); } }
 	}
 
 	public enum KeyCode { C, E, Q, V, W, Z, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }

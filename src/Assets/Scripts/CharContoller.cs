@@ -136,7 +136,10 @@ public class CharContoller : MonoBehaviour
 	void OnApplicationPause (bool pauseStatus)
 	{
 	
-		SetPause ();
+		if (pauseStatus && runtype != -9)
+		{
+			SetPause ();
+		}
 	}
 
 	void OnGUI ()
@@ -292,7 +295,7 @@ public class CharContoller : MonoBehaviour
 				}
 				break;
 			case 2:
-				if (hdf <= Mathf.Round (Time.timeSinceLevelLoad))
+				if (hdf <= Mathf.Round (Time.timeSinceLevelLoad) + extime)
 				{
 					succ = true;
 				}
@@ -394,6 +397,7 @@ public class CharContoller : MonoBehaviour
 	void SetFailed ()
 	{
 		runtype = -9;
+		mime = -1;
 		transform.root.SendMessage ("PassiveDriver");
 		if (mid > 0)
 		{
@@ -409,6 +413,7 @@ public class CharContoller : MonoBehaviour
 	void SetPause ()
 	{
 		runtype = -9;
+		mime = -1;
 		if (mid > 0)
 		{
 			MissInfo (0);
@@ -642,7 +647,7 @@ public class CharContoller : MonoBehaviour
 				outight[2] = collect;
 				break;
 			case 2:
-				outight[2] = (int)Mathf.Round (Time.timeSinceLevelLoad);
+				outight[2] = (int)Mathf.Round (Time.timeSinceLevelLoad) + extime;
 				break;
 			case 3:
 				outight[2] = point;
@@ -707,8 +712,11 @@ public class CharContoller : MonoBehaviour
 				Camera.mainCamera.SendMessage ("DrawBar", 1);
 				break;
 			case 3:
-				multiple *= 2;
-				freem *= 2;
+				if (wime1 == 0)
+				{
+					multiple *= 2;
+					freem *= 2;
+				}
 				wime1 = PlayerPrefs.GetInt ("e5");
 				Camera.mainCamera.SendMessage ("DrawBar", 5);
 				break;

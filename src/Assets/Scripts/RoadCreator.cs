@@ -137,11 +137,11 @@ public class RoadCreator : MonoBehaviour {
 		
 		for(int i=0; i<10; i++){
 			var yy = Random.Range(5,20);
-			Instantiate(waterbx);
+			var box = (Instantiate(waterbx) as GameObject);
 			var zz = i*3000+ yy*100 + 25;
-			waterbx.transform.position = new Vector3(waterbx.transform.position.x, waterbx.transform.position.y, zz);
+			box.transform.position = new Vector3(box.transform.position.x, box.transform.position.y, zz);
 			var xx = Random.Range(-1,2)*10;
-			waterbx.transform.position = new Vector3(xx, waterbx.transform.position.y, waterbx.transform.position.z);	
+			box.transform.position = new Vector3(xx, box.transform.position.y, box.transform.position.z);	
 
 		}
 	}

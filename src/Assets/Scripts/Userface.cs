@@ -33,6 +33,7 @@ public class Userface : MonoBehaviour {
 	private int sho=0;
 	private int shy=0;
 	private int ourtime;
+	private int tapup;
 	private object fnt28;
 	private object fnt24;
 	private string[] txts;
@@ -77,6 +78,7 @@ public class Userface : MonoBehaviour {
 		WordsIds ();
 	}
 	public virtual void Update (){
+		int tap=tapup;tapup=0;
 		if(gmstime>0){
 			gmstime=gmstime-1;
 			if(gmstime==0){
@@ -98,10 +100,12 @@ public class Userface : MonoBehaviour {
 		}
 
 
-		if(Input.GetMouseButtonUp (0)){
+		//the tap of the frame before: the buttons in its OnGUI came after this Update
+		if(tap==1){
 			if(state==7)return;
 			SetFreeMode();
 		}
+		if(Input.GetMouseButtonUp (0))tapup=1;
 		if(butid>0){
 			switch(dir){
 			case 1:

@@ -160,11 +160,11 @@ public class ContinueScreen : MonoBehaviour
 		GUIUtility.RotateAroundPivot((float)rangle, new Vector2((float)(num5 / 2), (float)(num6 / 2)));
 		if (rangle < 359)
 		{
-			if (heytime > 0)
+			if (Event.current.type == EventType.Repaint && heytime > 0)
 			{
 				heytime--;
 			}
-			else
+			else if (Event.current.type == EventType.Repaint)
 			{
 				rangle++;
 			}

@@ -131,8 +131,8 @@ public class MissionPage : MonoBehaviour
             }
             if(touch.phase == TouchPhase.Moved)
             {
-                deltax = (int)Input.GetTouch(0).deltaPosition.x;
-                deltay = (int)Input.GetTouch(0).deltaPosition.y;
+                deltax = (int)touch.deltaPosition.x;
+                deltay = (int)touch.deltaPosition.y;
                 accy += deltay*8;
                 finger = 1;
             }

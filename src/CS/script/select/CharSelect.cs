@@ -48,19 +48,19 @@ public class CharSelect : MonoBehaviour {
 				touchId = 1;
 			} 
 			if (touchId == 1 && touch.phase == TouchPhase.Moved) {
-				int swipHorizontal = (int)Input.GetTouch(0).deltaPosition.x;
-				int swipDirection = (int)Input.GetTouch(0).deltaPosition.y;
+				int swipHorizontal = (int)touch.deltaPosition.x;
+				int swipDirection = (int)touch.deltaPosition.y;
 				int height = Screen.height/3;
 			    if (swipHorizontal >= 4) {
-					if (Input.mousePosition.y > height) {
-						if (!(Input.mousePosition.y >= height*2)) {
+					if (touch.position.y > height) {
+						if (!(touch.position.y >= height*2)) {
 							swipId = 1;
 						}
 					}
 				} else 
 					if (swipHorizontal <= -4) {
-					if (Input.mousePosition.y > height) {
-						if (!(Input.mousePosition.y >= height*2)) {
+					if (touch.position.y > height) {
+						if (!(touch.position.y >= height*2)) {
 							swipId = -1;
 						}
 					}

@@ -720,9 +720,10 @@ public class WordSet : MonoBehaviour
 	void WordTime()
 	{
 		int na,nb,nc;
-		na=DateTime.Now.Hour;
-		nb=DateTime.Now.Minute;
-		nc=DateTime.Now.Second;
+		DateTime now=DateTime.Now;
+		na=now.Hour;
+		nb=now.Minute;
+		nc=now.Second;
 		int nt=na*3600+nb*60+nc;
 		nt=86400-nt;
 		na=nt/3600;

@@ -107,7 +107,7 @@ public class Boosts : MonoBehaviour
        		            	accy = 0;
        		        }
        		        if (tc.phase == TouchPhase.Moved) {
-                  	int dy = (int)Input.GetTouch (0).deltaPosition.y;
+                  	int dy = (int)tc.deltaPosition.y;
        		            accy +=dy*8;
        		            finger = 1;
        		        }
