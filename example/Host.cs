@@ -27,9 +27,15 @@ internal static class Host
 	// A new object with that tag touches the driver (pickups its coin collider, the rest its body).
 	internal static void Hit(string tag)
 	{
+		Hit(tag, pickups.Contains(tag) ? "mac" : "cern");
+	}
+
+	// A new object with that tag touches the driver's part of that name.
+	internal static void Hit(string tag, string part)
+	{
 		GameObject thing = Engine.Add(new GameObject(tag) { tagName = tag });
 		thing.Add<Collider>();
-		Engine.Contact(thing, Driver().Find(pickups.Contains(tag) ? "mac" : "cern").gameObject);
+		Engine.Contact(thing, Driver().Find(part).gameObject);
 		Object.Destroy(thing);
 	}
 

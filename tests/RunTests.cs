@@ -22,15 +22,6 @@ public class RunTests : Play
 		for (int i = 0; i < times; i++) { Host.Hit(tag); Engine.Frame(); }
 	}
 
-	// A time pickup that reaches the driver's body as well as its coin collider.
-	private static void TimeOnBody()
-	{
-		GameObject time = Engine.Add(new GameObject("time") { tagName = "time" });
-		time.Add<Collider>();
-		Engine.Contact(time, Driver.Find("cern").gameObject);
-		Object.Destroy(time);
-	}
-
 	private static Transform Player { get { return UnityEngine.Camera.main.transform.parent; } }
 	private static Transform Driver { get { return Player.Find("driver"); } }
 	private static Transform Track { get { return Host.All().First(g => g.name == "Track").transform; } }
@@ -212,7 +203,7 @@ public class RunTests : Play
 		Key(KeyCode.Escape);
 		Assert.Single(UnityEngine.Camera.main.gameObject.comps.OfType<PauseScreen>());
 		Run(4);
-		TimeOnBody();
+		Host.Hit("time", "cern");
 		Frames(170);
 		for (int i = 0; i < 3; i++) { Host.Touch("upper"); Frames(1); }
 		Key(KeyCode.Escape, 30);
