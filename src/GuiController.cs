@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -74,7 +73,7 @@ public class GuiController : MonoBehaviour
 		int count = charcs.Length;
 		while (i < count)
 		{
-			charcs[i] = (Texture2D)Resources.Load(RuntimeServices.op_Addition("textures/select/", (object)i));
+			charcs[i] = (Texture2D)Resources.Load("textures/select/" + i);
 			i++;
 		}
 		horx = Screen.width / 6;
@@ -156,7 +155,7 @@ public class GuiController : MonoBehaviour
 		GUI.skin.label.font = fnt;
 		int width = Screen.width * ((Texture)price).width / 768;
 		int height = width * ((Texture)price).height / ((Texture)price).width;
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+		GUI.skin.label.fontSize = (int)fnt40;
 		GUI.BeginGroup(new Rect((float)(Screen.width / 4 - width / 2), (float)(Screen.height / 2 - height / 2), (float)width, (float)height));
 		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)price);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
@@ -178,7 +177,7 @@ public class GuiController : MonoBehaviour
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect((float)5, (float)0, (float)width, (float)height), names[cid]);
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt24);
+		GUI.skin.label.fontSize = (int)fnt24;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.BeginGroup(new Rect((float)0, (float)(-sho), (float)Screen.width, (float)Screen.height));
 		width = Screen.width * ((Texture)gold).width / 768;
@@ -186,14 +185,14 @@ public class GuiController : MonoBehaviour
 		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.width / 32), (float)width, (float)height));
 		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)gold);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), RuntimeServices.op_Addition(string.Empty, (object)gcnt));
+		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), string.Empty + gcnt);
 		GUI.EndGroup();
 		width = Screen.width * ((Texture)pizza).width / 768;
 		height = width * ((Texture)pizza).height / ((Texture)pizza).width;
 		GUI.BeginGroup(new Rect((float)(Screen.width - Screen.width / 32 - width), (float)(Screen.width / 32), (float)width, (float)height));
 		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)pizza);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), RuntimeServices.op_Addition(string.Empty, (object)pcnt));
+		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), string.Empty + pcnt);
 		GUI.EndGroup();
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect((float)0, (float)sho, (float)Screen.width, (float)Screen.height));

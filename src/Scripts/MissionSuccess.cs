@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -64,7 +63,7 @@ public class MissionSuccess : MonoBehaviour
         sarea = (Texture2D)Resources.Load("textures/end/sarea");
         garea = (Texture2D)Resources.Load("textures/end/garea");
         SetFonts();
-        card = (Texture2D)Resources.Load(RuntimeServices.op_Addition("textures/mini/", 1));
+        card = (Texture2D)Resources.Load("textures/mini/" + 1);
     }
 
     public virtual void Update()
@@ -107,7 +106,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.BeginGroup(new Rect(0, -sho, Screen.width, Screen.height));
         int xs = Screen.width * zemin.width / 800;
         int ys = xs * zemin.height / zemin.width;
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+        GUI.skin.label.fontSize = (int)fnt40;
         int xsx = Screen.width * cap.width / 800;
         int ysx = xsx * cap.height / cap.width;
         int mist2 = Screen.width * cap.width / 800 * cap.height / cap.width;
@@ -123,7 +122,7 @@ public class MissionSuccess : MonoBehaviour
             txts[0]);
         xsx = Screen.width * textarea.width / 800;
         ysx = xsx * textarea.height / textarea.width;
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt28);
+        GUI.skin.label.fontSize = (int)fnt28;
         GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys / 2 - ysx - ys / 10, xsx, ysx));
         GUI.skin.label.alignment = TextAnchor.LowerCenter;
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
@@ -131,23 +130,23 @@ public class MissionSuccess : MonoBehaviour
         GUI.skin.label.normal.textColor = Color.white;
         GUI.Label(new Rect(xsx / 8 + 2, 0, xsx - xsx / 8, ysx), texts);
         GUI.EndGroup();
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+        GUI.skin.label.fontSize = (int)fnt40;
         GUI.BeginGroup(new Rect(0, ys / 2 - ysx / 2 - ys / 10, xs, ysx * 2));
         GUI.DrawTexture(new Rect(xs / 2 - xsx / 2, ysx / 2, xsx, ysx), textarea);
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
         GUI.Label(new Rect(xsx / 4, ysx / 2 + 2, xsx - xsx / 8, ysx),
-            (RuntimeServices.op_Addition(RuntimeServices.op_Addition(stats[2], " / "), stats[1])));
+            stats[2] + " / " + stats[1]);
         GUI.skin.label.normal.textColor = Color.white;
         GUI.Label(new Rect(xsx / 4 + 2, ysx / 2, xsx - xsx / 8, ysx),
-            (RuntimeServices.op_Addition(RuntimeServices.op_Addition(stats[2], " / "), stats[1])));
+            stats[2] + " / " + stats[1]);
         int cards = Screen.width * card.width / 800;
         int cardss = cards * card.height / card.width;
         GUI.DrawTexture(new Rect(xs / 2 - xsx / 2 - cards / 2, ysx - cardss / 2, cards, cardss), card);
         GUI.EndGroup();
         xsx = Screen.width * banner.width / 800;
         ysx = xsx * banner.height / banner.width;
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+        GUI.skin.label.fontSize = (int)fnt40;
         GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 3 + mist2 / 3 - ys / 10,
             xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), banner);
@@ -162,18 +161,18 @@ public class MissionSuccess : MonoBehaviour
             xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), sarea);
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
-        GUI.Label(new Rect(0, 2, xsx, ysx), (RuntimeServices.op_Addition(string.Empty, cntsc)));
+        GUI.Label(new Rect(0, 2, xsx, ysx), string.Empty + cntsc);
         GUI.skin.label.normal.textColor = Color.white;
-        GUI.Label(new Rect(2, 0, xsx, ysx), (RuntimeServices.op_Addition(string.Empty, cntsc)));
+        GUI.Label(new Rect(2, 0, xsx, ysx), string.Empty + cntsc);
         GUI.EndGroup();
         xsx = Screen.width * garea.width / 800;
         ysx = xsx * garea.height / garea.width;
         GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 16 - ysx + mist2 / 3 - ys / 10, xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), garea);
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
-        GUI.Label(new Rect(xsx / 6, 2, xsx - xsx / 6, ysx), (RuntimeServices.op_Addition(string.Empty, cntcl)));
+        GUI.Label(new Rect(xsx / 6, 2, xsx - xsx / 6, ysx), string.Empty + cntcl);
         GUI.skin.label.normal.textColor = Color.white;
-        GUI.Label(new Rect(xsx / 6 + 2, 0, xsx - xsx / 6, ysx), (RuntimeServices.op_Addition(string.Empty, cntcl)));
+        GUI.Label(new Rect(xsx / 6 + 2, 0, xsx - xsx / 6, ysx), string.Empty + cntcl);
         GUI.EndGroup();
         GUI.EndGroup();
         GUI.EndGroup();
@@ -190,7 +189,7 @@ public class MissionSuccess : MonoBehaviour
             PlayerPrefs.SetInt("missid", so + 1);
             Application.LoadLevel("MissionScene");
         }
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+        GUI.skin.label.fontSize = (int)fnt40;
         GUI.skin.label.alignment = TextAnchor.MiddleLeft;
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
         GUI.Label(new Rect(xsx / 3, 2, xsx / 3 * 2, ysx), txts[2]);
@@ -200,7 +199,7 @@ public class MissionSuccess : MonoBehaviour
         xsx = Screen.width * home.width / 800;
         ysx = xsx * home.height / home.width;
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-        GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt24);
+        GUI.skin.label.fontSize = (int)fnt24;
         GUI.BeginGroup(new Rect(Screen.width / 2 - xs / 2,
             Screen.height / 32 + Screen.height / 48 + ys, xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), home);
@@ -239,12 +238,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], " Altın Topla"));
+                            texts = stats[1] + " Altın Topla";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Collect  ", stats[1]), "  Coins"));
+                            texts = "Collect  " + stats[1] + "  Coins";
                             break;
                     }
                     ;
@@ -254,12 +252,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Saniye Sür "));
+                            texts = stats[1] + "  Saniye Sür ";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Time Attack  ", stats[1]), "  Seconds"));
+                            texts = "Time Attack  " + stats[1] + "  Seconds";
                             break;
                     }
                     ;
@@ -269,12 +266,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Skore Yap "));
+                            texts = stats[1] + "  Skore Yap ";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Make  ", stats[1]), "  Score"));
+                            texts = "Make  " + stats[1] + "  Score";
                             break;
                     }
                     ;
@@ -284,11 +280,10 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Kez Atla "));
+                            texts = stats[1] + "  Kez Atla ";
                             break;
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Jump  ", stats[1]), "  times"));
+                            texts = "Jump  " + stats[1] + "  times";
                             break;
                     }
                     break;
@@ -297,12 +292,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Pizza Dilimi Topla "));
+                            texts = stats[1] + "  Pizza Dilimi Topla ";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Collect  ", stats[1]), "  Pizza pieces"));
+                            texts = "Collect  " + stats[1] + "  Pizza pieces";
                             break;
                     }
                     ;
@@ -312,12 +306,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Kez Egil"));
+                            texts = stats[1] + "  Kez Egil";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Bend over  ", stats[1]), "  times"));
+                            texts = "Bend over  " + stats[1] + "  times";
                             break;
                     }
                     ;
@@ -327,12 +320,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Mıknatıs Al"));
+                            texts = stats[1] + "  Mıknatıs Al";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Collect  ", stats[1]), "  Magnet"));
+                            texts = "Collect  " + stats[1] + "  Magnet";
                             break;
                     }
                     ;
@@ -342,12 +334,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Kez Rampadan Atla"));
+                            texts = stats[1] + "  Kez Rampadan Atla";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "High jump  ", stats[1]), "  times"));
+                            texts = "High jump  " + stats[1] + "  times";
                             break;
                     }
                     ;
@@ -357,12 +348,11 @@ public class MissionSuccess : MonoBehaviour
                     switch (lan)
                     {
                         case 1:
-                            texts = (RuntimeServices.op_Addition(stats[1], "  Kalkan Al"));
+                            texts = stats[1] + "  Kalkan Al";
                             break;
 
                         default:
-                            texts = (RuntimeServices.op_Addition(RuntimeServices.op_Addition(
-                                "Collect  ", stats[1]), "  Shield"));
+                            texts = "Collect  " + stats[1] + "  Shield";
                             break;
                     }
                     ;
@@ -370,7 +360,7 @@ public class MissionSuccess : MonoBehaviour
                 }
         }
         ;
-        card = (Texture2D)Resources.Load(RuntimeServices.op_Addition("textures/mini/", id));
+        card = (Texture2D)Resources.Load("textures/mini/" + id);
     }
 
     private void SetFonts()

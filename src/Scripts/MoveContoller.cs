@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -24,7 +23,7 @@ public class MoveContoller : MonoBehaviour
 
     private void SetDriver(int cid)
     {
-        chr = (GameObject)Instantiate(Resources.Load(RuntimeServices.op_Addition("chars/cr", cid)));
+        chr = (GameObject)Instantiate(Resources.Load("chars/cr" + cid));
         chr.transform.parent = transform;
         chr.transform.localPosition = new Vector3(-48, -110, 0);
         chr.transform.name = "driver";

@@ -107,7 +107,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(-sho), (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height));
 			var zeminw = (int)(UnityEngine.Screen.width * zemin.width / 800);
 			var zeminh = (int)(zeminw * zemin.height / zemin.width);
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 - zeminh / 2), (float)zeminw, (float)zeminh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)zeminw, (float)zeminh), zemin);
 			var capw = (int)(UnityEngine.Screen.width * cap.width / 800);
@@ -120,7 +120,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2 + 2), (float)(-zeminh / 64), (float)capw, (float)caph), txts[0]);
 			var textareaw = (int)(UnityEngine.Screen.width * textarea.width / 800);
 			var textareah = (int)(textareaw * textarea.height / textarea.width);
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt28);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt28;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(zeminh / 2 - textareah * 2 + textareah / 3 - zeminh / 16), (float)textareaw, (float)textareah));
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.LowerCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
@@ -128,7 +128,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 8 + 2), (float)0, (float)(textareaw - textareaw / 8), (float)textareah), texts);
 			UnityEngine.GUI.EndGroup();
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(zeminh / 2 - textareah - zeminh / 16), (float)zeminw, (float)(textareah * 2)));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(textareah / 2), (float)textareaw, (float)textareah), textarea);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
@@ -142,7 +142,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.EndGroup();
 			var bannerw = (int)(UnityEngine.Screen.width * banner.width / 800);
 			var bannerh = (int)(bannerw * banner.height / banner.width);
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - bannerw / 2), (float)(zeminh - zeminh / 16 - bannerh - zeminh / 10), (float)bannerw, (float)bannerh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)bannerw, (float)bannerh), banner);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
@@ -164,7 +164,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				shose = 1;
 				((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)3);
 			}
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt40);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)resumew, (float)resumeh), txts[2]);
@@ -173,7 +173,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.EndGroup();
 			var homew = (int)(UnityEngine.Screen.width * home.width / 800);
 			var homeh = (int)(homew * home.height / home.width);
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt24);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt24;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10), (float)homew, (float)homeh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)homew, (float)homeh), home);
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
@@ -191,7 +191,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 		}
 		else if (drate == 1)
 		{
-			UnityEngine.GUI.skin.label.fontSize = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(fnt80);
+			UnityEngine.GUI.skin.label.fontSize = (int)fnt80;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
 			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty + (object)dtime);

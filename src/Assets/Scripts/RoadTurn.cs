@@ -36,7 +36,7 @@ public class RoadTurn : MonoBehaviour {
 		
 		ogx = new int[ops.length];
 		for(int i=0; i<ops.length; i++){
-			var xx = Boo.Lang.Runtime.RuntimeServices.UnboxInt32 (ops[i]);
+			var xx = (int)ops[i];
 			var cc = 0;
 			if(xx<0)
 				cc = 15-Mathf.Abs(xx);
@@ -56,7 +56,7 @@ public class RoadTurn : MonoBehaviour {
 		
 		var opos = new int[ops.length];
 		for(int i=0; i<ops.length; i++)
-			opos[i] = Boo.Lang.Runtime.RuntimeServices.UnboxInt32 (ops[i]);
+			opos[i] = (int)ops[i];
 		
 		var lev = this.transform.Find("coin");	
 		var dd = Random.Range(5,11);

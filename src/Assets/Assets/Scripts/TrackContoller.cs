@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -152,7 +151,7 @@ public class TrackContoller : MonoBehaviour
 		Transform transform = (Transform)UnityEngine.Object.Instantiate(pists[tra[tid]]);
 		transform.parent = this.transform;
 		transform.active = true;
-		transform.name = RuntimeServices.op_Addition("track", tid);
+		transform.name = "track" + tid;
 		int num = tra[tid];
 		if (num == 0)
 		{
@@ -197,7 +196,7 @@ public class TrackContoller : MonoBehaviour
 		TrackContoller trackContoller = this;
 		Transform transform = (Transform)UnityEngine.Object.Instantiate(blcks[idary[cid]]);
 		transform.parent = this.transform;
-		transform.name = RuntimeServices.op_Addition("broo", bid);
+		transform.name = "broo" + bid;
 		transform.active = true;
 		transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
 		bpos += 3200;
@@ -260,7 +259,7 @@ public class TrackContoller : MonoBehaviour
 
 	public virtual void ClearRoad()
 	{
-		UnityEngine.Object.Destroy(transform.Find(RuntimeServices.op_Addition("broo", (object)(bid - 2))).gameObject);
+		UnityEngine.Object.Destroy(transform.Find("broo" + (bid - 2)).gameObject);
 		NewBlock();
 	}
 
@@ -271,13 +270,13 @@ public class TrackContoller : MonoBehaviour
 		bid = 0;
 		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut0"));
 		gameObject.transform.parent = transform;
-		gameObject.name = RuntimeServices.op_Addition("broo", bid);
+		gameObject.name = "broo" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
 		bpos += 3200;
 		gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut1"));
 		gameObject.transform.parent = transform;
-		gameObject.name = RuntimeServices.op_Addition("broo", bid);
+		gameObject.name = "broo" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
 		bpos += 3200;

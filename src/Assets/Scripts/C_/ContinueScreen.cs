@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,7 +19,7 @@ public class ContinueScreen : MonoBehaviour
 		cap = (Texture2D)(object)Resources.Load("textures/opps/upred");
 		pizz = (Texture2D)(object)Resources.Load("textures/select/pizza");
 		int charId = PlayerPrefs.GetInt("scoud");
-		mychar = (Texture2D)(object)Resources.Load(RuntimeServices.op_Addition("textures/continue/char", (object)charId));
+		mychar = (Texture2D)(object)Resources.Load("textures/continue/char" + charId);
 		degree = (Texture2D)(object)Resources.Load("textures/continue/30derece");
 		times = (Texture2D)(object)Resources.Load("textures/continue/4");
 		SetFonts();
@@ -77,9 +76,9 @@ public class ContinueScreen : MonoBehaviour
 		int num4 = num3 * ((Texture)pizz).height / ((Texture)pizz).width;
 		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - num3 / 2), (float)(Screen.height / 2 - num2 / 2 - Screen.width / 8 - num4), (float)num3, (float)num4));
 		GUI.DrawTexture(new Rect(0f, 0f, (float)num3, (float)num4), (Texture)(object)pizz);
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt32);
+		GUI.skin.label.fontSize = (int)fnt32;
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(0f, 0f, (float)num3, (float)num4), RuntimeServices.op_Addition(string.Empty, (object)pcnt));
+		GUI.Label(new Rect(0f, 0f, (float)num3, (float)num4), string.Empty + pcnt);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - num / 2), (float)(Screen.height / 2 - num2 / 2), (float)num, (float)num2));
 		GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), (Texture)(object)zemin);
@@ -87,14 +86,14 @@ public class ContinueScreen : MonoBehaviour
 		int num6 = num5 * ((Texture)cap).height / ((Texture)cap).width;
 		GUI.DrawTexture(new Rect((float)(num / 2 - num5 / 2), (float)(num2 / 64), (float)num5, (float)num6), (Texture)(object)cap);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+		GUI.skin.label.fontSize = (int)fnt40;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
 		GUI.Label(new Rect((float)(num / 2 - num5 / 2), (float)(-num2 / 64 + 2), (float)num5, (float)num6), txts);
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect((float)(num / 2 - num5 / 2 + 2), (float)(-num2 / 64), (float)num5, (float)num6), txts);
 		num5 = Screen.width * ((Texture)pizza).width / 800;
 		num6 = num5 * ((Texture)pizza).height / ((Texture)pizza).width;
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt52);
+		GUI.skin.label.fontSize = (int)fnt52;
 		GUI.BeginGroup(new Rect((float)(num / 2 - num / 32), (float)(num2 - num2 / 16 - num2 / 64 - num6 * 2 - num2 / 10), (float)num5, (float)num6));
 		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)pizza);
 		if (GUI.Button(new Rect(0f, 0f, (float)num5, (float)num6), string.Empty))
@@ -103,13 +102,13 @@ public class ContinueScreen : MonoBehaviour
 		}
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect((float)(num5 / 3), 2f, (float)(num5 - num5 / 3), (float)num6), RuntimeServices.op_Addition(string.Empty, (object)gocnt));
+		GUI.Label(new Rect((float)(num5 / 3), 2f, (float)(num5 - num5 / 3), (float)num6), string.Empty + gocnt);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(num5 / 3 + 2), 0f, (float)(num5 - num5 / 3), (float)num6), RuntimeServices.op_Addition(string.Empty, (object)gocnt));
+		GUI.Label(new Rect((float)(num5 / 3 + 2), 0f, (float)(num5 - num5 / 3), (float)num6), string.Empty + gocnt);
 		GUI.EndGroup();
 		num5 = Screen.width * ((Texture)free).width / 800;
 		num6 = num5 * ((Texture)free).height / ((Texture)free).width;
-		GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+		GUI.skin.label.fontSize = (int)fnt40;
 		GUI.BeginGroup(new Rect((float)(num / 2 - num / 32), (float)(num2 - num2 / 16 - num6 - num2 / 10), (float)num5, (float)num6));
 		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)free);
 		if (GUI.Button(new Rect(0f, 0f, (float)num5, (float)num6), string.Empty))

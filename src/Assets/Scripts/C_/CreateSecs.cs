@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,7 +42,7 @@ public class CreateSecs : MonoBehaviour
 	{
 		GameObject gameObject = (GameObject)(object)Instantiate(s1[idary[cid]]);
 		gameObject.transform.parent = transform;
-		gameObject.transform.name = RuntimeServices.op_Addition("boc", (object)bid);
+		gameObject.transform.name = "boc" + bid;
 		bid++;
 		cid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
@@ -123,7 +122,7 @@ public class CreateSecs : MonoBehaviour
 
 	public virtual void ClearRoad()
 	{
-		string name = RuntimeServices.op_Addition("boc", (object)(bid - 2));
+		string name = "boc" + (bid - 2);
 		Destroy(((Component)transform.Find(name)).gameObject);
 		CreaSec();
 	}
@@ -193,7 +192,7 @@ public class CreateSecs : MonoBehaviour
 		bid = 0;
 		GameObject gameObject = (GameObject)(object)Instantiate(Resources.Load("blocks/tut1"));
 		gameObject.transform.parent = transform;
-		gameObject.transform.name = RuntimeServices.op_Addition("boc", (object)bid);
+		gameObject.transform.name = "boc" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 		gameObject.transform.localRotation = Quaternion.identity;
@@ -204,7 +203,7 @@ public class CreateSecs : MonoBehaviour
 		ex -= 30;
 		gameObject = (GameObject)(object)Instantiate(Resources.Load("blocks/tut2"));
 		gameObject.transform.parent = transform;
-		gameObject.transform.name = RuntimeServices.op_Addition("boc", (object)bid);
+		gameObject.transform.name = "boc" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 		gameObject.transform.localRotation = Quaternion.identity;

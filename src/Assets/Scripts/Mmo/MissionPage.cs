@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -444,7 +443,7 @@ public class MissionPage : MonoBehaviour
         num2 = 0;
         if(drawstate == 0)
         {
-            GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt24);
+            GUI.skin.label.fontSize = (int)fnt24;
             num = Screen.width*home.width/768;
             num2 = num*home.height/home.width;
             GUI.BeginGroup(new Rect(0f, (float)sho, (float)Screen.width, (float)Screen.height));
@@ -488,7 +487,7 @@ public class MissionPage : MonoBehaviour
             GUI.BeginGroup(new Rect(0f, (float)(-sho), (float)Screen.width, (float)Screen.height));
             var num5 = Screen.width*zemin.width/864;
             var num6 = num5*zemin.height/zemin.width;
-            GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+            GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.BeginGroup(new Rect((float)((Screen.width/2) - (num5/2)), (float)((Screen.height/16) + (Screen.height/32)), (float)num5, (float)num6));
             GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), zemin);
@@ -519,14 +518,14 @@ public class MissionPage : MonoBehaviour
                 btnso.Play();
                 Application.LoadLevel("GameScreen");
             }
-            GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt40);
+            GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleLeft;
             GUI.skin.label.normal.textColor = Color.white;
             GUI.Label(new Rect((float)((num/3) + 2), 0f, (float)((num/3)*2), (float)num2), txts[3]);
             GUI.EndGroup();
             num = Screen.width*back.width/864;
             num2 = num*back.height/back.width;
-            GUI.skin.label.fontSize = RuntimeServices.UnboxInt32(fnt28);
+            GUI.skin.label.fontSize = (int)fnt28;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.BeginGroup(new Rect((float)((Screen.width/2) - (num5/2)), (float)(((Screen.height/16) - (Screen.height/128)) + num6), (float)num, (float)num2));
             GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), back);

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,7 +42,7 @@ public class CoinState : MonoBehaviour
 			coid++;
 			if (coid < 16)
 			{
-				coso.audio.clip = (AudioClip)Resources.Load(RuntimeServices.op_Addition("coso/co", coid));
+				coso.audio.clip = (AudioClip)Resources.Load("coso/co" + coid);
 				coso.audio.Play();
 			}
 		}
