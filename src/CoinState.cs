@@ -63,44 +63,44 @@ public class CoinState : MonoBehaviour
 			if (!(other.transform.localPosition.y <= -100f) && cobid == 0)
 				cobid = 1;
 			UnityEngine.Object.Destroy(other.gameObject);
-			if (((Component)transform).active)
-				para.SendMessage("Takeid", (object)1);
+			if (transform.active)
+				para.SendMessage("Takeid", 1);
 		}
 		else if (other.tag.Equals("mag"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)2);
+			para.SendMessage("Takeid", 2);
 		}
 		else if (other.tag.Equals("x2"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)3);
+			para.SendMessage("Takeid", 3);
 		}
 		else if (other.tag.Equals("gx2"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)4);
+			para.SendMessage("Takeid", 4);
 		}
 		else if (other.tag.Equals("pizza"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)5);
+			para.SendMessage("Takeid", 5);
 		}
 		else if (other.tag.Equals("shi"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)6);
+			para.SendMessage("Takeid", 6);
 		}
 		else if (other.tag.Equals("time"))
 		{
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)7);
+			para.SendMessage("Takeid", 7);
 		}
 		else
 		{
@@ -108,7 +108,7 @@ public class CoinState : MonoBehaviour
 				return;
 			boso.audio.Play();
 			UnityEngine.Object.Destroy(other.gameObject);
-			para.SendMessage("Takeid", (object)9);
+			para.SendMessage("Takeid", 9);
 		}
 	}
 

@@ -13,15 +13,15 @@ public class ContinueScreen : MonoBehaviour
 
 	public virtual void Start()
 	{
-		zemin = (Texture2D)(object)Resources.Load("textures/opps/zemin");
-		pizza = (Texture2D)(object)Resources.Load("textures/continue/pizza");
-		free = (Texture2D)(object)Resources.Load("textures/continue/video");
-		cap = (Texture2D)(object)Resources.Load("textures/opps/upred");
-		pizz = (Texture2D)(object)Resources.Load("textures/select/pizza");
+		zemin = (Texture2D)Resources.Load("textures/opps/zemin");
+		pizza = (Texture2D)Resources.Load("textures/continue/pizza");
+		free = (Texture2D)Resources.Load("textures/continue/video");
+		cap = (Texture2D)Resources.Load("textures/opps/upred");
+		pizz = (Texture2D)Resources.Load("textures/select/pizza");
 		int charId = PlayerPrefs.GetInt("scoud");
-		mychar = (Texture2D)(object)Resources.Load("textures/continue/char" + charId);
-		degree = (Texture2D)(object)Resources.Load("textures/continue/30derece");
-		times = (Texture2D)(object)Resources.Load("textures/continue/4");
+		mychar = (Texture2D)Resources.Load("textures/continue/char" + charId);
+		degree = (Texture2D)Resources.Load("textures/continue/30derece");
+		times = (Texture2D)Resources.Load("textures/continue/4");
 		SetFonts();
 	}
 
@@ -62,56 +62,56 @@ public class ContinueScreen : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
 		GUI.skin.button.normal.background = null;
 		GUI.skin.button.active.background = null;
 		GUI.skin.button.hover.background = null;
 		GUI.skin.label.font = fnt;
-		GUI.BeginGroup(new Rect(0f, (float)(-sho), (float)Screen.width, (float)Screen.height));
-		int num = Screen.width * ((Texture)zemin).width / 800;
-		int num2 = num * ((Texture)zemin).height / ((Texture)zemin).width;
-		int num3 = Screen.width * ((Texture)pizz).width / 768;
-		int num4 = num3 * ((Texture)pizz).height / ((Texture)pizz).width;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - num3 / 2), (float)(Screen.height / 2 - num2 / 2 - Screen.width / 8 - num4), (float)num3, (float)num4));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num3, (float)num4), (Texture)(object)pizz);
+		GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
+		int num = Screen.width * zemin.width / 800;
+		int num2 = num * zemin.height / zemin.width;
+		int num3 = Screen.width * pizz.width / 768;
+		int num4 = num3 * pizz.height / pizz.width;
+		GUI.BeginGroup(new Rect(Screen.width / 2 - num3 / 2, Screen.height / 2 - num2 / 2 - Screen.width / 8 - num4, num3, num4));
+		GUI.DrawTexture(new Rect(0f, 0f, num3, num4), pizz);
 		GUI.skin.label.fontSize = (int)fnt32;
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(0f, 0f, (float)num3, (float)num4), string.Empty + pcnt);
+		GUI.Label(new Rect(0f, 0f, num3, num4), string.Empty + pcnt);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - num / 2), (float)(Screen.height / 2 - num2 / 2), (float)num, (float)num2));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), (Texture)(object)zemin);
-		int num5 = Screen.width * ((Texture)cap).width / 800;
-		int num6 = num5 * ((Texture)cap).height / ((Texture)cap).width;
-		GUI.DrawTexture(new Rect((float)(num / 2 - num5 / 2), (float)(num2 / 64), (float)num5, (float)num6), (Texture)(object)cap);
+		GUI.BeginGroup(new Rect(Screen.width / 2 - num / 2, Screen.height / 2 - num2 / 2, num, num2));
+		GUI.DrawTexture(new Rect(0f, 0f, num, num2), zemin);
+		int num5 = Screen.width * cap.width / 800;
+		int num6 = num5 * cap.height / cap.width;
+		GUI.DrawTexture(new Rect(num / 2 - num5 / 2, num2 / 64, num5, num6), cap);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.fontSize = (int)fnt40;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect((float)(num / 2 - num5 / 2), (float)(-num2 / 64 + 2), (float)num5, (float)num6), txts);
+		GUI.Label(new Rect(num / 2 - num5 / 2, -num2 / 64 + 2, num5, num6), txts);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(num / 2 - num5 / 2 + 2), (float)(-num2 / 64), (float)num5, (float)num6), txts);
-		num5 = Screen.width * ((Texture)pizza).width / 800;
-		num6 = num5 * ((Texture)pizza).height / ((Texture)pizza).width;
+		GUI.Label(new Rect(num / 2 - num5 / 2 + 2, -num2 / 64, num5, num6), txts);
+		num5 = Screen.width * pizza.width / 800;
+		num6 = num5 * pizza.height / pizza.width;
 		GUI.skin.label.fontSize = (int)fnt52;
-		GUI.BeginGroup(new Rect((float)(num / 2 - num / 32), (float)(num2 - num2 / 16 - num2 / 64 - num6 * 2 - num2 / 10), (float)num5, (float)num6));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)pizza);
-		if (GUI.Button(new Rect(0f, 0f, (float)num5, (float)num6), string.Empty))
+		GUI.BeginGroup(new Rect(num / 2 - num / 32, num2 - num2 / 16 - num2 / 64 - num6 * 2 - num2 / 10, num5, num6));
+		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), pizza);
+		if (GUI.Button(new Rect(0f, 0f, num5, num6), string.Empty))
 		{
 			GetPizzas();
 		}
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect((float)(num5 / 3), 2f, (float)(num5 - num5 / 3), (float)num6), string.Empty + gocnt);
+		GUI.Label(new Rect(num5 / 3, 2f, num5 - num5 / 3, num6), string.Empty + gocnt);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(num5 / 3 + 2), 0f, (float)(num5 - num5 / 3), (float)num6), string.Empty + gocnt);
+		GUI.Label(new Rect(num5 / 3 + 2, 0f, num5 - num5 / 3, num6), string.Empty + gocnt);
 		GUI.EndGroup();
-		num5 = Screen.width * ((Texture)free).width / 800;
-		num6 = num5 * ((Texture)free).height / ((Texture)free).width;
+		num5 = Screen.width * free.width / 800;
+		num6 = num5 * free.height / free.width;
 		GUI.skin.label.fontSize = (int)fnt40;
-		GUI.BeginGroup(new Rect((float)(num / 2 - num / 32), (float)(num2 - num2 / 16 - num6 - num2 / 10), (float)num5, (float)num6));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)free);
-		if (GUI.Button(new Rect(0f, 0f, (float)num5, (float)num6), string.Empty))
+		GUI.BeginGroup(new Rect(num / 2 - num / 32, num2 - num2 / 16 - num6 - num2 / 10, num5, num6));
+		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), free);
+		if (GUI.Button(new Rect(0f, 0f, num5, num6), string.Empty))
 		{
 			int @int = PlayerPrefs.GetInt("countinue");
 			if (@int < 1)
@@ -122,41 +122,41 @@ public class ContinueScreen : MonoBehaviour
 		}
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect(0f, 2f, (float)(num5 - num5 / 3), (float)num6), txtf);
+		GUI.Label(new Rect(0f, 2f, num5 - num5 / 3, num6), txtf);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(2f, 0f, (float)(num5 - num5 / 3), (float)num6), txtf);
+		GUI.Label(new Rect(2f, 0f, num5 - num5 / 3, num6), txtf);
 		GUI.EndGroup();
-		num5 = Screen.width * ((Texture)mychar).width / 800;
-		num6 = num5 * ((Texture)mychar).height / ((Texture)mychar).width;
-		GUI.BeginGroup(new Rect((float)(num / 64), (float)(num2 - num2 / 16 - num6 - num2 / 10), (float)num5, (float)num6));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)mychar);
+		num5 = Screen.width * mychar.width / 800;
+		num6 = num5 * mychar.height / mychar.width;
+		GUI.BeginGroup(new Rect(num / 64, num2 - num2 / 16 - num6 - num2 / 10, num5, num6));
+		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), mychar);
 		GUI.EndGroup();
-		num5 = Screen.width * ((Texture)times).width / 800;
-		num6 = num5 * ((Texture)times).height / ((Texture)times).width;
-		int num7 = Screen.width * ((Texture)degree).width / 1112;
-		int num8 = num7 * ((Texture)degree).height / ((Texture)degree).width;
+		num5 = Screen.width * times.width / 800;
+		num6 = num5 * times.height / times.width;
+		int num7 = Screen.width * degree.width / 1112;
+		int num8 = num7 * degree.height / degree.width;
 		int num9 = 0;
-		GUI.BeginGroup(new Rect((float)(num / 4 * 3 - num / 16 - num5 / 2), (float)(num2 / 4), (float)num5, (float)num6));
-		GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), (Texture)(object)times);
+		GUI.BeginGroup(new Rect(num / 4 * 3 - num / 16 - num5 / 2, num2 / 4, num5, num6));
+		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), times);
 		int num10 = rangle / 30 + 1;
 		for (int i = 0; i < num10; i++)
 		{
 			if (i == 0)
 			{
-				GUIUtility.RotateAroundPivot(0f, new Vector2((float)(num5 / 2), (float)(num6 / 2)));
+				GUIUtility.RotateAroundPivot(0f, new Vector2(num5 / 2, num6 / 2));
 			}
 			else
 			{
-				GUIUtility.RotateAroundPivot(30f, new Vector2((float)(num5 / 2), (float)(num6 / 2)));
+				GUIUtility.RotateAroundPivot(30f, new Vector2(num5 / 2, num6 / 2));
 				num9 += 30;
 			}
-			GUI.DrawTexture(new Rect((float)(num5 / 2), (float)(num6 / 2 - num8), (float)num7, (float)num8), (Texture)(object)degree);
+			GUI.DrawTexture(new Rect(num5 / 2, num6 / 2 - num8, num7, num8), degree);
 		}
 		if (num9 >= 0)
 		{
-			GUIUtility.RotateAroundPivot((float)(-num9), new Vector2((float)(num5 / 2), (float)(num6 / 2)));
+			GUIUtility.RotateAroundPivot(-num9, new Vector2(num5 / 2, num6 / 2));
 		}
-		GUIUtility.RotateAroundPivot((float)rangle, new Vector2((float)(num5 / 2), (float)(num6 / 2)));
+		GUIUtility.RotateAroundPivot(rangle, new Vector2(num5 / 2, num6 / 2));
 		if (rangle < 359)
 		{
 			if (Event.current.type == EventType.Repaint && heytime > 0)
@@ -172,7 +172,7 @@ public class ContinueScreen : MonoBehaviour
 		{
 			scsend = 1;
 		}
-		GUI.DrawTexture(new Rect((float)(num5 / 2), (float)(num6 / 2 - num8), (float)num7, (float)num8), (Texture)(object)degree);
+		GUI.DrawTexture(new Rect(num5 / 2, num6 / 2 - num8, num7, num8), degree);
 		GUI.EndGroup();
 		GUI.EndGroup();
 		GUI.EndGroup();
@@ -267,10 +267,10 @@ public class ContinueScreen : MonoBehaviour
 		switch (@int)
 		{
 		case 1:
-			fnt = (Font)(object)Resources.Load("fonts/calibri");
+			fnt = (Font)Resources.Load("fonts/calibri");
 			break;
 		default:
-			fnt = (Font)(object)Resources.Load("fonts/fnt");
+			fnt = (Font)Resources.Load("fonts/fnt");
 			break;
 		}
 	}

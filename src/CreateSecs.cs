@@ -30,7 +30,7 @@ public class CreateSecs : MonoBehaviour
 	public virtual void SetParameters(int bid)
 	{
 		transform.localRotation = Quaternion.identity;
-		Vector3 eulerAngles = new Vector3((float)bid, 180f, 180f);
+		Vector3 eulerAngles = new Vector3(bid, 180f, 180f);
 		Quaternion quaternion = transform.localRotation;
 		Vector3 vector = eulerAngles;
 		quaternion.eulerAngles = vector;
@@ -40,14 +40,14 @@ public class CreateSecs : MonoBehaviour
 
 	public virtual void CreaSec()
 	{
-		GameObject gameObject = (GameObject)(object)Instantiate(s1[idary[cid]]);
+		GameObject gameObject = (GameObject)Instantiate(s1[idary[cid]]);
 		gameObject.transform.parent = transform;
 		gameObject.transform.name = "boc" + bid;
 		bid++;
 		cid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 		gameObject.transform.localRotation = Quaternion.identity;
-		Vector3 eulerAngles = new Vector3(0f, 0f, (float)ex);
+		Vector3 eulerAngles = new Vector3(0f, 0f, ex);
 		Quaternion quaternion = gameObject.transform.localRotation;
 		Vector3 vector = eulerAngles;
 		quaternion.eulerAngles = vector;
@@ -70,7 +70,7 @@ public class CreateSecs : MonoBehaviour
 		int num = bid;
 		if (num == 7)
 		{
-			((Component)((Component)Camera.mainCamera).transform.parent).SendMessage("CoSpeed", 1);
+			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 1);
 		}
 		else if (num == 16)
 		{
@@ -84,7 +84,7 @@ public class CreateSecs : MonoBehaviour
 		}
 		else if (num == 44)
 		{
-			((Component)((Component)Camera.mainCamera).transform.parent).SendMessage("CoSpeed", 2);
+			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 2);
 		}
 		else if (num == 46)
 		{
@@ -108,11 +108,11 @@ public class CreateSecs : MonoBehaviour
 		}
 		else if (num == 100)
 		{
-			((Component)((Component)Camera.mainCamera).transform.parent).SendMessage("CoSpeed", 3);
+			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 3);
 		}
 		else if (num == 180)
 		{
-			((Component)((Component)Camera.mainCamera).transform.parent).SendMessage("CoSpeed", 4);
+			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 4);
 		}
 		if (cid == bcnt)
 		{
@@ -123,7 +123,7 @@ public class CreateSecs : MonoBehaviour
 	public virtual void ClearRoad()
 	{
 		string name = "boc" + (bid - 2);
-		Destroy(((Component)transform.Find(name)).gameObject);
+		Destroy(transform.Find(name).gameObject);
 		CreaSec();
 	}
 
@@ -190,24 +190,24 @@ public class CreateSecs : MonoBehaviour
 		moddy = 0;
 		ex = -15;
 		bid = 0;
-		GameObject gameObject = (GameObject)(object)Instantiate(Resources.Load("blocks/tut1"));
+		GameObject gameObject = (GameObject)Instantiate(Resources.Load("blocks/tut1"));
 		gameObject.transform.parent = transform;
 		gameObject.transform.name = "boc" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 		gameObject.transform.localRotation = Quaternion.identity;
-		Vector3 eulerAngles = new Vector3(0f, 0f, (float)ex);
+		Vector3 eulerAngles = new Vector3(0f, 0f, ex);
 		Quaternion quaternion = gameObject.transform.localRotation;
 		quaternion.eulerAngles = eulerAngles;
 		gameObject.transform.localRotation = quaternion;
 		ex -= 30;
-		gameObject = (GameObject)(object)Instantiate(Resources.Load("blocks/tut2"));
+		gameObject = (GameObject)Instantiate(Resources.Load("blocks/tut2"));
 		gameObject.transform.parent = transform;
 		gameObject.transform.name = "boc" + bid;
 		bid++;
 		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
 		gameObject.transform.localRotation = Quaternion.identity;
-		eulerAngles = new Vector3(0f, 0f, (float)ex);
+		eulerAngles = new Vector3(0f, 0f, ex);
 		quaternion = gameObject.transform.localRotation;
 		quaternion.eulerAngles = eulerAngles;
 		gameObject.transform.localRotation = quaternion;

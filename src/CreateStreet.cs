@@ -27,26 +27,26 @@ public class CreateStreet : MonoBehaviour
 		int num = scoud;
 		if (num == 0)
 		{
-			obj.transform.localPosition = new Vector3((float)30, (float)(-17), (float)(-42));
+			obj.transform.localPosition = new Vector3(30, -17, -42);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
 		else if (num == 1)
 		{
-			obj.transform.localPosition = new Vector3((float)30, (float)(-17), (float)(-40));
+			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
 		else if (num == 2)
 		{
-			obj.transform.localPosition = new Vector3((float)30, (float)(-17), (float)(-40));
+			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
 		else if (num == 3)
 		{
-			obj.transform.localPosition = new Vector3((float)30, (float)(-17), (float)(-40));
+			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
 		}
 		obj.transform.localRotation = Quaternion.identity;
-		Vector3 vector = new Vector3((float)0, (float)160, (float)0);
+		Vector3 vector = new Vector3(0, 160, 0);
 		Quaternion localRotation = obj.transform.localRotation;
 		localRotation.eulerAngles = vector;
 		obj.transform.localRotation = localRotation;

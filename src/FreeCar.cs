@@ -33,9 +33,9 @@ public class FreeCar : MonoBehaviour
 		{
 		case 0:
 		{
-			transform.localPosition = new Vector3((float)8, -17.8f, (float)160);
+			transform.localPosition = new Vector3(8, -17.8f, 160);
 			transform.localRotation = Quaternion.identity;
-			Vector3 vector = new Vector3((float)0, (float)270, (float)0);
+			Vector3 vector = new Vector3(0, 270, 0);
 			Quaternion localRotation = transform.localRotation;
 			localRotation.eulerAngles = vector;
 			transform.localRotation = localRotation;
@@ -44,9 +44,9 @@ public class FreeCar : MonoBehaviour
 		}
 		case 1:
 		{
-			transform.localPosition = new Vector3((float)8, -17.8f, (float)(-240));
+			transform.localPosition = new Vector3(8, -17.8f, -240);
 			transform.localRotation = Quaternion.identity;
-			Vector3 vector2 = new Vector3((float)0, (float)90, (float)0);
+			Vector3 vector2 = new Vector3(0, 90, 0);
 			Quaternion localRotation2 = transform.localRotation;
 			localRotation2.eulerAngles = vector2;
 			transform.localRotation = localRotation2;

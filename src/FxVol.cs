@@ -8,7 +8,7 @@ public class FxVol : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("Fx") == 1)
 		{
-			((Component)this).audio.volume = (float)0;
+			audio.volume = 0f;
 		}
 	}
 }

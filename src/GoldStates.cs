@@ -16,9 +16,9 @@ public class GoldStates : MonoBehaviour
 
 	public virtual void Start()
 	{
-		ax = UnityEngine.Random.Range((int)0, (int)60);
+		ax = UnityEngine.Random.Range(0, 60);
 		transform.localRotation = Quaternion.identity;
-		Vector3 eulerAngles = new Vector3((float)0, (float)ax, (float)0);
+		Vector3 eulerAngles = new Vector3(0, ax, 0);
 		Quaternion localRotation = transform.localRotation;
 		Vector3 value;
 		localRotation.eulerAngles = value = eulerAngles;
@@ -36,7 +36,7 @@ public class GoldStates : MonoBehaviour
 		}
 		ax += 5;
 		float distance;
-		Vector3 eulerAngles = new Vector3((float)0, (float)ax, (float)0);
+		Vector3 eulerAngles = new Vector3(0, ax, 0);
 		Quaternion localRotation = transform.localRotation;
 		Vector3 value;
 		localRotation.eulerAngles = value = eulerAngles;

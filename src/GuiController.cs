@@ -79,8 +79,8 @@ public class GuiController : MonoBehaviour
 		horx = Screen.width / 6;
 		if (PlayerPrefs.GetInt("Fx") == 1)
 		{
-			((Component)siso).audio.volume = (float)0;
-			((Component)btnso).audio.volume = (float)0;
+			siso.audio.volume = 0f;
+			btnso.audio.volume = 0f;
 		}
 		else
 		{
@@ -119,7 +119,7 @@ public class GuiController : MonoBehaviour
 			if (touch.phase == TouchPhase.Moved)
 			{
 				int deltaX = (int)touch.deltaPosition.x;
-				int rowHeight = Screen.width * ((Texture)charcs[0]).width / 768 * ((Texture)charcs[0]).height / ((Texture)charcs[0]).width;
+				int rowHeight = Screen.width * (charcs[0]).width / 768 * (charcs[0]).height / (charcs[0]).width;
 				if (touch.position.y < (float)(rowHeight * 3) && touch.position.y > (float)rowHeight)
 				{
 					accx += deltaX * 8;
@@ -127,7 +127,7 @@ public class GuiController : MonoBehaviour
 			}
 			i++;
 		}
-		if (Mathf.Abs((float)accx) > (float)0)
+		if (Mathf.Abs((float)accx) > 0)
 		{
 			horx += accx / 8;
 			accx -= accx / 8;
@@ -149,21 +149,21 @@ public class GuiController : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.skin.button.normal.background = (Texture2D)null;
-		GUI.skin.button.active.background = (Texture2D)null;
-		GUI.skin.button.hover.background = (Texture2D)null;
+		GUI.skin.button.normal.background = null;
+		GUI.skin.button.active.background = null;
+		GUI.skin.button.hover.background = null;
 		GUI.skin.label.font = fnt;
-		int width = Screen.width * ((Texture)price).width / 768;
-		int height = width * ((Texture)price).height / ((Texture)price).width;
+		int width = Screen.width * price.width / 768;
+		int height = width * price.height / price.width;
 		GUI.skin.label.fontSize = (int)fnt40;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 4 - width / 2), (float)(Screen.height / 2 - height / 2), (float)width, (float)height));
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)price);
+		GUI.BeginGroup(new Rect(Screen.width / 4 - width / 2, Screen.height / 2 - height / 2, width, height));
+		GUI.DrawTexture(new Rect(0, 0, width, height), price);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.normal.textColor = (Color)new Color32((byte)6, (byte)77, (byte)111, byte.MaxValue);
-		GUI.Label(new Rect((float)(width / 4), (float)2, (float)(width - width / 4), (float)height), prices[cid]);
+		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
+		GUI.Label(new Rect(width / 4, 2, width - width / 4, height), prices[cid]);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(width / 4 + 2), (float)0, (float)(width - width / 4), (float)height), prices[cid]);
-		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), string.Empty))
+		GUI.Label(new Rect(width / 4 + 2, 0, width - width / 4, height), prices[cid]);
+		if (GUI.Button(new Rect(0, 0, width, height), string.Empty))
 		{
 			SetAction(cid);
 		}
@@ -171,38 +171,38 @@ public class GuiController : MonoBehaviour
 		width = Screen.width / 2;
 		height = Screen.width / 8;
 		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.height / 2 - height * 2), (float)width, (float)height));
-		GUI.skin.label.normal.textColor = (Color)new Color32((byte)6, (byte)77, (byte)111, byte.MaxValue);
-		GUI.Label(new Rect((float)0, (float)5, (float)width, (float)height), names[cid]);
+		GUI.BeginGroup(new Rect(Screen.width / 32, Screen.height / 2 - height * 2, width, height));
+		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
+		GUI.Label(new Rect(0, 5, width, height), names[cid]);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)5, (float)0, (float)width, (float)height), names[cid]);
+		GUI.Label(new Rect(5, 0, width, height), names[cid]);
 		GUI.EndGroup();
 		GUI.skin.label.fontSize = (int)fnt24;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.BeginGroup(new Rect((float)0, (float)(-sho), (float)Screen.width, (float)Screen.height));
-		width = Screen.width * ((Texture)gold).width / 768;
-		height = width * ((Texture)gold).height / ((Texture)gold).width;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.width / 32), (float)width, (float)height));
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)gold);
+		GUI.BeginGroup(new Rect(0, -sho, Screen.width, Screen.height));
+		width = Screen.width * gold.width / 768;
+		height = width * gold.height / gold.width;
+		GUI.BeginGroup(new Rect(Screen.width / 32, Screen.width / 32, width, height));
+		GUI.DrawTexture(new Rect(0, 0, width, height), gold);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), string.Empty + gcnt);
+		GUI.Label(new Rect(-(width / 24) + 2, height / 32, width, height), string.Empty + gcnt);
 		GUI.EndGroup();
-		width = Screen.width * ((Texture)pizza).width / 768;
-		height = width * ((Texture)pizza).height / ((Texture)pizza).width;
-		GUI.BeginGroup(new Rect((float)(Screen.width - Screen.width / 32 - width), (float)(Screen.width / 32), (float)width, (float)height));
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)pizza);
+		width = Screen.width * pizza.width / 768;
+		height = width * pizza.height / pizza.width;
+		GUI.BeginGroup(new Rect(Screen.width - Screen.width / 32 - width, Screen.width / 32, width, height));
+		GUI.DrawTexture(new Rect(0, 0, width, height), pizza);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(-(width / 24) + 2), (float)(height / 32), (float)width, (float)height), string.Empty + pcnt);
+		GUI.Label(new Rect(-(width / 24) + 2, height / 32, width, height), string.Empty + pcnt);
 		GUI.EndGroup();
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)0, (float)sho, (float)Screen.width, (float)Screen.height));
-		width = Screen.width * ((Texture)home).width / 768;
-		height = width * ((Texture)home).height / ((Texture)home).width;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 32), (float)(Screen.height - height - Screen.width / 32), (float)width, (float)height));
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)home);
+		GUI.BeginGroup(new Rect(0, sho, Screen.width, Screen.height));
+		width = Screen.width * home.width / 768;
+		height = width * home.height / home.width;
+		GUI.BeginGroup(new Rect(Screen.width / 32, Screen.height - height - Screen.width / 32, width, height));
+		GUI.DrawTexture(new Rect(0, 0, width, height), home);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)2, (float)(height / 2), (float)width, (float)(height / 2)), txts[0]);
-		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), " "))
+		GUI.Label(new Rect(2, height / 2, width, height / 2), txts[0]);
+		if (GUI.Button(new Rect(0, 0, width, height), " "))
 		{
 			home = (Texture2D)Resources.Load("textures/opps/homef");
 			btnso.Play();
@@ -210,14 +210,14 @@ public class GuiController : MonoBehaviour
 			Application.LoadLevel("MainScreen");
 		}
 		GUI.EndGroup();
-		width = Screen.width * ((Texture)boo).width / 768;
-		height = width * ((Texture)boo).height / ((Texture)boo).width;
+		width = Screen.width * boo.width / 768;
+		height = width * boo.height / boo.width;
 		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
-		GUI.BeginGroup(new Rect((float)(Screen.width - width - Screen.width / 32), (float)(Screen.height - height - Screen.width / 32), (float)width, (float)height));
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)width, (float)height), (Texture)boo);
+		GUI.BeginGroup(new Rect(Screen.width - width - Screen.width / 32, Screen.height - height - Screen.width / 32, width, height));
+		GUI.DrawTexture(new Rect(0, 0, width, height), boo);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect((float)(width / 2 + 2), (float)0, (float)width, (float)height), txts[1]);
-		if (GUI.Button(new Rect((float)0, (float)0, (float)width, (float)height), " "))
+		GUI.Label(new Rect(width / 2 + 2, 0, width, height), txts[1]);
+		if (GUI.Button(new Rect(0, 0, width, height), " "))
 		{
 			boo = (Texture2D)Resources.Load("textures/select/boof");
 			btnso.Play();
@@ -225,14 +225,14 @@ public class GuiController : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.EndGroup();
-		width = Screen.width * ((Texture)charcs[0]).width / 768;
-		height = width * ((Texture)charcs[0]).height / ((Texture)charcs[0]).width;
+		width = Screen.width * (charcs[0]).width / 768;
+		height = width * (charcs[0]).height / (charcs[0]).width;
 		int step = width + Screen.width / 32;
-		GUI.BeginGroup(new Rect((float)0, (float)(Screen.height - height * 2 - height / 4), (float)Screen.width, (float)height));
+		GUI.BeginGroup(new Rect(0, Screen.height - height * 2 - height / 4, Screen.width, height));
 		for (int i = 0; i < 7; i++)
 		{
-			GUI.DrawTexture(new Rect((float)(horx + step * i), (float)0, (float)width, (float)height), (Texture)charcs[i]);
-			if (GUI.Button(new Rect((float)(horx + step * i), (float)0, (float)width, (float)height), " "))
+			GUI.DrawTexture(new Rect(horx + step * i, 0, width, height), charcs[i]);
+			if (GUI.Button(new Rect(horx + step * i, 0, width, height), " "))
 			{
 				btnso.Play();
 				ccontroler.SendMessage("SelectedDown", i);

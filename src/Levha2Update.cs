@@ -6,7 +6,7 @@ public class Levha2Update : MonoBehaviour
 {
 	public virtual void Start()
 	{
-		int lane = UnityEngine.Random.Range((int)0, (int)3);
+		int lane = UnityEngine.Random.Range(0, 3);
 		if (lane == 0)
 		{
 			int posX = 0;

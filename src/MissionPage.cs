@@ -253,9 +253,9 @@ public class MissionPage : MonoBehaviour
     public virtual void OnGUI()
     {
         MissionPage _ = this;
-        GUI.skin.button.normal.background = (Texture2D)null;
-        GUI.skin.button.active.background = (Texture2D)null;
-        GUI.skin.button.hover.background = (Texture2D)null;
+        GUI.skin.button.normal.background = null;
+        GUI.skin.button.active.background = null;
+        GUI.skin.button.hover.background = null;
         GUI.skin.label.font = fnt;
         int x;
         int y;
@@ -275,14 +275,14 @@ public class MissionPage : MonoBehaviour
         num1 = 0;
         if(z < Screen.height)
         {
-            GUI.BeginGroup(new Rect(0f, (float)z, (float)x, (float)y));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)x, (float)y), bg1);
+            GUI.BeginGroup(new Rect(0f, z, x, y));
+            GUI.DrawTexture(new Rect(0f, 0f, x, y), bg1);
             num1 = 0;
             for(; num1 < 8; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -290,14 +290,14 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             if(currId < 7)
             {
                 num3 = Screen.width*sup.width/768;
                 num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect((float)(bxs[7] - (num3/8)), (float)((bys[7] + ((num2/4)*3)) + suy), (float)num3, (float)(num2 - (suy/2))), sup);
+                GUI.DrawTexture(new Rect(bxs[7] - (num3/8), (bys[7] + ((num2/4)*3)) + suy, num3, num2 - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
@@ -305,14 +305,14 @@ public class MissionPage : MonoBehaviour
         num4 = x*bg2.height/bg2.width;
         if(z < (Screen.height*2))
         {
-            GUI.BeginGroup(new Rect(0f, (float)(z - num4), (float)num, (float)num4));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num4), bg2);
+            GUI.BeginGroup(new Rect(0f, z - num4, num, num4));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
             num1 = 8;
             for(; num1 < 14; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -320,22 +320,22 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             GUI.EndGroup();
         }
         if(z < (Screen.height*3))
             if(z > Screen.height)
         {
-            GUI.BeginGroup(new Rect(0f, (float)(z - (num4*2)), (float)num, (float)num4));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num4), bg2);
+            GUI.BeginGroup(new Rect(0f, z - (num4*2), num, num4));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
             num1 = 14;
             for(; num1 < 19; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -343,28 +343,28 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             if(currId < 15)
             {
                 num3 = Screen.width*sup.width/768;
                 num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect((float)(bxs[15] - (num3*2)), (float)((bys[15] + ((num2/4)*5)) + suy), (float)num3, (float)(num2 - (suy/2))), sup);
+                GUI.DrawTexture(new Rect(bxs[15] - (num3*2), (bys[15] + ((num2/4)*5)) + suy, num3, num2 - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
         if(z < (Screen.height*4))
             if(z > (Screen.height*2))
         {
-            GUI.BeginGroup(new Rect(0f, (float)(z - (num4*3)), (float)num, (float)num4));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num4), bg2);
+            GUI.BeginGroup(new Rect(0f, z - (num4*3), num, num4));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
             num1 = 19;
             for(; num1 < 25; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -372,27 +372,27 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             if(currId < 24)
             {
                 num3 = Screen.width*sup.width/768;
                 num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect((float)(bxs[23] - (num3/8)), (float)(((bys[23] - num2) + suy)), (float)num3, (float)(num2 - (suy/2))), sup);
+                GUI.DrawTexture(new Rect(bxs[23] - (num3/8), ((bys[23] - num2) + suy), num3, num2 - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
         if(z > (Screen.height*3))
         {
-            GUI.BeginGroup(new Rect(0f, (float)(z - (num4*4)), (float)num, (float)num4));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num4), bg2);
+            GUI.BeginGroup(new Rect(0f, z - (num4*4), num, num4));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
             num1 = 25;
             for(; num1 < 31; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -400,27 +400,27 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             if(currId < 30)
             {
                 num3 = Screen.width*sup.width/768;
                 num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect((float)(bxs[29] - (num3/8)), (float)(((bys[29] - num2) + suy)), (float)num3, (float)(num2 - (suy/2))), sup);
+                GUI.DrawTexture(new Rect(bxs[29] - (num3/8), ((bys[29] - num2) + suy), num3, num2 - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
         if(z > ((Screen.height*4) - (Screen.height/4)))
         {
-            GUI.BeginGroup(new Rect(0f, (float)(z - (num4*5)), (float)num, (float)num4));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num4), bg2);
+            GUI.BeginGroup(new Rect(0f, z - (num4*5), num, num4));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
             num1 = 31;
             for(; num1 < 40; num1++)
                 if(num1 == currId)
                 {
-                    GUI.DrawTexture(new Rect((float)(bxs[num1] - (bxy/2)), (float)(bys[num1] - (bxy/2)), (float)(xys[0] + bxy), (float)(xys[1] + bxy)), unlocked);
-                    if(GUI.Button(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
                     {
                         misid = currId;
                         _.SetMisPage();
@@ -428,14 +428,14 @@ public class MissionPage : MonoBehaviour
                 }
                 else
                     if(num1 < currId)
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), unlocked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect((float)bxs[num1], (float)bys[num1], (float)xys[0], (float)xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
             if(currId < 40)
             {
                 num3 = Screen.width*sup.width/768;
                 num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect((float)(bxs[39] - (num3/8)), (float)(((bys[39] - num2) + suy)), (float)num3, (float)(num2 - (suy/2))), sup);
+                GUI.DrawTexture(new Rect(bxs[39] - (num3/8), ((bys[39] - num2) + suy), num3, num2 - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
@@ -446,73 +446,73 @@ public class MissionPage : MonoBehaviour
             GUI.skin.label.fontSize = (int)fnt24;
             num = Screen.width*home.width/768;
             num2 = num*home.height/home.width;
-            GUI.BeginGroup(new Rect(0f, (float)sho, (float)Screen.width, (float)Screen.height));
-            GUI.BeginGroup(new Rect((float)((Screen.width/32) - (b1xy/2)), (float)((Screen.height - num2) - (Screen.width/32) - (b1xy/2)), (float)(num + b1xy), (float)(num2 + b1xy)));
-            if(GUI.Button(new Rect(0f, 0f, (float)num, (float)num2), " "))
+            GUI.BeginGroup(new Rect(0f, sho, Screen.width, Screen.height));
+            GUI.BeginGroup(new Rect((Screen.width/32) - (b1xy/2), (Screen.height - num2) - (Screen.width/32) - (b1xy/2), num + b1xy, num2 + b1xy));
+            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
             {
                 home = (Texture2D)Resources.Load("textures/opps/homef");
                 btnso.Play();
                 PlayerPrefs.SetInt("niadd", 1);
                 Application.LoadLevel("MainScreen");
             }
-            GUI.DrawTexture(new Rect(0f, 0f, (float)(num + b1xy), (float)(num2 + b1xy)), home);
+            GUI.DrawTexture(new Rect(0f, 0f, num + b1xy, num2 + b1xy), home);
             if(b1xy == 0)
             {
                 GUI.skin.label.normal.textColor = Color.white;
-                GUI.Label(new Rect(2f, (float)(num2/2), (float)num, (float)(num2/2)), txts[0]);
+                GUI.Label(new Rect(2f, num2/2, num, num2/2), txts[0]);
             }
             GUI.EndGroup();
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect(0f, (float)(-sho), (float)Screen.width, (float)Screen.height));
+            GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
             num = Screen.width*score.width/768;
             num2 = num*score.height/score.width;
-            GUI.BeginGroup(new Rect((float)((Screen.width - num) - (Screen.width/32)), (float)(Screen.width/32), (float)num, (float)num2));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), score);
+            GUI.BeginGroup(new Rect((Screen.width - num) - (Screen.width/32), Screen.width/32, num, num2));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num2), score);
             GUI.skin.label.alignment = TextAnchor.LowerLeft;
-            GUI.skin.label.normal.textColor = (Color)new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect((float)(num/12), (float)((num2/16) + 2), (float)num, (float)(num2/2)), txts[4]);
+            GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
+            GUI.Label(new Rect(num/12, (num2/16) + 2, num, num2/2), txts[4]);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect((float)((num/12) + 2), (float)(num2/16), (float)num, (float)(num2/2)), txts[4]);
+            GUI.Label(new Rect((num/12) + 2, num2/16, num, num2/2), txts[4]);
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-            GUI.skin.label.normal.textColor = (Color)new Color32(255, 225, 0, 255);
-            GUI.Label(new Rect(2f, (float)((num2/2) - (num2/16)), (float)num, (float)(num2/2)), string.Empty + rcrd);
+            GUI.skin.label.normal.textColor = new Color32(255, 225, 0, 255);
+            GUI.Label(new Rect(2f, (num2/2) - (num2/16), num, num2/2), string.Empty + rcrd);
             GUI.EndGroup();
             GUI.EndGroup();
         }
         if(drawstate == 1)
         {
-            GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
-            GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
-            GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty);
-            GUI.BeginGroup(new Rect(0f, (float)(-sho), (float)Screen.width, (float)Screen.height));
+            GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
+            GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
+            GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
+            GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
             var num5 = Screen.width*zemin.width/864;
             var num6 = num5*zemin.height/zemin.width;
             GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-            GUI.BeginGroup(new Rect((float)((Screen.width/2) - (num5/2)), (float)((Screen.height/16) + (Screen.height/32)), (float)num5, (float)num6));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num5, (float)num6), zemin);
+            GUI.BeginGroup(new Rect((Screen.width/2) - (num5/2), (Screen.height/16) + (Screen.height/32), num5, num6));
+            GUI.DrawTexture(new Rect(0f, 0f, num5, num6), zemin);
             var num7 = Screen.width*cap.width/864;
             var num8 = num7*cap.height/cap.width;
-            GUI.DrawTexture(new Rect((float)((num5/2) - (num7/2)), (float)(num6/64), (float)num7, (float)num8), cap);
-            GUI.skin.label.normal.textColor = (Color)new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect(0f, 2f, (float)num5, (float)num8), txts[1] + (misid + 1));
+            GUI.DrawTexture(new Rect((num5/2) - (num7/2), num6/64, num7, num8), cap);
+            GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
+            GUI.Label(new Rect(0f, 2f, num5, num8), txts[1] + (misid + 1));
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, 0f, (float)num5, (float)num8), txts[1] + (misid + 1));
+            GUI.Label(new Rect(2f, 0f, num5, num8), txts[1] + (misid + 1));
             num7 = Screen.width*miss.width/864;
             num8 = num7*miss.height/miss.width;
-            GUI.DrawTexture(new Rect((float)((num5/2) - (num7/2)), (float)((num6/2) - (num6/8)), (float)num7, (float)num8), miss);
-            GUI.skin.label.normal.textColor = (Color)new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect(0f, (float)((num8 - (num6/4)) + (num6/16) + 2), (float)num5, (float)(num6/8)), mext);
+            GUI.DrawTexture(new Rect((num5/2) - (num7/2), (num6/2) - (num6/8), num7, num8), miss);
+            GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
+            GUI.Label(new Rect(0f, (num8 - (num6/4)) + (num6/16) + 2, num5, num6/8), mext);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, (float)((num8 - (num6/4)) + (num6/16)), (float)num5, (float)(num6/8)), mext);
+            GUI.Label(new Rect(2f, (num8 - (num6/4)) + (num6/16), num5, num6/8), mext);
             GUI.EndGroup();
             GUI.EndGroup();
-            GUI.BeginGroup(new Rect(0f, (float)sho, (float)Screen.width, (float)Screen.height));
+            GUI.BeginGroup(new Rect(0f, sho, Screen.width, Screen.height));
             num = Screen.width*play.width/864;
             num2 = num*play.height/play.width;
-            GUI.BeginGroup(new Rect((float)((Screen.width/2) - (num/2)), (float)(((Screen.height/16) - (Screen.height/128)) + num6), (float)num5, (float)num6));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), play);
-            if(GUI.Button(new Rect(0f, 0f, (float)num, (float)num2), " "))
+            GUI.BeginGroup(new Rect((Screen.width/2) - (num/2), ((Screen.height/16) - (Screen.height/128)) + num6, num5, num6));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num2), play);
+            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
             {
                 play = (Texture2D)Resources.Load("textures/end/playf");
                 btnso.Play();
@@ -521,17 +521,17 @@ public class MissionPage : MonoBehaviour
             GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleLeft;
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect((float)((num/3) + 2), 0f, (float)((num/3)*2), (float)num2), txts[3]);
+            GUI.Label(new Rect((num/3) + 2, 0f, (num/3)*2, num2), txts[3]);
             GUI.EndGroup();
             num = Screen.width*back.width/864;
             num2 = num*back.height/back.width;
             GUI.skin.label.fontSize = (int)fnt28;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-            GUI.BeginGroup(new Rect((float)((Screen.width/2) - (num5/2)), (float)(((Screen.height/16) - (Screen.height/128)) + num6), (float)num, (float)num2));
-            GUI.DrawTexture(new Rect(0f, 0f, (float)num, (float)num2), back);
+            GUI.BeginGroup(new Rect((Screen.width/2) - (num5/2), ((Screen.height/16) - (Screen.height/128)) + num6, num, num2));
+            GUI.DrawTexture(new Rect(0f, 0f, num, num2), back);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, (float)(num2/2), (float)num, (float)(num2/2)), txts[2]);
-            if(GUI.Button(new Rect(0f, 0f, (float)num, (float)num2), " "))
+            GUI.Label(new Rect(2f, num2/2, num, num2/2), txts[2]);
+            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
             {
                 btnso.Play();
                 drawstate = 0;

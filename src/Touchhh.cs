@@ -52,11 +52,11 @@ public class Touchhh : MonoBehaviour
 			int num2 = num * hand.height / hand.width;
 			if (time % 8 < 4)
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2), (float)(Screen.height / 3), (float)num, (float)num2), hand);
+				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, num, num2), hand);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect((float)(Screen.width / 2), (float)(Screen.height / 3), (float)num, (float)num2), band);
+				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, num, num2), band);
 			}
 		}
 	}

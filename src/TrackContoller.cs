@@ -155,15 +155,15 @@ public class TrackContoller : MonoBehaviour
 		int num = tra[tid];
 		if (num == 0)
 		{
-			transform.localPosition = new Vector3((float)xpos, (float)0, -27f);
+			transform.localPosition = new Vector3(xpos, 0, -27f);
 			xpos += 1598;
 		}
 		else if (num == 1)
 		{
-			transform.localPosition = new Vector3((float)xpos, -60.1f, -4.4f);
+			transform.localPosition = new Vector3(xpos, -60.1f, -4.4f);
 			xpos += 1596;
 			transform.localRotation = Quaternion.identity;
-			Vector3 vector = new Vector3((float)0, (float)0, 0.02f);
+			Vector3 vector = new Vector3(0, 0, 0.02f);
 			Quaternion localRotation = transform.localRotation;
 			localRotation.eulerAngles = vector;
 			transform.localRotation = localRotation;
@@ -171,15 +171,15 @@ public class TrackContoller : MonoBehaviour
 		else if (num == 2)
 		{
 			xpos -= 2;
-			transform.localPosition = new Vector3((float)xpos, -27f, 4.4f);
+			transform.localPosition = new Vector3(xpos, -27f, 4.4f);
 			xpos += 1598;
 		}
 		else if (num == 3)
 		{
-			transform.localPosition = new Vector3((float)xpos, -60.1f, 22.4f);
+			transform.localPosition = new Vector3(xpos, -60.1f, 22.4f);
 			xpos += 1596;
 			transform.localRotation = Quaternion.identity;
-			Vector3 vector = new Vector3((float)0, (float)0, 0.02f);
+			Vector3 vector = new Vector3(0, 0, 0.02f);
 			Quaternion localRotation2 = transform.localRotation;
 			localRotation2.eulerAngles = vector;
 			transform.localRotation = localRotation2;
@@ -198,7 +198,7 @@ public class TrackContoller : MonoBehaviour
 		transform.parent = this.transform;
 		transform.name = "broo" + bid;
 		transform.active = true;
-		transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
+		transform.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
 		if (bid > 3 && bid % 3 == 0)
 		{
@@ -272,13 +272,13 @@ public class TrackContoller : MonoBehaviour
 		gameObject.transform.parent = transform;
 		gameObject.name = "broo" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
+		gameObject.transform.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
 		gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut1"));
 		gameObject.transform.parent = transform;
 		gameObject.name = "broo" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3((float)bpos, (float)0, (float)(-4));
+		gameObject.transform.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
 		trackContoller.SetArray();
 	}

@@ -146,7 +146,7 @@ public class Tutorial : MonoBehaviour
 		}
 		int num = Screen.width * band.width / 800;
 		int num2 = num * band.height / band.width;
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2 - num / 2), (float)(Screen.height / 2 - num2 / 2), (float)num, (float)num2), band);
+		GUI.DrawTexture(new Rect(Screen.width / 2 - num / 2, Screen.height / 2 - num2 / 2, num, num2), band);
 		int num3 = Screen.width * hand.width / 800;
 		int num4 = num3 * hand.height / hand.width;
 		switch (arow)
@@ -180,7 +180,7 @@ public class Tutorial : MonoBehaviour
 			}
 			break;
 		}
-		GUI.DrawTexture(new Rect((float)(Screen.width / 2 + hhx), (float)(Screen.height / 2 + hvy), (float)num3, (float)num4), hand);
+		GUI.DrawTexture(new Rect(Screen.width / 2 + hhx, Screen.height / 2 + hvy, num3, num4), hand);
 	}
 
 	public virtual void ByDest()

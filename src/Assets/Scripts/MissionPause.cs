@@ -97,93 +97,93 @@ public class MissionPause : UnityEngine.MonoBehaviour
 	{
 		if (drate == 0)
 		{
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty);
-			UnityEngine.GUI.skin.button.normal.background = (UnityEngine.Texture2D)null;
-			UnityEngine.GUI.skin.button.active.background = (UnityEngine.Texture2D)null;
-			UnityEngine.GUI.skin.button.hover.background = (UnityEngine.Texture2D)null;
+			UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty);
+			UnityEngine.GUI.skin.button.normal.background = null;
+			UnityEngine.GUI.skin.button.active.background = null;
+			UnityEngine.GUI.skin.button.hover.background = null;
 			UnityEngine.GUI.skin.label.font = fnt;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(-sho), (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height));
-			var zeminw = (int)(UnityEngine.Screen.width * zemin.width / 800);
-			var zeminh = (int)(zeminw * zemin.height / zemin.width);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0, -sho, UnityEngine.Screen.width, UnityEngine.Screen.height));
+			var zeminw = UnityEngine.Screen.width * zemin.width / 800;
+			var zeminh = zeminw * zemin.height / zemin.width;
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 - zeminh / 2), (float)zeminw, (float)zeminh));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)zeminw, (float)zeminh), zemin);
-			var capw = (int)(UnityEngine.Screen.width * cap.width / 800);
-			var caph = (int)(capw * cap.height / cap.width);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2), (float)(zeminh / 64), (float)capw, (float)caph), cap);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - zeminw / 2, UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 - zeminh / 2, zeminw, zeminh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, zeminw, zeminh), zemin);
+			var capw = UnityEngine.Screen.width * cap.width / 800;
+			var caph = capw * cap.height / cap.width;
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(zeminw / 2 - capw / 2, zeminh / 64, capw, caph), cap);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2), (float)(-zeminh / 64 + 2), (float)capw, (float)caph), txts[0]);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(zeminw / 2 - capw / 2, -zeminh / 64 + 2, capw, caph), txts[0]);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(zeminw / 2 - capw / 2 + 2), (float)(-zeminh / 64), (float)capw, (float)caph), txts[0]);
-			var textareaw = (int)(UnityEngine.Screen.width * textarea.width / 800);
-			var textareah = (int)(textareaw * textarea.height / textarea.width);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(zeminw / 2 - capw / 2 + 2, -zeminh / 64, capw, caph), txts[0]);
+			var textareaw = UnityEngine.Screen.width * textarea.width / 800;
+			var textareah = textareaw * textarea.height / textarea.width;
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt28;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(zeminh / 2 - textareah * 2 + textareah / 3 - zeminh / 16), (float)textareaw, (float)textareah));
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(zeminw / 2 - textareaw / 2, zeminh / 2 - textareah * 2 + textareah / 3 - zeminh / 16, textareaw, textareah));
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.LowerCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 8), (float)2, (float)(textareaw - textareaw / 8), (float)textareah), texts);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(textareaw / 8, 2, textareaw - textareaw / 8, textareah), texts);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 8 + 2), (float)0, (float)(textareaw - textareaw / 8), (float)textareah), texts);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(textareaw / 8 + 2, 0, textareaw - textareaw / 8, textareah), texts);
 			UnityEngine.GUI.EndGroup();
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)(zeminh / 2 - textareah - zeminh / 16), (float)zeminw, (float)(textareah * 2)));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2), (float)(textareah / 2), (float)textareaw, (float)textareah), textarea);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0, zeminh / 2 - textareah - zeminh / 16, zeminw, textareah * 2));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(zeminw / 2 - textareaw / 2, textareah / 2, textareaw, textareah), textarea);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 4), (float)(textareah / 2 + 2), (float)(textareaw - textareaw / 8), (float)textareah), (object)stats[2] + " / " + (object)stats[1]);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(textareaw / 4, textareah / 2 + 2, textareaw - textareaw / 8, textareah), stats[2] + " / " + stats[1]);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(textareaw / 4 + 2), (float)(textareah / 2), (float)(textareaw - textareaw / 8), (float)textareah), (object)stats[2] + " / " + (object)stats[1]);
-			var cardw = (int)(UnityEngine.Screen.width * card.width / 800);
-			var cardh = (int)(cardw * card.height / card.width);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)(zeminw / 2 - textareaw / 2 - cardw / 2), (float)(textareah - cardh / 2), (float)cardw, (float)cardh), card);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(textareaw / 4 + 2, textareah / 2, textareaw - textareaw / 8, textareah), stats[2] + " / " + stats[1]);
+			var cardw = UnityEngine.Screen.width * card.width / 800;
+			var cardh = cardw * card.height / card.width;
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(zeminw / 2 - textareaw / 2 - cardw / 2, textareah - cardh / 2, cardw, cardh), card);
 			UnityEngine.GUI.EndGroup();
-			var bannerw = (int)(UnityEngine.Screen.width * banner.width / 800);
-			var bannerh = (int)(bannerw * banner.height / banner.width);
+			var bannerw = UnityEngine.Screen.width * banner.width / 800;
+			var bannerh = bannerw * banner.height / banner.width;
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(zeminw / 2 - bannerw / 2), (float)(zeminh - zeminh / 16 - bannerh - zeminh / 10), (float)bannerw, (float)bannerh));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)bannerw, (float)bannerh), banner);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(zeminw / 2 - bannerw / 2, zeminh - zeminh / 16 - bannerh - zeminh / 10, bannerw, bannerh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, bannerw, bannerh), banner);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(bannerw / 3), (float)2, (float)(bannerw - bannerw / 3), (float)bannerh), txts[1]);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(bannerw / 3, 2, bannerw - bannerw / 3, bannerh), txts[1]);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)(bannerw / 3 + 2), (float)0, (float)(bannerw - bannerw / 3), (float)bannerh), txts[1]);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(bannerw / 3 + 2, 0, bannerw - bannerw / 3, bannerh), txts[1]);
 			UnityEngine.GUI.EndGroup();
 			UnityEngine.GUI.EndGroup();
 			UnityEngine.GUI.EndGroup();
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)0, (float)sho, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height));
-			var resumew = (int)(UnityEngine.Screen.width * resume.width / 800);
-			var resumeh = (int)(resumew * resume.height / resume.width);
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - resumew / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10), (float)resumew, (float)resumeh));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)resumew, (float)resumeh), resume);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)0, (float)0, (float)resumew, (float)resumeh), " "))
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0, sho, UnityEngine.Screen.width, UnityEngine.Screen.height));
+			var resumew = UnityEngine.Screen.width * resume.width / 800;
+			var resumeh = resumew * resume.height / resume.width;
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - resumew / 2, UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10, resumew, resumeh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, resumew, resumeh), resume);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, resumew, resumeh), " "))
 			{
 				sho = 1;
 				shose = 1;
-				((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)3);
+				transform.SendMessage("PlaySos", 3);
 			}
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)resumew, (float)resumeh), txts[2]);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, 2, resumew, resumeh), txts[2]);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)0, (float)resumew, (float)resumeh), txts[2]);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(2, 0, resumew, resumeh), txts[2]);
 			UnityEngine.GUI.EndGroup();
-			var homew = (int)(UnityEngine.Screen.width * home.width / 800);
-			var homeh = (int)(homew * home.height / home.width);
+			var homew = UnityEngine.Screen.width * home.width / 800;
+			var homeh = homew * home.height / home.width;
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt24;
-			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 2 - zeminw / 2), (float)(UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10), (float)homew, (float)homeh));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float)0, (float)0, (float)homew, (float)homeh), home);
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)(homeh / 2 + 2), (float)homew, (float)(homeh / 2)), txts[3]);
+			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - zeminw / 2, UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10, homew, homeh));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, homew, homeh), home);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, homeh / 2 + 2, homew, homeh / 2), txts[3]);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)(homeh / 2), (float)homew, (float)(homeh / 2)), txts[3]);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)0, (float)0, (float)homew, (float)homeh), " "))
+			UnityEngine.GUI.Label(new UnityEngine.Rect(2, homeh / 2, homew, homeh / 2), txts[3]);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 0, homew, homeh), " "))
 			{
 				home = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/opps/homef");
-				((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)1);
+				transform.SendMessage("PlaySos", 1);
 				UnityEngine.Application.LoadLevel("MainScreen");
 			}
 			UnityEngine.GUI.EndGroup();
@@ -193,10 +193,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt80;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
-			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32((byte)6, (byte)77, (byte)111, (byte)255);
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)0, (float)2, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty + (object)dtime);
+			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(0, 2, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty + dtime);
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect((float)2, (float)0, (float)UnityEngine.Screen.width, (float)UnityEngine.Screen.height), string.Empty + (object)dtime);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(2, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty + dtime);
 		}
 	}
 
@@ -208,7 +208,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 
 	public virtual void SetText(int id)
 	{
-		print("id = " + (object)id);
+		print("id = " + id);
 		var lang = UnityEngine.PlayerPrefs.GetInt("lan");
 		switch (id)
 		{
@@ -216,10 +216,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + " Altın Topla";
+						texts = stats[1] + " Altın Topla";
 						break;
 					default:
-						texts = "Collect  " + (object)stats[1] + "  Coins";
+						texts = "Collect  " + stats[1] + "  Coins";
 						break;
 				}
 				break;
@@ -227,10 +227,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Saniye Sür ";
+						texts = stats[1] + "  Saniye Sür ";
 						break;
 					default:
-						texts = "Time Attack  " + (object)stats[1] + "  Seconds";
+						texts = "Time Attack  " + stats[1] + "  Seconds";
 						break;
 				}
 				break;
@@ -238,10 +238,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Skore Yap ";
+						texts = stats[1] + "  Skore Yap ";
 						break;
 					default:
-						texts = "Make  " + (object)stats[1] + "  Score";
+						texts = "Make  " + stats[1] + "  Score";
 						break;
 				}
 				break;
@@ -249,10 +249,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Kez Atla ";
+						texts = stats[1] + "  Kez Atla ";
 						break;
 					default:
-						texts = "Jump  " + (object)stats[1] + "  times";
+						texts = "Jump  " + stats[1] + "  times";
 						break;
 				}
 				break;
@@ -260,10 +260,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Pizza Dilimi Topla ";
+						texts = stats[1] + "  Pizza Dilimi Topla ";
 						break;
 					default:
-						texts = "Collect  " + (object)stats[1] + "  Pizza pieces";
+						texts = "Collect  " + stats[1] + "  Pizza pieces";
 						break;
 				}
 				break;
@@ -271,10 +271,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Kez Egil";
+						texts = stats[1] + "  Kez Egil";
 						break;
 					default:
-						texts = "Bend over  " + (object)stats[1] + "  times";
+						texts = "Bend over  " + stats[1] + "  times";
 						break;
 				}
 				break;
@@ -282,10 +282,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Mıknatıs Al";
+						texts = stats[1] + "  Mıknatıs Al";
 						break;
 					default:
-						texts = "Collect  " + (object)stats[1] + "  Magnet";
+						texts = "Collect  " + stats[1] + "  Magnet";
 						break;
 				}
 				break;
@@ -293,10 +293,10 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Kez Rampadan Atla";
+						texts = stats[1] + "  Kez Rampadan Atla";
 						break;
 					default:
-						texts = "High jump  " + (object)stats[1] + "  times";
+						texts = "High jump  " + stats[1] + "  times";
 						break;
 				}
 				break;
@@ -304,20 +304,20 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				switch (lang)
 				{
 					case 1:
-						texts = (object)stats[1] + "  Kalkan Al";
+						texts = stats[1] + "  Kalkan Al";
 						break;
 					default:
-						texts = "Collect  " + (object)stats[1] + "  Shield";
+						texts = "Collect  " + stats[1] + "  Shield";
 						break;
 				}
 				break;
 		}
-		card = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/mini/" + (object)id);
+		card = (UnityEngine.Texture2D)UnityEngine.Resources.Load("textures/mini/" + id);
 	}
 
 	private void SetAct()
 	{
-		((UnityEngine.Component)this).SendMessage("Resumed");
+		SendMessage("Resumed");
 	}
 
 	private void SetFonts()
@@ -361,7 +361,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			sho += shy;
 			if (sho >= UnityEngine.Screen.width) once = true;
 		}
-		((UnityEngine.Component)((UnityEngine.Component)this).transform).SendMessage("PlaySos", (object)2);
+		transform.SendMessage("PlaySos", 2);
 	}
 
 	private void SetLanguage()
