@@ -63,7 +63,6 @@ public class MissionPage : MonoBehaviour
     
     public virtual void Start()
     {
-        MissionPage _ = this;
         currId = PlayerPrefs.GetInt("mm") - 1;
         if(currId < 0)
             currId = 0;
@@ -74,20 +73,19 @@ public class MissionPage : MonoBehaviour
         cap = (Texture2D)Resources.Load("textures/miss/cap");
         play = (Texture2D)Resources.Load("textures/end/play");
         sup = (Texture2D)Resources.Load("textures/miss/sup");
-        _.SetFonts();
-        int num;
-        num = Screen.width*bg1.width/768;
-        limit = num*bg1.height/bg1.width;
-        num = Screen.width*bg1.width/768;
-        var num1 = num*bg1.height/bg1.width;
-        limit += (num1*5) - Screen.height;
+        SetFonts();
+        int bw;
+        bw = Screen.width*bg1.width/768;
+        limit = bw*bg1.height/bg1.width;
+        bw = Screen.width*bg1.width/768;
+        var bh = bw*bg1.height/bg1.width;
+        limit += (bh*5) - Screen.height;
         xys[0] = Screen.width*locked.width/768;
         xys[1] = xys[0]*locked.height/locked.width;
-        _.SetXYs();
+        SetXYs();
         if(currId >= 8)
         {
-            var num2 = currId/7;
-            hory = num2*num1;
+            hory = currId/7*bh;
         }
     }
     
@@ -181,9 +179,7 @@ public class MissionPage : MonoBehaviour
             }
         if(butid > 0)
         {
-            int index;
-            index = dir;
-            switch(index)
+            switch(dir)
             {
                 case 1:
                     if(cxy < 24)
@@ -196,9 +192,7 @@ public class MissionPage : MonoBehaviour
                         cxy -= 4;
                     break;
             }
-            int index1;
-            index1 = butid;
-            switch(index1)
+            switch(butid)
             {
                 case 1:
                     b1xy = cxy;
@@ -252,230 +246,229 @@ public class MissionPage : MonoBehaviour
     
     public virtual void OnGUI()
     {
-        MissionPage _ = this;
         GUI.skin.button.normal.background = null;
         GUI.skin.button.active.background = null;
         GUI.skin.button.hover.background = null;
         GUI.skin.label.font = fnt;
-        int x;
-        int y;
-        int z;
-        int num;
-        int num1;
-        int num2;
-        int num3;
-        int num4;
-        x = Screen.width*bg1.width/768;
-        y = x*bg1.height/bg1.width;
-        z = hory + Screen.height - y;
-        num3 = 0;
-        num2 = 0;
-        num = 0;
-        num4 = 0;
-        num1 = 0;
-        if(z < Screen.height)
+        int bgw;
+        int bgh;
+        int bgy;
+        int wit;
+        int i;
+        int hei;
+        int supw;
+        int bg2h;
+        bgw = Screen.width*bg1.width/768;
+        bgh = bgw*bg1.height/bg1.width;
+        bgy = hory + Screen.height - bgh;
+        supw = 0;
+        hei = 0;
+        wit = 0;
+        bg2h = 0;
+        i = 0;
+        if(bgy < Screen.height)
         {
-            GUI.BeginGroup(new Rect(0f, z, x, y));
-            GUI.DrawTexture(new Rect(0f, 0f, x, y), bg1);
-            num1 = 0;
-            for(; num1 < 8; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy, bgw, bgh));
+            GUI.DrawTexture(new Rect(0f, 0f, bgw, bgh), bg1);
+            i = 0;
+            for(; i < 8; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             if(currId < 7)
             {
-                num3 = Screen.width*sup.width/768;
-                num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect(bxs[7] - (num3/8), (bys[7] + ((num2/4)*3)) + suy, num3, num2 - (suy/2)), sup);
+                supw = Screen.width*sup.width/768;
+                hei = supw*sup.height/sup.width;
+                GUI.DrawTexture(new Rect(bxs[7] - (supw/8), (bys[7] + ((hei/4)*3)) + suy, supw, hei - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
-        num = Screen.width*bg2.width/768;
-        num4 = x*bg2.height/bg2.width;
-        if(z < (Screen.height*2))
+        wit = Screen.width*bg2.width/768;
+        bg2h = bgw*bg2.height/bg2.width;
+        if(bgy < (Screen.height*2))
         {
-            GUI.BeginGroup(new Rect(0f, z - num4, num, num4));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
-            num1 = 8;
-            for(; num1 < 14; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy - bg2h, wit, bg2h));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, bg2h), bg2);
+            i = 8;
+            for(; i < 14; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             GUI.EndGroup();
         }
-        if(z < (Screen.height*3))
-            if(z > Screen.height)
+        if(bgy < (Screen.height*3))
+            if(bgy > Screen.height)
         {
-            GUI.BeginGroup(new Rect(0f, z - (num4*2), num, num4));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
-            num1 = 14;
-            for(; num1 < 19; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy - (bg2h*2), wit, bg2h));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, bg2h), bg2);
+            i = 14;
+            for(; i < 19; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             if(currId < 15)
             {
-                num3 = Screen.width*sup.width/768;
-                num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect(bxs[15] - (num3*2), (bys[15] + ((num2/4)*5)) + suy, num3, num2 - (suy/2)), sup);
+                supw = Screen.width*sup.width/768;
+                hei = supw*sup.height/sup.width;
+                GUI.DrawTexture(new Rect(bxs[15] - (supw*2), (bys[15] + ((hei/4)*5)) + suy, supw, hei - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
-        if(z < (Screen.height*4))
-            if(z > (Screen.height*2))
+        if(bgy < (Screen.height*4))
+            if(bgy > (Screen.height*2))
         {
-            GUI.BeginGroup(new Rect(0f, z - (num4*3), num, num4));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
-            num1 = 19;
-            for(; num1 < 25; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy - (bg2h*3), wit, bg2h));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, bg2h), bg2);
+            i = 19;
+            for(; i < 25; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             if(currId < 24)
             {
-                num3 = Screen.width*sup.width/768;
-                num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect(bxs[23] - (num3/8), ((bys[23] - num2) + suy), num3, num2 - (suy/2)), sup);
+                supw = Screen.width*sup.width/768;
+                hei = supw*sup.height/sup.width;
+                GUI.DrawTexture(new Rect(bxs[23] - (supw/8), ((bys[23] - hei) + suy), supw, hei - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
-        if(z > (Screen.height*3))
+        if(bgy > (Screen.height*3))
         {
-            GUI.BeginGroup(new Rect(0f, z - (num4*4), num, num4));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
-            num1 = 25;
-            for(; num1 < 31; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy - (bg2h*4), wit, bg2h));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, bg2h), bg2);
+            i = 25;
+            for(; i < 31; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             if(currId < 30)
             {
-                num3 = Screen.width*sup.width/768;
-                num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect(bxs[29] - (num3/8), ((bys[29] - num2) + suy), num3, num2 - (suy/2)), sup);
+                supw = Screen.width*sup.width/768;
+                hei = supw*sup.height/sup.width;
+                GUI.DrawTexture(new Rect(bxs[29] - (supw/8), ((bys[29] - hei) + suy), supw, hei - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
-        if(z > ((Screen.height*4) - (Screen.height/4)))
+        if(bgy > ((Screen.height*4) - (Screen.height/4)))
         {
-            GUI.BeginGroup(new Rect(0f, z - (num4*5), num, num4));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num4), bg2);
-            num1 = 31;
-            for(; num1 < 40; num1++)
-                if(num1 == currId)
+            GUI.BeginGroup(new Rect(0f, bgy - (bg2h*5), wit, bg2h));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, bg2h), bg2);
+            i = 31;
+            for(; i < 40; i++)
+                if(i == currId)
                 {
-                    GUI.DrawTexture(new Rect(bxs[num1] - (bxy/2), bys[num1] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
-                    if(GUI.Button(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), " "))
+                    GUI.DrawTexture(new Rect(bxs[i] - (bxy/2), bys[i] - (bxy/2), xys[0] + bxy, xys[1] + bxy), unlocked);
+                    if(GUI.Button(new Rect(bxs[i], bys[i], xys[0], xys[1]), " "))
                     {
                         misid = currId;
-                        _.SetMisPage();
+                        SetMisPage();
                     }
                 }
                 else
-                    if(num1 < currId)
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), unlocked);
+                    if(i < currId)
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), unlocked);
                 else
-                    GUI.DrawTexture(new Rect(bxs[num1], bys[num1], xys[0], xys[1]), locked);
+                    GUI.DrawTexture(new Rect(bxs[i], bys[i], xys[0], xys[1]), locked);
             if(currId < 40)
             {
-                num3 = Screen.width*sup.width/768;
-                num2 = num3*sup.height/sup.width;
-                GUI.DrawTexture(new Rect(bxs[39] - (num3/8), ((bys[39] - num2) + suy), num3, num2 - (suy/2)), sup);
+                supw = Screen.width*sup.width/768;
+                hei = supw*sup.height/sup.width;
+                GUI.DrawTexture(new Rect(bxs[39] - (supw/8), ((bys[39] - hei) + suy), supw, hei - (suy/2)), sup);
             }
             GUI.EndGroup();
         }
-        num = 0;
-        num2 = 0;
+        wit = 0;
+        hei = 0;
         if(drawstate == 0)
         {
             GUI.skin.label.fontSize = (int)fnt24;
-            num = Screen.width*home.width/768;
-            num2 = num*home.height/home.width;
+            wit = Screen.width*home.width/768;
+            hei = wit*home.height/home.width;
             GUI.BeginGroup(new Rect(0f, sho, Screen.width, Screen.height));
-            GUI.BeginGroup(new Rect((Screen.width/32) - (b1xy/2), (Screen.height - num2) - (Screen.width/32) - (b1xy/2), num + b1xy, num2 + b1xy));
-            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
+            GUI.BeginGroup(new Rect((Screen.width/32) - (b1xy/2), (Screen.height - hei) - (Screen.width/32) - (b1xy/2), wit + b1xy, hei + b1xy));
+            if(GUI.Button(new Rect(0f, 0f, wit, hei), " "))
             {
                 home = (Texture2D)Resources.Load("textures/opps/homef");
                 btnso.Play();
                 PlayerPrefs.SetInt("niadd", 1);
                 Application.LoadLevel("MainScreen");
             }
-            GUI.DrawTexture(new Rect(0f, 0f, num + b1xy, num2 + b1xy), home);
+            GUI.DrawTexture(new Rect(0f, 0f, wit + b1xy, hei + b1xy), home);
             if(b1xy == 0)
             {
                 GUI.skin.label.normal.textColor = Color.white;
-                GUI.Label(new Rect(2f, num2/2, num, num2/2), txts[0]);
+                GUI.Label(new Rect(2f, hei/2, wit, hei/2), txts[0]);
             }
             GUI.EndGroup();
             GUI.EndGroup();
             GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
-            num = Screen.width*score.width/768;
-            num2 = num*score.height/score.width;
-            GUI.BeginGroup(new Rect((Screen.width - num) - (Screen.width/32), Screen.width/32, num, num2));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num2), score);
+            wit = Screen.width*score.width/768;
+            hei = wit*score.height/score.width;
+            GUI.BeginGroup(new Rect((Screen.width - wit) - (Screen.width/32), Screen.width/32, wit, hei));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, hei), score);
             GUI.skin.label.alignment = TextAnchor.LowerLeft;
             GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect(num/12, (num2/16) + 2, num, num2/2), txts[4]);
+            GUI.Label(new Rect(wit/12, (hei/16) + 2, wit, hei/2), txts[4]);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect((num/12) + 2, num2/16, num, num2/2), txts[4]);
+            GUI.Label(new Rect((wit/12) + 2, hei/16, wit, hei/2), txts[4]);
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.skin.label.normal.textColor = new Color32(255, 225, 0, 255);
-            GUI.Label(new Rect(2f, (num2/2) - (num2/16), num, num2/2), string.Empty + rcrd);
+            GUI.Label(new Rect(2f, (hei/2) - (hei/16), wit, hei/2), string.Empty + rcrd);
             GUI.EndGroup();
             GUI.EndGroup();
         }
@@ -485,34 +478,34 @@ public class MissionPage : MonoBehaviour
             GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
             GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty);
             GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
-            var num5 = Screen.width*zemin.width/864;
-            var num6 = num5*zemin.height/zemin.width;
+            var zw = Screen.width*zemin.width/864;
+            var zh = zw*zemin.height/zemin.width;
             GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-            GUI.BeginGroup(new Rect((Screen.width/2) - (num5/2), (Screen.height/16) + (Screen.height/32), num5, num6));
-            GUI.DrawTexture(new Rect(0f, 0f, num5, num6), zemin);
-            var num7 = Screen.width*cap.width/864;
-            var num8 = num7*cap.height/cap.width;
-            GUI.DrawTexture(new Rect((num5/2) - (num7/2), num6/64, num7, num8), cap);
+            GUI.BeginGroup(new Rect((Screen.width/2) - (zw/2), (Screen.height/16) + (Screen.height/32), zw, zh));
+            GUI.DrawTexture(new Rect(0f, 0f, zw, zh), zemin);
+            var cw = Screen.width*cap.width/864;
+            var ch = cw*cap.height/cap.width;
+            GUI.DrawTexture(new Rect((zw/2) - (cw/2), zh/64, cw, ch), cap);
             GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect(0f, 2f, num5, num8), txts[1] + (misid + 1));
+            GUI.Label(new Rect(0f, 2f, zw, ch), txts[1] + (misid + 1));
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, 0f, num5, num8), txts[1] + (misid + 1));
-            num7 = Screen.width*miss.width/864;
-            num8 = num7*miss.height/miss.width;
-            GUI.DrawTexture(new Rect((num5/2) - (num7/2), (num6/2) - (num6/8), num7, num8), miss);
+            GUI.Label(new Rect(2f, 0f, zw, ch), txts[1] + (misid + 1));
+            cw = Screen.width*miss.width/864;
+            ch = cw*miss.height/miss.width;
+            GUI.DrawTexture(new Rect((zw/2) - (cw/2), (zh/2) - (zh/8), cw, ch), miss);
             GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
-            GUI.Label(new Rect(0f, (num8 - (num6/4)) + (num6/16) + 2, num5, num6/8), mext);
+            GUI.Label(new Rect(0f, (ch - (zh/4)) + (zh/16) + 2, zw, zh/8), mext);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, (num8 - (num6/4)) + (num6/16), num5, num6/8), mext);
+            GUI.Label(new Rect(2f, (ch - (zh/4)) + (zh/16), zw, zh/8), mext);
             GUI.EndGroup();
             GUI.EndGroup();
             GUI.BeginGroup(new Rect(0f, sho, Screen.width, Screen.height));
-            num = Screen.width*play.width/864;
-            num2 = num*play.height/play.width;
-            GUI.BeginGroup(new Rect((Screen.width/2) - (num/2), ((Screen.height/16) - (Screen.height/128)) + num6, num5, num6));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num2), play);
-            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
+            wit = Screen.width*play.width/864;
+            hei = wit*play.height/play.width;
+            GUI.BeginGroup(new Rect((Screen.width/2) - (wit/2), ((Screen.height/16) - (Screen.height/128)) + zh, zw, zh));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, hei), play);
+            if(GUI.Button(new Rect(0f, 0f, wit, hei), " "))
             {
                 play = (Texture2D)Resources.Load("textures/end/playf");
                 btnso.Play();
@@ -521,17 +514,17 @@ public class MissionPage : MonoBehaviour
             GUI.skin.label.fontSize = (int)fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleLeft;
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect((num/3) + 2, 0f, (num/3)*2, num2), txts[3]);
+            GUI.Label(new Rect((wit/3) + 2, 0f, (wit/3)*2, hei), txts[3]);
             GUI.EndGroup();
-            num = Screen.width*back.width/864;
-            num2 = num*back.height/back.width;
+            wit = Screen.width*back.width/864;
+            hei = wit*back.height/back.width;
             GUI.skin.label.fontSize = (int)fnt28;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-            GUI.BeginGroup(new Rect((Screen.width/2) - (num5/2), ((Screen.height/16) - (Screen.height/128)) + num6, num, num2));
-            GUI.DrawTexture(new Rect(0f, 0f, num, num2), back);
+            GUI.BeginGroup(new Rect((Screen.width/2) - (zw/2), ((Screen.height/16) - (Screen.height/128)) + zh, wit, hei));
+            GUI.DrawTexture(new Rect(0f, 0f, wit, hei), back);
             GUI.skin.label.normal.textColor = Color.white;
-            GUI.Label(new Rect(2f, num2/2, num, num2/2), txts[2]);
-            if(GUI.Button(new Rect(0f, 0f, num, num2), " "))
+            GUI.Label(new Rect(2f, hei/2, wit, hei/2), txts[2]);
+            if(GUI.Button(new Rect(0f, 0f, wit, hei), " "))
             {
                 btnso.Play();
                 drawstate = 0;
@@ -545,113 +538,108 @@ public class MissionPage : MonoBehaviour
     
     private void SetXYs()
     {
-        int num;
-        int num1;
+        int bw;
+        int bh;
         int num2;
-        int num3;
-        num = Screen.width*bg1.width/768;
-        num1 = num*bg1.height/bg1.width;
-        bxs[0] = (num - xys[0]) - (num/4);
-        bys[0] = ((num1 - xys[1]) - (num1/8)) + (num1/20);
-        bxs[1] = ((num - xys[0]) - (num/2)) - (num/8);
-        bys[1] = (num1 - xys[1]) - (num1/8) - (num1/64);
-        bxs[2] = (num/16) + (num/4);
-        bys[2] = ((num1 - xys[1]) - (num1/4)) - (num1/24);
-        bxs[3] = ((num/2) - xys[0]) + (num/8) + (num/16);
-        bys[3] = ((num1/2) - xys[1]) + (num1/6);
-        bxs[4] = ((num - xys[0]) - (num/4)) + (num/16);
-        bys[4] = ((num1/2) - xys[1]) + (num1/32);
-        bxs[5] = (num/2) - xys[0];
-        bys[5] = ((num1/2) - xys[1]) - (num1/32);
-        bxs[6] = ((num/2) - (num/4)) - (num/64);
-        bys[6] = ((num1/2) - xys[1]) - (num1/4) + (num1/32);
-        bxs[7] = ((num/2) - (num/4)) - (num/48);
-        bys[7] = num1/128;
+        int bg2h;
+        bw = Screen.width*bg1.width/768;
+        bh = bw*bg1.height/bg1.width;
+        bxs[0] = (bw - xys[0]) - (bw/4);
+        bys[0] = ((bh - xys[1]) - (bh/8)) + (bh/20);
+        bxs[1] = ((bw - xys[0]) - (bw/2)) - (bw/8);
+        bys[1] = (bh - xys[1]) - (bh/8) - (bh/64);
+        bxs[2] = (bw/16) + (bw/4);
+        bys[2] = ((bh - xys[1]) - (bh/4)) - (bh/24);
+        bxs[3] = ((bw/2) - xys[0]) + (bw/8) + (bw/16);
+        bys[3] = ((bh/2) - xys[1]) + (bh/6);
+        bxs[4] = ((bw - xys[0]) - (bw/4)) + (bw/16);
+        bys[4] = ((bh/2) - xys[1]) + (bh/32);
+        bxs[5] = (bw/2) - xys[0];
+        bys[5] = ((bh/2) - xys[1]) - (bh/32);
+        bxs[6] = ((bw/2) - (bw/4)) - (bw/64);
+        bys[6] = ((bh/2) - xys[1]) - (bh/4) + (bh/32);
+        bxs[7] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[7] = bh/128;
         num2 = Screen.width*bg2.width/768;
-        num3 = num*bg2.height/bg2.width;
-        bxs[8] = ((num/2) - (num/4)) - (num/48);
-        bys[8] = (num3 - (num3/16)) - xys[1];
-        bxs[9] = (num/2) + (num/16) - (num/16);
-        bys[9] = (num3 - (num3/4)) - (num3/8);
-        bxs[10] = (num - (num/8)) - (num/32);
-        bys[10] = num3/2;
-        bxs[11] = (num/2) - (num/32);
-        bys[11] = ((num3/2) - (num3/8)) - (num3/40);
-        bxs[12] = ((num/2) - (num/4)) - (num/64);
-        bys[12] = ((num3/2) - (num3/4)) - (num3/40);
-        bxs[13] = (num/4) - (num/64);
-        bys[13] = num3/64;
-        bxs[14] = ((num/2) - (num/4)) - (num/48);
-        bys[14] = (num3 - (num3/16)) - xys[1];
-        bxs[15] = (num/2) + (num/8);
-        bys[15] = ((num3 - (num3/4)) - (num3/8)) - (num3/32);
-        bxs[16] = (num - (num/4)) - (num/16);
-        bys[16] = ((num3/2) - (num3/8)) + (num3/32);
-        bxs[17] = ((num/2) - (num/4)) - (num/64);
-        bys[17] = (num3/2) - (num3/4);
-        bxs[18] = (num/4) - (num/64);
-        bys[18] = num3/64;
-        bxs[19] = ((num/2) - (num/4)) - (num/48);
-        bys[19] = (num3 - (num3/16)) - xys[1];
-        bxs[20] = ((num/2) + (num/16)) - (num/32);
-        bys[20] = (num3 - (num3/4)) - (num3/8);
-        bxs[21] = (num - (num/8)) - (num/16);
-        bys[21] = (num3/2) + (num3/32);
-        bxs[22] = (num/2) - (num/32);
-        bys[22] = ((num3/2) - (num3/8)) - (num3/40);
-        bxs[23] = ((num/2) - (num/4)) - (num/64);
-        bys[23] = ((num3/2) - (num3/4)) - (num3/40);
-        bxs[24] = (num/4) - (num/64);
-        bys[24] = num3/64;
-        bxs[25] = ((num/2) - (num/4)) - (num/48);
-        bys[25] = (num3 - (num3/16)) - xys[1];
-        bxs[26] = (num/2) + (num/8);
-        bys[26] = ((num3 - (num3/4)) - (num3/8)) - (num3/32);
-        bxs[27] = (num - (num/4)) - (num/32);
-        bys[27] = ((num3/2) - (num3/8)) + (num3/32);
-        bxs[28] = (num - (num/2)) - (num/16);
-        bys[28] = ((num3/2) - (num3/8)) - (num3/32);
-        bxs[29] = ((num/2) - (num/4)) - (num/48);
-        bys[29] = num3/4;
-        bxs[30] = ((num/2) - (num/4)) - (num/64);
-        bys[30] = bys[29] - (num3/6);
+        bg2h = bw*bg2.height/bg2.width;
+        bxs[8] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[8] = (bg2h - (bg2h/16)) - xys[1];
+        bxs[9] = (bw/2) + (bw/16) - (bw/16);
+        bys[9] = (bg2h - (bg2h/4)) - (bg2h/8);
+        bxs[10] = (bw - (bw/8)) - (bw/32);
+        bys[10] = bg2h/2;
+        bxs[11] = (bw/2) - (bw/32);
+        bys[11] = ((bg2h/2) - (bg2h/8)) - (bg2h/40);
+        bxs[12] = ((bw/2) - (bw/4)) - (bw/64);
+        bys[12] = ((bg2h/2) - (bg2h/4)) - (bg2h/40);
+        bxs[13] = (bw/4) - (bw/64);
+        bys[13] = bg2h/64;
+        bxs[14] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[14] = (bg2h - (bg2h/16)) - xys[1];
+        bxs[15] = (bw/2) + (bw/8);
+        bys[15] = ((bg2h - (bg2h/4)) - (bg2h/8)) - (bg2h/32);
+        bxs[16] = (bw - (bw/4)) - (bw/16);
+        bys[16] = ((bg2h/2) - (bg2h/8)) + (bg2h/32);
+        bxs[17] = ((bw/2) - (bw/4)) - (bw/64);
+        bys[17] = (bg2h/2) - (bg2h/4);
+        bxs[18] = (bw/4) - (bw/64);
+        bys[18] = bg2h/64;
+        bxs[19] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[19] = (bg2h - (bg2h/16)) - xys[1];
+        bxs[20] = ((bw/2) + (bw/16)) - (bw/32);
+        bys[20] = (bg2h - (bg2h/4)) - (bg2h/8);
+        bxs[21] = (bw - (bw/8)) - (bw/16);
+        bys[21] = (bg2h/2) + (bg2h/32);
+        bxs[22] = (bw/2) - (bw/32);
+        bys[22] = ((bg2h/2) - (bg2h/8)) - (bg2h/40);
+        bxs[23] = ((bw/2) - (bw/4)) - (bw/64);
+        bys[23] = ((bg2h/2) - (bg2h/4)) - (bg2h/40);
+        bxs[24] = (bw/4) - (bw/64);
+        bys[24] = bg2h/64;
+        bxs[25] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[25] = (bg2h - (bg2h/16)) - xys[1];
+        bxs[26] = (bw/2) + (bw/8);
+        bys[26] = ((bg2h - (bg2h/4)) - (bg2h/8)) - (bg2h/32);
+        bxs[27] = (bw - (bw/4)) - (bw/32);
+        bys[27] = ((bg2h/2) - (bg2h/8)) + (bg2h/32);
+        bxs[28] = (bw - (bw/2)) - (bw/16);
+        bys[28] = ((bg2h/2) - (bg2h/8)) - (bg2h/32);
+        bxs[29] = ((bw/2) - (bw/4)) - (bw/48);
+        bys[29] = bg2h/4;
+        bxs[30] = ((bw/2) - (bw/4)) - (bw/64);
+        bys[30] = bys[29] - (bg2h/6);
         bxs[31] = bxs[25];
-        bys[31] = bys[25] + (num3/32);
+        bys[31] = bys[25] + (bg2h/32);
         bxs[32] = bxs[31];
-        bys[32] = (bys[31] - (num3/6)) + (num3/32);
-        bxs[33] = bxs[32] + (num/6);
-        bys[33] = (bys[32] - (num3/12)) - (num3/32);
-        bxs[34] = bxs[33] + (num/4);
-        bys[34] = bys[33] - (num3/16);
-        bxs[35] = (bxs[34] + (num/8)) + (num/14);
-        bys[35] = bys[34] - (num3/12);
-        bxs[36] = bxs[35] - (num/6);
-        bys[36] = bys[35] - (num3/10);
-        bxs[37] = bxs[36] - (num/4);
-        bys[37] = bys[36] - (num3/16);
-        bxs[38] = (bxs[37] - (num/6)) - (num/32);
-        bys[38] = bys[37] - (num3/10);
+        bys[32] = (bys[31] - (bg2h/6)) + (bg2h/32);
+        bxs[33] = bxs[32] + (bw/6);
+        bys[33] = (bys[32] - (bg2h/12)) - (bg2h/32);
+        bxs[34] = bxs[33] + (bw/4);
+        bys[34] = bys[33] - (bg2h/16);
+        bxs[35] = (bxs[34] + (bw/8)) + (bw/14);
+        bys[35] = bys[34] - (bg2h/12);
+        bxs[36] = bxs[35] - (bw/6);
+        bys[36] = bys[35] - (bg2h/10);
+        bxs[37] = bxs[36] - (bw/4);
+        bys[37] = bys[36] - (bg2h/16);
+        bxs[38] = (bxs[37] - (bw/6)) - (bw/32);
+        bys[38] = bys[37] - (bg2h/10);
         bxs[39] = bxs[38];
-        bys[39] = bys[38] - (num3/8);
+        bys[39] = bys[38] - (bg2h/8);
     }
     
     private void SetMisPage()
     {
-        MissionPage _ = this;
         if(drawstate == 1)
             return;
         int lan;
         string textd;
         lan = PlayerPrefs.GetInt("lan");
         btnso.Play();
-        int input;
-        input = misid;
-        switch(input)
+        switch(misid)
         {
             case 0:
-                int input1;
-                input1 = lan;
-                switch(input1)
+                switch(lan)
                 {
                     case 1:
                         textd = "190  Altın Topla";
@@ -663,9 +651,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 1:
-                int input2;
-                input2 = lan;
-                switch(input2)
+                switch(lan)
                 {
                     case 1:
                         textd = "45 Saniye Sür";
@@ -677,9 +663,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 2:
-                int input3;
-                input3 = lan;
-                switch(input3)
+                switch(lan)
                 {
                     case 1:
                         textd = "3700 Skor Yap";
@@ -691,9 +675,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 3:
-                int input4;
-                input4 = lan;
-                switch(input4)
+                switch(lan)
                 {
                     case 1:
                         textd = "10 Kez Atla";
@@ -705,9 +687,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/upper");
                 break;
             case 4:
-                int input5;
-                input5 = lan;
-                switch(input5)
+                switch(lan)
                 {
                     case 1:
                         textd = "4 Pizza Dilimi Topla";
@@ -719,9 +699,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/pizza");
                 break;
             case 5:
-                int input6;
-                input6 = lan;
-                switch(input6)
+                switch(lan)
                 {
                     case 1:
                         textd = "13 Kez Egil";
@@ -733,9 +711,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/under");
                 break;
             case 6:
-                int input7;
-                input7 = lan;
-                switch(input7)
+                switch(lan)
                 {
                     case 1:
                         textd = "5 Mıknatıs Al";
@@ -747,9 +723,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/mag");
                 break;
             case 7:
-                int input8;
-                input8 = lan;
-                switch(input8)
+                switch(lan)
                 {
                     case 1:
                         textd = "1 Kez Rampadan Atla";
@@ -761,9 +735,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/higher");
                 break;
             case 8:
-                int input9;
-                input9 = lan;
-                switch(input9)
+                switch(lan)
                 {
                     case 1:
                         textd = "4 Kalkan Al";
@@ -775,9 +747,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/sield");
                 break;
             case 9:
-                int input10;
-                input10 = lan;
-                switch(input10)
+                switch(lan)
                 {
                     case 1:
                         textd = "750  Altın Topla";
@@ -789,9 +759,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 10:
-                int input11;
-                input11 = lan;
-                switch(input11)
+                switch(lan)
                 {
                     case 1:
                         textd = "120 Saniye Sür";
@@ -803,9 +771,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 11:
-                int input12;
-                input12 = lan;
-                switch(input12)
+                switch(lan)
                 {
                     case 1:
                         textd = "8000 Skor Yap";
@@ -817,9 +783,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 12:
-                int input13;
-                input13 = lan;
-                switch(input13)
+                switch(lan)
                 {
                     case 1:
                         textd = "25 Kez Atla";
@@ -831,9 +795,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/upper");
                 break;
             case 13:
-                int input14;
-                input14 = lan;
-                switch(input14)
+                switch(lan)
                 {
                     case 1:
                         textd = "8 Pizza Dilimi Topla";
@@ -845,9 +807,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/pizza");
                 break;
             case 14:
-                int input15;
-                input15 = lan;
-                switch(input15)
+                switch(lan)
                 {
                     case 1:
                         textd = "25 Kez Egil";
@@ -859,9 +819,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/under");
                 break;
             case 15:
-                int input16;
-                input16 = lan;
-                switch(input16)
+                switch(lan)
                 {
                     case 1:
                         textd = "8 Mıknatıs Al";
@@ -873,9 +831,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/mag");
                 break;
             case 16:
-                int input17;
-                input17 = lan;
-                switch(input17)
+                switch(lan)
                 {
                     case 1:
                         textd = "2 Kez Rampadan Atla";
@@ -887,9 +843,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/higher");
                 break;
             case 17:
-                int input18;
-                input18 = lan;
-                switch(input18)
+                switch(lan)
                 {
                     case 1:
                         textd = "8 Kalkan Al";
@@ -901,9 +855,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/sield");
                 break;
             case 18:
-                int input19;
-                input19 = lan;
-                switch(input19)
+                switch(lan)
                 {
                     case 1:
                         textd = "2100  Altın Topla";
@@ -915,9 +867,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 19:
-                int input20;
-                input20 = lan;
-                switch(input20)
+                switch(lan)
                 {
                     case 1:
                         textd = "180 Saniye Sür";
@@ -929,9 +879,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 20:
-                int input21;
-                input21 = lan;
-                switch(input21)
+                switch(lan)
                 {
                     case 1:
                         textd = "11000 Skor Yap";
@@ -943,9 +891,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 21:
-                int input22;
-                input22 = lan;
-                switch(input22)
+                switch(lan)
                 {
                     case 1:
                         textd = "32 Kez Atla";
@@ -957,9 +903,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/upper");
                 break;
             case 22:
-                int input23;
-                input23 = lan;
-                switch(input23)
+                switch(lan)
                 {
                     case 1:
                         textd = "11 Pizza Dilimi Topla";
@@ -971,9 +915,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/pizza");
                 break;
             case 23:
-                int input24;
-                input24 = lan;
-                switch(input24)
+                switch(lan)
                 {
                     case 1:
                         textd = "34 Kez Egil";
@@ -985,9 +927,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/under");
                 break;
             case 24:
-                int input25;
-                input25 = lan;
-                switch(input25)
+                switch(lan)
                 {
                     case 1:
                         textd = "12 Mıknatıs Al";
@@ -999,9 +939,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/mag");
                 break;
             case 25:
-                int input26;
-                input26 = lan;
-                switch(input26)
+                switch(lan)
                 {
                     case 1:
                         textd = "4 Kez Rampadan Atla";
@@ -1013,9 +951,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/higher");
                 break;
             case 26:
-                int input27;
-                input27 = lan;
-                switch(input27)
+                switch(lan)
                 {
                     case 1:
                         textd = "13 Kalkan Al";
@@ -1027,9 +963,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/sield");
                 break;
             case 27:
-                int input28;
-                input28 = lan;
-                switch(input28)
+                switch(lan)
                 {
                     case 1:
                         textd = "2800  Altın Topla";
@@ -1041,9 +975,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 28:
-                int input29;
-                input29 = lan;
-                switch(input29)
+                switch(lan)
                 {
                     case 1:
                         textd = "300 Saniye Sür";
@@ -1055,9 +987,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 29:
-                int input30;
-                input30 = lan;
-                switch(input30)
+                switch(lan)
                 {
                     case 1:
                         textd = "27000 Skor Yap";
@@ -1069,9 +999,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 30:
-                int input31;
-                input31 = lan;
-                switch(input31)
+                switch(lan)
                 {
                     case 1:
                         textd = "320 Saniye Sür";
@@ -1083,9 +1011,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 31:
-                int input32;
-                input32 = lan;
-                switch(input32)
+                switch(lan)
                 {
                     case 1:
                         textd = "3200  Altın Topla";
@@ -1097,9 +1023,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 32:
-                int input33;
-                input33 = lan;
-                switch(input33)
+                switch(lan)
                 {
                     case 1:
                         textd = "30000 Skor Yap";
@@ -1111,9 +1035,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 33:
-                int input34;
-                input34 = lan;
-                switch(input34)
+                switch(lan)
                 {
                     case 1:
                         textd = "3500  Altın Topla";
@@ -1125,9 +1047,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 34:
-                int input35;
-                input35 = lan;
-                switch(input35)
+                switch(lan)
                 {
                     case 1:
                         textd = "350 Saniye Sür";
@@ -1139,9 +1059,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 35:
-                int input36;
-                input36 = lan;
-                switch(input36)
+                switch(lan)
                 {
                     case 1:
                         textd = "34000 Skor Yap";
@@ -1153,9 +1071,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 36:
-                int input37;
-                input37 = lan;
-                switch(input37)
+                switch(lan)
                 {
                     case 1:
                         textd = "3700  Altın Topla";
@@ -1167,9 +1083,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/coin");
                 break;
             case 37:
-                int input38;
-                input38 = lan;
-                switch(input38)
+                switch(lan)
                 {
                     case 1:
                         textd = "38000 Skor Yap";
@@ -1181,9 +1095,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/flag");
                 break;
             case 38:
-                int input39;
-                input39 = lan;
-                switch(input39)
+                switch(lan)
                 {
                     case 1:
                         textd = "390 Saniye Sür";
@@ -1195,9 +1107,7 @@ public class MissionPage : MonoBehaviour
                 miss = (Texture2D)Resources.Load("textures/mmo/time");
                 break;
             case 39:
-                int input40;
-                input40 = lan;
-                switch(input40)
+                switch(lan)
                 {
                     case 1:
                         textd = "41000 Skor Yap";
@@ -1215,14 +1125,13 @@ public class MissionPage : MonoBehaviour
         mext = textd;
         drawstate = 1;
         PlayerPrefs.SetInt("missid", misid + 1);
-        _.SetAnim();
+        SetAnim();
         siso.Play();
         showtime = 24;
     }
     
     private void SetFonts()
     {
-        MissionPage _ = this;
         if(Screen.width > 1000)
         {
             fnt40 = 64;
@@ -1242,18 +1151,15 @@ public class MissionPage : MonoBehaviour
             fnt28 = 24;
             fnt24 = 18;
         }
-        _.SetLanguage();
+        SetLanguage();
     }
     
     private void SetLanguage()
     {
-        MissionPage _ = this;
         txts = new string[5];
         int lan;
         lan = PlayerPrefs.GetInt("lan");
-        int input;
-        input = lan;
-        switch(input)
+        switch(lan)
         {
             case 1:
                 txts[0] = "Ana Menü";
@@ -1319,9 +1225,7 @@ public class MissionPage : MonoBehaviour
                 txts[4] = "Score";
                 break;
         }
-        int input1;
-        input1 = lan;
-        switch(input1)
+        switch(lan)
         {
             case 1:
                 fnt = (Font)Resources.Load("fonts/calibri");
@@ -1330,7 +1234,7 @@ public class MissionPage : MonoBehaviour
                 fnt = (Font)Resources.Load("fonts/fnt");
                 break;
         }
-        _.SetAnim();
+        SetAnim();
     }
     
     private void SetAnim()

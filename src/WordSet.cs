@@ -13,7 +13,7 @@ public class WordSet : MonoBehaviour
 	int lanid;
 	
 	int timer,shose,shy,sho,useword;
-	string timezone="";
+	string timeleft="";
 	
 	public void Start()
 	{
@@ -112,7 +112,7 @@ public class WordSet : MonoBehaviour
 			GUI.Label(new Rect (0, hei*2,witdh/2-witdh/8,	hei),"Time");
 			GUI.skin.label.alignment=TextAnchor.MiddleLeft;
 			GUI.skin.label.normal.textColor=new Color32(255,225,0,255);
-			GUI.Label(new Rect (witdh/2-witdh/16, hei*2, witdh/2, hei),timezone);			
+			GUI.Label(new Rect (witdh/2-witdh/16, hei*2, witdh/2, hei),timeleft);			
 		}
 		
 		wit=Screen.width*banner.width/960;
@@ -165,8 +165,7 @@ public class WordSet : MonoBehaviour
 	
 	void WordsIds()
 	{
-		int cell=PlayerPrefs.GetInt("wordid");
-		switch(cell)
+		switch(PlayerPrefs.GetInt("wordid"))
 		{
 		case 1:
 			wocnt=4;
@@ -719,22 +718,22 @@ public class WordSet : MonoBehaviour
 	
 	void WordTime()
 	{
-		int na,nb,nc;
+		int hh,mm,ss;
 		DateTime now=DateTime.Now;
-		na=now.Hour;
-		nb=now.Minute;
-		nc=now.Second;
-		int nt=na*3600+nb*60+nc;
-		nt=86400-nt;
-		na=nt/3600;
-		nb=nt%3600/60;
-		nc=nt-na*3600-nb*60;
-		timezone="";
-		if(na<10)timezone=timezone+"0"+na+" : ";
-		else timezone=timezone+na+" : ";
-		if(nb<10)timezone=timezone+"0"+nb+" : ";
-		else timezone=timezone+nb+" : ";
-		if(nc<10)timezone=timezone+"0"+nc;
-		else timezone=timezone+nc;
+		hh=now.Hour;
+		mm=now.Minute;
+		ss=now.Second;
+		int secs=hh*3600+mm*60+ss;
+		secs=86400-secs;
+		hh=secs/3600;
+		mm=secs%3600/60;
+		ss=secs-hh*3600-mm*60;
+		timeleft="";
+		if(hh<10)timeleft=timeleft+"0"+hh+" : ";
+		else timeleft=timeleft+hh+" : ";
+		if(mm<10)timeleft=timeleft+"0"+mm+" : ";
+		else timeleft=timeleft+mm+" : ";
+		if(ss<10)timeleft=timeleft+"0"+ss;
+		else timeleft=timeleft+ss;
 	}
 }
