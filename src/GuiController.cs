@@ -325,8 +325,7 @@ public class GuiController : MonoBehaviour
 	private void SetAction(int id)
 	{
 		int goldLeft = 0;
-		int choice = id;
-		if (choice == 0)
+		if (id == 0)
 		{
 			if (scoud != 0)
 			{
@@ -337,7 +336,7 @@ public class GuiController : MonoBehaviour
 				btnso.Play();
 			}
 		}
-		else if (choice == 1)
+		else if (id == 1)
 		{
 			if (PlayerPrefs.GetInt("scs1") == 1 && scoud != 1)
 			{
@@ -361,7 +360,7 @@ public class GuiController : MonoBehaviour
 				yupi.Play();
 			}
 		}
-		else if (choice == 2)
+		else if (id == 2)
 		{
 			if (PlayerPrefs.GetInt("scs2") == 1 && scoud != 2)
 			{
@@ -385,7 +384,7 @@ public class GuiController : MonoBehaviour
 				yupi.Play();
 			}
 		}
-		else if (choice == 3)
+		else if (id == 3)
 		{
 			if (PlayerPrefs.GetInt("scs3") == 1 && scoud != 3)
 			{
@@ -415,57 +414,56 @@ public class GuiController : MonoBehaviour
 	{
 		txts = new string[4];
 		int lang = PlayerPrefs.GetInt("lan");
-		int choice = lang;
-		if (choice == 1)
+		if (lang == 1)
 		{
 			txts[0] = "Ana Menü";
 			txts[1] = "Yükselt";
 			txts[2] = "Seç";
 			txts[3] = "Seçildi";
 		}
-		else if (choice == 2)
+		else if (lang == 2)
 		{
 			txts[0] = "Zuhause";
 			txts[1] = "Boosts";
 			txts[2] = "Wählen";
 			txts[3] = "Ausgewählt";
 		}
-		else if (choice == 3)
+		else if (lang == 3)
 		{
 			txts[0] = "Casa";
 			txts[1] = "Aumenta";
 			txts[2] = "Seleccione";
 			txts[3] = "Seleccionado";
 		}
-		else if (choice == 4)
+		else if (lang == 4)
 		{
 			txts[0] = "Casa";
 			txts[1] = "Aumenta";
 			txts[2] = "Selezionare";
 			txts[3] = "Selezionato";
 		}
-		else if (choice == 5)
+		else if (lang == 5)
 		{
 			txts[0] = "домой";
 			txts[1] = "повышает";
 			txts[2] = "выберите";
 			txts[3] = "выбран";
 		}
-		else if (choice == 6)
+		else if (lang == 6)
 		{
 			txts[0] = "家";
 			txts[1] = "提升";
 			txts[2] = "选择";
 			txts[3] = "选择";
 		}
-		else if (choice == 7)
+		else if (lang == 7)
 		{
 			txts[0] = "ホーム";
 			txts[1] = "ブースト";
 			txts[2] = "選択する";
 			txts[3] = "選択した";
 		}
-		else if (choice == 8)
+		else if (lang == 8)
 		{
 			txts[0] = "홈";
 			txts[1] = "부스트";
@@ -479,8 +477,7 @@ public class GuiController : MonoBehaviour
 			txts[2] = "Select";
 			txts[3] = "Selected";
 		}
-		int fontChoice = lang;
-		if (fontChoice == 1)
+		if (lang == 1)
 		{
 			fnt = (Font)Resources.Load("fonts/calibri");
 		}

@@ -262,20 +262,19 @@ public class Store : MonoBehaviour {
 		prices[6] = "4,99 $";
 	}
 	private void SetAction (int id) {
-		var p = id;
-		if (p==0) {
+		if (id==0) {
 			SendMessage("BCGetProduct1");
-		} else if (p==1) {
+		} else if (id==1) {
 			SendMessage("BCGetProduct2");
-		} else if (p==2) {
+		} else if (id==2) {
 			SendMessage("BCGetProduct3");
-		} else if (p==3) {
+		} else if (id==3) {
 			SendMessage("BCGetProduct4");
-		} else if (p==4) {
+		} else if (id==4) {
 			SendMessage("BCGetProduct5");
-		} else if (p==5) {
+		} else if (id==5) {
 			SendMessage("BCGetProduct6");
-		} else if (p==6) {
+		} else if (id==6) {
 			SendMessage("BCGetProduct7");
 		}
 	}
@@ -312,9 +311,8 @@ public class Store : MonoBehaviour {
 		txts = new string[7];
 		names = new string[7];
 		text = new string[7];
-		var b = PlayerPrefs.GetInt("lan");
-		var x = b;
-		if (x==1) {
+		var lan = PlayerPrefs.GetInt("lan");
+		if (lan==1) {
 			txts[0] = "Yükselt";
 			txts[2] = "Al";
 			txts[3] = "Ana Menü";
@@ -334,7 +332,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza dilimi";
 			text[5] = "500 Pizza dilimi";
 			text[6] = "5000 Pizza dilimi";
-		} else if (x==2) {
+		} else if (lan==2) {
 			txts[0] = "Boosts";
 			txts[2] = "Buy";
 			txts[3] = "Zuhause";
@@ -354,7 +352,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==3) {
+		} else if (lan==3) {
 			txts[0] = "Aumenta";
 			txts[2] = "Buy";
 			txts[3] = "Casa";
@@ -374,7 +372,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==4) {
+		} else if (lan==4) {
 			txts[0] = "Aumenta";
 			txts[2] = "Buy";
 			txts[3] = "Casa";
@@ -394,7 +392,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==5) {
+		} else if (lan==5) {
 			txts[0] = "повышает";
 			txts[2] = "Buy";
 			txts[3] = "домой";
@@ -414,7 +412,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==6) {
+		} else if (lan==6) {
 			txts[0] = "提升";
 			txts[2] = "Buy";
 			txts[3] = "家";
@@ -434,7 +432,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==7) {
+		} else if (lan==7) {
 			txts[0] = "ブースト";
 			txts[2] = "Buy";
 			txts[3] = "ホーム";
@@ -454,7 +452,7 @@ public class Store : MonoBehaviour {
 			text[4] = "50 Pizza pieces";
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
-		} else if (x==8) {
+		} else if (lan==8) {
 			txts[0] = "부스트";
 			txts[2] = "Buy";
 			txts[3] = "홈";
@@ -495,8 +493,7 @@ public class Store : MonoBehaviour {
 			text[5] = "500 Pizza pieces";
 			text[6] = "5000 Pizza pieces";
 		}
-		var c = b;
-		if (c==1) {
+		if (lan==1) {
 			fnt = (Font)Resources.Load("fonts/calibri");
 		} else {
 			fnt = (Font)Resources.Load("fonts/fnt");

@@ -109,8 +109,8 @@ public class MissionSuccess : MonoBehaviour
         GUI.skin.label.fontSize = (int)fnt40;
         int xsx = Screen.width * cap.width / 800;
         int ysx = xsx * cap.height / cap.width;
-        int mist2 = Screen.width * cap.width / 800 * cap.height / cap.width;
-        GUI.BeginGroup(new Rect(Screen.width / 2 - xs / 2, Screen.height / 32, xs, ys + mist2 / 2));
+        int caph = Screen.width * cap.width / 800 * cap.height / cap.width;
+        GUI.BeginGroup(new Rect(Screen.width / 2 - xs / 2, Screen.height / 32, xs, ys + caph / 2));
         GUI.DrawTexture(new Rect(0, ysx / 2 - ysx / 8, xs, ys), zemin);
         GUI.DrawTexture(new Rect(xs / 2 - xsx / 2, 0, xsx, ysx), cap);
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
@@ -140,14 +140,14 @@ public class MissionSuccess : MonoBehaviour
         GUI.skin.label.normal.textColor = Color.white;
         GUI.Label(new Rect(xsx / 4 + 2, ysx / 2, xsx - xsx / 8, ysx),
             stats[2] + " / " + stats[1]);
-        int cards = Screen.width * card.width / 800;
-        int cardss = cards * card.height / card.width;
-        GUI.DrawTexture(new Rect(xs / 2 - xsx / 2 - cards / 2, ysx - cardss / 2, cards, cardss), card);
+        int cardx = Screen.width * card.width / 800;
+        int cardy = cardx * card.height / card.width;
+        GUI.DrawTexture(new Rect(xs / 2 - xsx / 2 - cardx / 2, ysx - cardy / 2, cardx, cardy), card);
         GUI.EndGroup();
         xsx = Screen.width * banner.width / 800;
         ysx = xsx * banner.height / banner.width;
         GUI.skin.label.fontSize = (int)fnt40;
-        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 3 + mist2 / 3 - ys / 10,
+        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 3 + caph / 3 - ys / 10,
             xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), banner);
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
@@ -157,7 +157,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.EndGroup();
         xsx = Screen.width * sarea.width / 800;
         ysx = xsx * sarea.height / sarea.width;
-        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 2 + mist2 / 3 - ys / 10,
+        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 2 + caph / 3 - ys / 10,
             xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), sarea);
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
@@ -167,7 +167,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.EndGroup();
         xsx = Screen.width * garea.width / 800;
         ysx = xsx * garea.height / garea.width;
-        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 16 - ysx + mist2 / 3 - ys / 10, xsx, ysx));
+        GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 16 - ysx + caph / 3 - ys / 10, xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), garea);
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
         GUI.Label(new Rect(xsx / 6, 2, xsx - xsx / 6, ysx), string.Empty + cntcl);
@@ -185,8 +185,8 @@ public class MissionSuccess : MonoBehaviour
         if (GUI.Button(new Rect(0, 0, xsx, ysx), " "))
         {
             next = (Texture2D)Resources.Load("textures/end/next");
-            int so = PlayerPrefs.GetInt("missid");
-            PlayerPrefs.SetInt("missid", so + 1);
+            int mid = PlayerPrefs.GetInt("missid");
+            PlayerPrefs.SetInt("missid", mid + 1);
             Application.LoadLevel("MissionScene");
         }
         GUI.skin.label.fontSize = (int)fnt40;
