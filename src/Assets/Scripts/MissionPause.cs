@@ -25,7 +25,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 
 	private int sho;
 
-	private int drate = -1;
+	private int state = -1;
 
 	private int dtime;
 
@@ -58,7 +58,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (drate == 0)
+		if (state == 0)
 		{
 			if (shose == 0 && shy > 0)
 			{
@@ -71,12 +71,12 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				sho += shy;
 				if (sho >= UnityEngine.Screen.width)
 				{
-					drate = 1;
+					state = 1;
 					dtime = 3;
 				}
 			}
 		}
-		else if (drate == 1)
+		else if (state == 1)
 		{
 			time++;
 			if (time == 50)
@@ -95,7 +95,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (drate == 0)
+		if (state == 0)
 		{
 			UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty);
 			UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty);
@@ -189,7 +189,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.EndGroup();
 			UnityEngine.GUI.EndGroup();
 		}
-		else if (drate == 1)
+		else if (state == 1)
 		{
 			UnityEngine.GUI.skin.label.fontSize = (int)fnt80;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
@@ -349,17 +349,17 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				break;
 		}
 		SetAnim();
-		drate = 0;
+		state = 0;
 		SetLanguage();
 	}
 
 	private void SetAnim()
 	{
-		for (bool once = default(bool); !once;)
+		for (bool done = default(bool); !done;)
 		{
 			shy += 6;
 			sho += shy;
-			if (sho >= UnityEngine.Screen.width) once = true;
+			if (sho >= UnityEngine.Screen.width) done = true;
 		}
 		transform.SendMessage("PlaySos", 2);
 	}

@@ -15,7 +15,7 @@ public class PauseScreen : MonoBehaviour
     private string[] texts = new string[3];
     private int[] checks = new int[3];
     private int sho;
-    private int drate = -1;
+    private int state = -1;
     private int dtime;
     private int time;
     private int rew;
@@ -29,21 +29,19 @@ public class PauseScreen : MonoBehaviour
 
     public void Start()
     {
-        PauseScreen @this = this;
         zemin = (Texture2D)Resources.Load("textures/opps/zemin");
         banner = (Texture2D)Resources.Load("textures/pause/get");
         textarea = (Texture2D)Resources.Load("textures/pause/tarea");
         resume = (Texture2D)Resources.Load("textures/end/resume");
         home = (Texture2D)Resources.Load("textures/opps/home");
         cap = (Texture2D)Resources.Load("textures/opps/upred");
-        @this.SetFonts();
+        SetFonts();
         rew = PlayerPrefs.GetInt("freedom") + 1;
     }
 
     public void Update()
     {
-        PauseScreen @this = this;
-        if (drate == 0)
+        if (state == 0)
         {
             if (shose == 0 && shy > 0)
             {
@@ -56,13 +54,13 @@ public class PauseScreen : MonoBehaviour
                 sho += shy;
                 if (sho >= Screen.width)
                 {
-                    drate = 1;
+                    state = 1;
                     dtime = 3;
                     transform.SendMessage("PlaySos", 2);
                 }
             }
         }
-        else if (drate == 1)
+        else if (state == 1)
         {
             time++;
             if (time == 50)
@@ -70,7 +68,7 @@ public class PauseScreen : MonoBehaviour
                 dtime--;
                 time = 0;
                 if (dtime == 0)
-                    @this.SetAct();
+                    SetAct();
             }
         }
 
@@ -83,7 +81,7 @@ public class PauseScreen : MonoBehaviour
 
     public void OnGUI()
     {
-        if (drate == 0)
+        if (state == 0)
         {
             GUI.Box(new Rect(0, 0, Screen.width, Screen.height), string.Empty);
             GUI.Box(new Rect(0, 0, Screen.width, Screen.height), string.Empty);
@@ -218,7 +216,7 @@ public class PauseScreen : MonoBehaviour
 
             GUI.EndGroup();
         }
-        else if (drate == 1)
+        else if (state == 1)
         {
             GUI.skin.label.fontSize = (int)fnt80;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
@@ -231,13 +229,11 @@ public class PauseScreen : MonoBehaviour
 
     public void SetStatics(int[] sts)
     {
-        PauseScreen @this = this;
-        @this.FreeLevel(sts);
+        FreeLevel(sts);
     }
 
     private void FreeLevel(int[] sta)
     {
-        PauseScreen @this = this;
         check = new Texture2D[3];
 
         if (sta[2] >= sta[3])
@@ -265,12 +261,11 @@ public class PauseScreen : MonoBehaviour
         else
             check[2] = (Texture2D)Resources.Load("textures/pause/check1");
 
-        @this.SetLanguage(sta);
+        SetLanguage(sta);
     }
 
     private void SetFonts()
     {
-        PauseScreen @this = this;
         if (Screen.width > 1000)
         {
             fnt80 = 160;
@@ -293,16 +288,15 @@ public class PauseScreen : MonoBehaviour
             fnt24 = 18;
         }
         fnt = (Font)Resources.Load("fonts/fnt");
-        @this.SetAnim();
-        drate = 0;
+        SetAnim();
+        state = 0;
     }
 
     private void SetLanguage(int[] sta)
     {
         txts = new string[6];
         int lan = PlayerPrefs.GetInt("lan");
-        int value = lan;
-        if (value == 1)
+        if (lan == 1)
         {
             txts[0] = "Oyun Durduruldu !";
             txts[1] = "Görevler";
@@ -314,7 +308,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = sta[3] + " altın topla.";
             texts[2] = sta[5] + " pizza dilimi al.";
         }
-        else if (value == 2)
+        else if (lan == 2)
         {
             txts[0] = "Spiel Pausiert !";
             txts[1] = "Mission";
@@ -326,7 +320,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 3)
+        else if (lan == 3)
         {
             txts[0] = "Juego En Pausa !";
             txts[1] = "Misión";
@@ -338,7 +332,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 4)
+        else if (lan == 4)
         {
             txts[0] = "Gioco in Pausa !";
             txts[1] = "Missione";
@@ -350,7 +344,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 5)
+        else if (lan == 5)
         {
             txts[0] = "игра приостановлена !";
             txts[1] = "миссия";
@@ -362,7 +356,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 6)
+        else if (lan == 6)
         {
             txts[0] = "游戏暂停 !";
             txts[1] = "使命";
@@ -374,7 +368,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 7)
+        else if (lan == 7)
         {
             txts[0] = "ゲームが一時停止 !";
             txts[1] = "ミッション";
@@ -386,7 +380,7 @@ public class PauseScreen : MonoBehaviour
             texts[1] = "Collect " + sta[3] + " coins.";
             texts[2] = "Collect " + sta[5] + " Pizza pieces.";
         }
-        else if (value == 8)
+        else if (lan == 8)
         {
             txts[0] = "게임이 일시 정지 !";
             txts[1] = "미션";
@@ -419,13 +413,13 @@ public class PauseScreen : MonoBehaviour
 
     private void SetAnim()
     {
-        bool shows = false;
-        while (!shows)
+        bool done = false;
+        while (!done)
         {
             shy += 6;
             sho += shy;
             if (sho >= Screen.width)
-                shows = true;
+                done = true;
         }
         transform.SendMessage("PlaySos", 2);
     }

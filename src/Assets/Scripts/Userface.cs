@@ -397,14 +397,14 @@ public class Userface : MonoBehaviour {
 			text3= Resources.Load("textures/main/1/duk")as Texture2D;
 			break;
 		}
-		GameObject rac=(GameObject)Instantiate(Resources.Load("objects/play"));
-		rac.transform.parent=this.transform;
-		rac.transform.name ="play";
-		rac.transform.localPosition=new Vector3 (0,-2.25f,8);
-		rac.transform.localRotation=Quaternion.identity;
-		Quaternion rot=rac.transform.localRotation;
+		GameObject play=(GameObject)Instantiate(Resources.Load("objects/play"));
+		play.transform.parent=this.transform;
+		play.transform.name ="play";
+		play.transform.localPosition=new Vector3 (0,-2.25f,8);
+		play.transform.localRotation=Quaternion.identity;
+		Quaternion rot=play.transform.localRotation;
 		rot.eulerAngles=new Vector3 (0,0,0);
-		rac.transform.localRotation=rot;
+		play.transform.localRotation=rot;
 		switch(lan){
 		case 1:
 			fnt= Resources.Load("fonts/calibri") as Font;
