@@ -70,51 +70,50 @@ public class ContinueScreen : MonoBehaviour
 		GUI.skin.button.hover.background = null;
 		GUI.skin.label.font = fnt;
 		GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
-		int num = Screen.width * zemin.width / 800;
-		int num2 = num * zemin.height / zemin.width;
-		int num3 = Screen.width * pizz.width / 768;
-		int num4 = num3 * pizz.height / pizz.width;
-		GUI.BeginGroup(new Rect(Screen.width / 2 - num3 / 2, Screen.height / 2 - num2 / 2 - Screen.width / 8 - num4, num3, num4));
-		GUI.DrawTexture(new Rect(0f, 0f, num3, num4), pizz);
+		int w = Screen.width * zemin.width / 800;
+		int h = w * zemin.height / zemin.width;
+		int pw = Screen.width * pizz.width / 768;
+		int ph = pw * pizz.height / pizz.width;
+		GUI.BeginGroup(new Rect(Screen.width / 2 - pw / 2, Screen.height / 2 - h / 2 - Screen.width / 8 - ph, pw, ph));
+		GUI.DrawTexture(new Rect(0f, 0f, pw, ph), pizz);
 		GUI.skin.label.fontSize = (int)fnt32;
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(0f, 0f, num3, num4), string.Empty + pcnt);
+		GUI.Label(new Rect(0f, 0f, pw, ph), string.Empty + pcnt);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect(Screen.width / 2 - num / 2, Screen.height / 2 - num2 / 2, num, num2));
-		GUI.DrawTexture(new Rect(0f, 0f, num, num2), zemin);
-		int num5 = Screen.width * cap.width / 800;
-		int num6 = num5 * cap.height / cap.width;
-		GUI.DrawTexture(new Rect(num / 2 - num5 / 2, num2 / 64, num5, num6), cap);
+		GUI.BeginGroup(new Rect(Screen.width / 2 - w / 2, Screen.height / 2 - h / 2, w, h));
+		GUI.DrawTexture(new Rect(0f, 0f, w, h), zemin);
+		int swd = Screen.width * cap.width / 800;
+		int shd = swd * cap.height / cap.width;
+		GUI.DrawTexture(new Rect(w / 2 - swd / 2, h / 64, swd, shd), cap);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.fontSize = (int)fnt40;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect(num / 2 - num5 / 2, -num2 / 64 + 2, num5, num6), txts);
+		GUI.Label(new Rect(w / 2 - swd / 2, -h / 64 + 2, swd, shd), txts);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(num / 2 - num5 / 2 + 2, -num2 / 64, num5, num6), txts);
-		num5 = Screen.width * pizza.width / 800;
-		num6 = num5 * pizza.height / pizza.width;
+		GUI.Label(new Rect(w / 2 - swd / 2 + 2, -h / 64, swd, shd), txts);
+		swd = Screen.width * pizza.width / 800;
+		shd = swd * pizza.height / pizza.width;
 		GUI.skin.label.fontSize = (int)fnt52;
-		GUI.BeginGroup(new Rect(num / 2 - num / 32, num2 - num2 / 16 - num2 / 64 - num6 * 2 - num2 / 10, num5, num6));
-		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), pizza);
-		if (GUI.Button(new Rect(0f, 0f, num5, num6), string.Empty))
+		GUI.BeginGroup(new Rect(w / 2 - w / 32, h - h / 16 - h / 64 - shd * 2 - h / 10, swd, shd));
+		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), pizza);
+		if (GUI.Button(new Rect(0f, 0f, swd, shd), string.Empty))
 		{
 			GetPizzas();
 		}
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect(num5 / 3, 2f, num5 - num5 / 3, num6), string.Empty + gocnt);
+		GUI.Label(new Rect(swd / 3, 2f, swd - swd / 3, shd), string.Empty + gocnt);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(num5 / 3 + 2, 0f, num5 - num5 / 3, num6), string.Empty + gocnt);
+		GUI.Label(new Rect(swd / 3 + 2, 0f, swd - swd / 3, shd), string.Empty + gocnt);
 		GUI.EndGroup();
-		num5 = Screen.width * free.width / 800;
-		num6 = num5 * free.height / free.width;
+		swd = Screen.width * free.width / 800;
+		shd = swd * free.height / free.width;
 		GUI.skin.label.fontSize = (int)fnt40;
-		GUI.BeginGroup(new Rect(num / 2 - num / 32, num2 - num2 / 16 - num6 - num2 / 10, num5, num6));
-		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), free);
-		if (GUI.Button(new Rect(0f, 0f, num5, num6), string.Empty))
+		GUI.BeginGroup(new Rect(w / 2 - w / 32, h - h / 16 - shd - h / 10, swd, shd));
+		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), free);
+		if (GUI.Button(new Rect(0f, 0f, swd, shd), string.Empty))
 		{
-			int @int = PlayerPrefs.GetInt("countinue");
-			if (@int < 1)
+			if (PlayerPrefs.GetInt("countinue") < 1)
 			{
 				SendMessage("ShowHeyzap", 0);
 				heytime = 512;
@@ -122,41 +121,41 @@ public class ContinueScreen : MonoBehaviour
 		}
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
-		GUI.Label(new Rect(0f, 2f, num5 - num5 / 3, num6), txtf);
+		GUI.Label(new Rect(0f, 2f, swd - swd / 3, shd), txtf);
 		GUI.skin.label.normal.textColor = Color.white;
-		GUI.Label(new Rect(2f, 0f, num5 - num5 / 3, num6), txtf);
+		GUI.Label(new Rect(2f, 0f, swd - swd / 3, shd), txtf);
 		GUI.EndGroup();
-		num5 = Screen.width * mychar.width / 800;
-		num6 = num5 * mychar.height / mychar.width;
-		GUI.BeginGroup(new Rect(num / 64, num2 - num2 / 16 - num6 - num2 / 10, num5, num6));
-		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), mychar);
+		swd = Screen.width * mychar.width / 800;
+		shd = swd * mychar.height / mychar.width;
+		GUI.BeginGroup(new Rect(w / 64, h - h / 16 - shd - h / 10, swd, shd));
+		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), mychar);
 		GUI.EndGroup();
-		num5 = Screen.width * times.width / 800;
-		num6 = num5 * times.height / times.width;
-		int num7 = Screen.width * degree.width / 1112;
-		int num8 = num7 * degree.height / degree.width;
-		int num9 = 0;
-		GUI.BeginGroup(new Rect(num / 4 * 3 - num / 16 - num5 / 2, num2 / 4, num5, num6));
-		GUI.DrawTexture(new Rect(0f, 0f, num5, num6), times);
-		int num10 = rangle / 30 + 1;
-		for (int i = 0; i < num10; i++)
+		swd = Screen.width * times.width / 800;
+		shd = swd * times.height / times.width;
+		int dw = Screen.width * degree.width / 1112;
+		int dh = dw * degree.height / degree.width;
+		int turned = 0;
+		GUI.BeginGroup(new Rect(w / 4 * 3 - w / 16 - swd / 2, h / 4, swd, shd));
+		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), times);
+		int ticks = rangle / 30 + 1;
+		for (int i = 0; i < ticks; i++)
 		{
 			if (i == 0)
 			{
-				GUIUtility.RotateAroundPivot(0f, new Vector2(num5 / 2, num6 / 2));
+				GUIUtility.RotateAroundPivot(0f, new Vector2(swd / 2, shd / 2));
 			}
 			else
 			{
-				GUIUtility.RotateAroundPivot(30f, new Vector2(num5 / 2, num6 / 2));
-				num9 += 30;
+				GUIUtility.RotateAroundPivot(30f, new Vector2(swd / 2, shd / 2));
+				turned += 30;
 			}
-			GUI.DrawTexture(new Rect(num5 / 2, num6 / 2 - num8, num7, num8), degree);
+			GUI.DrawTexture(new Rect(swd / 2, shd / 2 - dh, dw, dh), degree);
 		}
-		if (num9 >= 0)
+		if (turned >= 0)
 		{
-			GUIUtility.RotateAroundPivot(-num9, new Vector2(num5 / 2, num6 / 2));
+			GUIUtility.RotateAroundPivot(-turned, new Vector2(swd / 2, shd / 2));
 		}
-		GUIUtility.RotateAroundPivot(rangle, new Vector2(num5 / 2, num6 / 2));
+		GUIUtility.RotateAroundPivot(rangle, new Vector2(swd / 2, shd / 2));
 		if (rangle < 359)
 		{
 			if (Event.current.type == EventType.Repaint && heytime > 0)
@@ -172,7 +171,7 @@ public class ContinueScreen : MonoBehaviour
 		{
 			scsend = 1;
 		}
-		GUI.DrawTexture(new Rect(num5 / 2, num6 / 2 - num8, num7, num8), degree);
+		GUI.DrawTexture(new Rect(swd / 2, shd / 2 - dh, dw, dh), degree);
 		GUI.EndGroup();
 		GUI.EndGroup();
 		GUI.EndGroup();
@@ -209,14 +208,14 @@ public class ContinueScreen : MonoBehaviour
 
 	private void SetAnim()
 	{
-		bool flag = false;
-		while (!flag)
+		bool done = false;
+		while (!done)
 		{
 			shy += 12;
 			sho += shy;
 			if (sho >= Screen.width)
 			{
-				flag = true;
+				done = true;
 			}
 		}
 		transform.SendMessage("PlaySos", 2);
@@ -224,8 +223,8 @@ public class ContinueScreen : MonoBehaviour
 
 	private void SetLanguage()
 	{
-		int @int = PlayerPrefs.GetInt("lan");
-		switch (@int)
+		int lan = PlayerPrefs.GetInt("lan");
+		switch (lan)
 		{
 		case 1:
 			txts = "Devam ?";
@@ -264,7 +263,7 @@ public class ContinueScreen : MonoBehaviour
 			txtf = "Free";
 			break;
 		}
-		switch (@int)
+		switch (lan)
 		{
 		case 1:
 			fnt = (Font)Resources.Load("fonts/calibri");
@@ -277,11 +276,11 @@ public class ContinueScreen : MonoBehaviour
 
 	private void GetPizzas()
 	{
-		int @int = PlayerPrefs.GetInt("pizza");
-		if (@int >= gocnt)
+		int cnt = PlayerPrefs.GetInt("pizza");
+		if (cnt >= gocnt)
 		{
-			@int -= gocnt;
-			PlayerPrefs.SetInt("pizza", @int);
+			cnt -= gocnt;
+			PlayerPrefs.SetInt("pizza", cnt);
 			SendMessage("Goon");
 			transform.root.SendMessage("ActiveDriver");
 		}
@@ -291,9 +290,9 @@ public class ContinueScreen : MonoBehaviour
 	{
 		heywait = 64;
 		heytime = 512;
-		int num = PlayerPrefs.GetInt("countinue");
-		num++;
-		PlayerPrefs.SetInt("countinue", num);
+		int cnt = PlayerPrefs.GetInt("countinue");
+		cnt++;
+		PlayerPrefs.SetInt("countinue", cnt);
 	}
 
 	public virtual void GetHeeyFree()

@@ -27,90 +27,85 @@ public class CreateSecs : MonoBehaviour
 		Destroy(gameObject);
 	}
 
-	public virtual void SetParameters(int bid)
+	public virtual void SetParameters(int angle)
 	{
 		transform.localRotation = Quaternion.identity;
-		Vector3 eulerAngles = new Vector3(bid, 180f, 180f);
+		Vector3 eulerAngles = new Vector3(angle, 180f, 180f);
 		Quaternion quaternion = transform.localRotation;
-		Vector3 vector = eulerAngles;
-		quaternion.eulerAngles = vector;
-		Quaternion quaternion2 = quaternion;
-		transform.localRotation = quaternion2;
+		quaternion.eulerAngles = eulerAngles;
+		transform.localRotation = quaternion;
 	}
 
 	public virtual void CreaSec()
 	{
-		GameObject gameObject = (GameObject)Instantiate(s1[idary[cid]]);
-		gameObject.transform.parent = transform;
-		gameObject.transform.name = "boc" + bid;
+		GameObject block = (GameObject)Instantiate(s1[idary[cid]]);
+		block.transform.parent = transform;
+		block.transform.name = "boc" + bid;
 		bid++;
 		cid++;
-		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-		gameObject.transform.localRotation = Quaternion.identity;
+		block.transform.localPosition = new Vector3(0f, 0f, 0f);
+		block.transform.localRotation = Quaternion.identity;
 		Vector3 eulerAngles = new Vector3(0f, 0f, ex);
-		Quaternion quaternion = gameObject.transform.localRotation;
-		Vector3 vector = eulerAngles;
-		quaternion.eulerAngles = vector;
-		Quaternion quaternion2 = quaternion;
-		gameObject.transform.localRotation = quaternion2;
+		Quaternion quaternion = block.transform.localRotation;
+		quaternion.eulerAngles = eulerAngles;
+		block.transform.localRotation = quaternion;
 		ex -= 30;
 		if (bid > 2 && bid % 2 == 0)
 		{
-			gameObject.AddComponent("SetBonus");
+			block.AddComponent("SetBonus");
 		}
 		if (bid > 40 && bid % 16 == 0)
 		{
-			gameObject.AddComponent("PutRamp");
+			block.AddComponent("PutRamp");
 		}
 		SetMode();
 	}
 
 	private void SetMode()
 	{
-		int num = bid;
-		if (num == 7)
+		if (bid == 7)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 1);
 		}
-		else if (num == 16)
+		else if (bid == 16)
 		{
 			moddy = 1;
 			SetArray();
 		}
-		else if (num == 40)
+		else if (bid == 40)
 		{
 			moddy = 0;
 			SetArray();
 		}
-		else if (num == 44)
+		else if (bid == 44)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 2);
 		}
-		else if (num == 46)
+		else if (bid == 46)
 		{
 			moddy = 2;
 			SetArray();
 		}
-		else if (num == 64)
+		else if (bid == 64)
 		{
 			moddy = 0;
 			SetArray();
 		}
-		else if (num == 74)
+		else if (bid == 74)
 		{
 			moddy = 2;
 			SetArray();
 		}
-		else if (num == 96)
+		else if (bid == 96)
 		{
 			moddy = 0;
 			SetArray();
 		}
-		else if (num == 100)
+		else if (bid == 100)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 3);
 		}
-		else if (num == 180)
+		else if (bid == 180)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 4);
 		}
@@ -129,25 +124,24 @@ public class CreateSecs : MonoBehaviour
 
 	private void SetArray()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = moddy;
-		if (num3 == 0)
+		int min = 0;
+		int max = 0;
+		if (moddy == 0)
 		{
-			num = 0;
-			num2 = 10;
+			min = 0;
+			max = 10;
 			bcnt = 10;
 		}
-		else if (num3 == 1)
+		else if (moddy == 1)
 		{
-			num = 18;
-			num2 = 26;
+			min = 18;
+			max = 26;
 			bcnt = 8;
 		}
-		else if (num3 == 2)
+		else if (moddy == 2)
 		{
-			num = 10;
-			num2 = 18;
+			min = 10;
+			max = 18;
 			bcnt = 8;
 		}
 		idary = new int[bcnt];
@@ -159,26 +153,26 @@ public class CreateSecs : MonoBehaviour
 		i = 0;
 		for (; i < bcnt; i++)
 		{
-			idary[i] = UnityEngine.Random.Range(num, num2);
-			bool flag = false;
-			while (!flag)
+			idary[i] = UnityEngine.Random.Range(min, max);
+			bool done = false;
+			while (!done)
 			{
-				bool flag2 = false;
+				bool dup = false;
 				for (int j = 0; j < i; j++)
 				{
 					if (idary[i] == idary[j])
 					{
-						flag2 = true;
+						dup = true;
 						break;
 					}
 				}
-				if (flag2)
+				if (dup)
 				{
-					idary[i] = UnityEngine.Random.Range(num, num2);
+					idary[i] = UnityEngine.Random.Range(min, max);
 				}
 				else
 				{
-					flag = true;
+					done = true;
 				}
 			}
 		}
@@ -190,27 +184,27 @@ public class CreateSecs : MonoBehaviour
 		moddy = 0;
 		ex = -15;
 		bid = 0;
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("blocks/tut1"));
-		gameObject.transform.parent = transform;
-		gameObject.transform.name = "boc" + bid;
+		GameObject block = (GameObject)Instantiate(Resources.Load("blocks/tut1"));
+		block.transform.parent = transform;
+		block.transform.name = "boc" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-		gameObject.transform.localRotation = Quaternion.identity;
+		block.transform.localPosition = new Vector3(0f, 0f, 0f);
+		block.transform.localRotation = Quaternion.identity;
 		Vector3 eulerAngles = new Vector3(0f, 0f, ex);
-		Quaternion quaternion = gameObject.transform.localRotation;
+		Quaternion quaternion = block.transform.localRotation;
 		quaternion.eulerAngles = eulerAngles;
-		gameObject.transform.localRotation = quaternion;
+		block.transform.localRotation = quaternion;
 		ex -= 30;
-		gameObject = (GameObject)Instantiate(Resources.Load("blocks/tut2"));
-		gameObject.transform.parent = transform;
-		gameObject.transform.name = "boc" + bid;
+		block = (GameObject)Instantiate(Resources.Load("blocks/tut2"));
+		block.transform.parent = transform;
+		block.transform.name = "boc" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
-		gameObject.transform.localRotation = Quaternion.identity;
+		block.transform.localPosition = new Vector3(0f, 0f, 0f);
+		block.transform.localRotation = Quaternion.identity;
 		eulerAngles = new Vector3(0f, 0f, ex);
-		quaternion = gameObject.transform.localRotation;
+		quaternion = block.transform.localRotation;
 		quaternion.eulerAngles = eulerAngles;
-		gameObject.transform.localRotation = quaternion;
+		block.transform.localRotation = quaternion;
 		ex -= 30;
 		SetArray();
 	}

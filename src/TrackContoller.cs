@@ -91,25 +91,24 @@ public class TrackContoller : MonoBehaviour
 
 	private void SetArray()
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = moddy;
-		if (num3 == 1)
+		int min = 0;
+		int max = 0;
+		if (moddy == 1)
 		{
-			num = 11;
-			num2 = 25;
+			min = 11;
+			max = 25;
 			bcnt = 13;
 		}
-		else if (num3 == 2)
+		else if (moddy == 2)
 		{
-			num = 0;
-			num2 = 25;
+			min = 0;
+			max = 25;
 			bcnt = 25;
 		}
 		else
 		{
-			num = 0;
-			num2 = 12;
+			min = 0;
+			max = 12;
 			bcnt = 12;
 		}
 		idary = new int[bcnt];
@@ -120,26 +119,26 @@ public class TrackContoller : MonoBehaviour
 		}
 		for (i = 0; i < bcnt; i++)
 		{
-			idary[i] = UnityEngine.Random.Range(num, num2);
-			bool flag = false;
-			while (!flag)
+			idary[i] = UnityEngine.Random.Range(min, max);
+			bool done = false;
+			while (!done)
 			{
-				bool flag2 = false;
+				bool dup = false;
 				for (int j = 0; j < i; j++)
 				{
 					if (idary[i] == idary[j])
 					{
-						flag2 = true;
+						dup = true;
 						break;
 					}
 				}
-				if (flag2)
+				if (dup)
 				{
-					idary[i] = UnityEngine.Random.Range(num, num2);
+					idary[i] = UnityEngine.Random.Range(min, max);
 				}
 				else
 				{
-					flag = true;
+					done = true;
 				}
 			}
 		}
@@ -148,41 +147,38 @@ public class TrackContoller : MonoBehaviour
 
 	public virtual void NewTrack()
 	{
-		Transform transform = (Transform)UnityEngine.Object.Instantiate(pists[tra[tid]]);
-		transform.parent = this.transform;
-		transform.active = true;
-		transform.name = "track" + tid;
-		int num = tra[tid];
-		if (num == 0)
+		Transform track = (Transform)UnityEngine.Object.Instantiate(pists[tra[tid]]);
+		track.parent = this.transform;
+		track.active = true;
+		track.name = "track" + tid;
+		if (tra[tid] == 0)
 		{
-			transform.localPosition = new Vector3(xpos, 0, -27f);
+			track.localPosition = new Vector3(xpos, 0, -27f);
 			xpos += 1598;
 		}
-		else if (num == 1)
+		else if (tra[tid] == 1)
 		{
-			transform.localPosition = new Vector3(xpos, -60.1f, -4.4f);
+			track.localPosition = new Vector3(xpos, -60.1f, -4.4f);
 			xpos += 1596;
-			transform.localRotation = Quaternion.identity;
-			Vector3 vector = new Vector3(0, 0, 0.02f);
-			Quaternion localRotation = transform.localRotation;
-			localRotation.eulerAngles = vector;
-			transform.localRotation = localRotation;
+			track.localRotation = Quaternion.identity;
+			Quaternion localRotation = track.localRotation;
+			localRotation.eulerAngles = new Vector3(0, 0, 0.02f);
+			track.localRotation = localRotation;
 		}
-		else if (num == 2)
+		else if (tra[tid] == 2)
 		{
 			xpos -= 2;
-			transform.localPosition = new Vector3(xpos, -27f, 4.4f);
+			track.localPosition = new Vector3(xpos, -27f, 4.4f);
 			xpos += 1598;
 		}
-		else if (num == 3)
+		else if (tra[tid] == 3)
 		{
-			transform.localPosition = new Vector3(xpos, -60.1f, 22.4f);
+			track.localPosition = new Vector3(xpos, -60.1f, 22.4f);
 			xpos += 1596;
-			transform.localRotation = Quaternion.identity;
-			Vector3 vector = new Vector3(0, 0, 0.02f);
-			Quaternion localRotation2 = transform.localRotation;
-			localRotation2.eulerAngles = vector;
-			transform.localRotation = localRotation2;
+			track.localRotation = Quaternion.identity;
+			Quaternion localRotation2 = track.localRotation;
+			localRotation2.eulerAngles = new Vector3(0, 0, 0.02f);
+			track.localRotation = localRotation2;
 		}
 		tid++;
 		if (tid == tra.Length)
@@ -193,67 +189,64 @@ public class TrackContoller : MonoBehaviour
 
 	public virtual void NewBlock()
 	{
-		TrackContoller trackContoller = this;
-		Transform transform = (Transform)UnityEngine.Object.Instantiate(blcks[idary[cid]]);
-		transform.parent = this.transform;
-		transform.name = "broo" + bid;
-		transform.active = true;
-		transform.localPosition = new Vector3(bpos, 0, -4);
+		Transform block = (Transform)UnityEngine.Object.Instantiate(blcks[idary[cid]]);
+		block.parent = this.transform;
+		block.name = "broo" + bid;
+		block.active = true;
+		block.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
 		if (bid > 3 && bid % 3 == 0)
 		{
-			transform.gameObject.AddComponent("SetBonus");
+			block.gameObject.AddComponent("SetBonus");
 		}
 		bid++;
 		cid++;
-		trackContoller.SetMode();
+		SetMode();
 	}
 
 	private void SetMode()
 	{
-		TrackContoller trackContoller = this;
-		int num = bid;
-		if (num == 4)
+		if (bid == 4)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 9);
 		}
-		else if (num == 8)
+		else if (bid == 8)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 10);
 		}
-		else if (num == 12)
+		else if (bid == 12)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 11);
 		}
-		else if (num == 16)
+		else if (bid == 16)
 		{
 			moddy = 1;
-			trackContoller.SetArray();
+			SetArray();
 		}
-		else if (num == 24)
+		else if (bid == 24)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 12);
 		}
-		else if (num == 32)
+		else if (bid == 32)
 		{
 			moddy = 2;
-			trackContoller.SetArray();
+			SetArray();
 		}
-		else if (num == 80)
+		else if (bid == 80)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 13);
 		}
-		else if (num == 128)
+		else if (bid == 128)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 14);
 		}
-		else if (num == 160)
+		else if (bid == 160)
 		{
 			Camera.mainCamera.transform.parent.SendMessage("CoSpeed", 16);
 		}
 		if (cid == bcnt)
 		{
-			trackContoller.SetArray();
+			SetArray();
 		}
 	}
 
@@ -265,22 +258,21 @@ public class TrackContoller : MonoBehaviour
 
 	private void CreaTuts()
 	{
-		TrackContoller trackContoller = this;
 		moddy = 0;
 		bid = 0;
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut0"));
-		gameObject.transform.parent = transform;
-		gameObject.name = "broo" + bid;
+		GameObject block = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut0"));
+		block.transform.parent = transform;
+		block.name = "broo" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3(bpos, 0, -4);
+		block.transform.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
-		gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut1"));
-		gameObject.transform.parent = transform;
-		gameObject.name = "broo" + bid;
+		block = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blocks/tut1"));
+		block.transform.parent = transform;
+		block.name = "broo" + bid;
 		bid++;
-		gameObject.transform.localPosition = new Vector3(bpos, 0, -4);
+		block.transform.localPosition = new Vector3(bpos, 0, -4);
 		bpos += 3200;
-		trackContoller.SetArray();
+		SetArray();
 	}
 
 	public virtual void Main()

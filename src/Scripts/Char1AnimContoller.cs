@@ -283,18 +283,17 @@ public class Char1AnimContoller : MonoBehaviour
 	void CreateBonus()
 	{
 		//* log : create pref object of money and pick fx then the do it
-		UnityEngine.Transform rk_bonus = (UnityEngine.Transform) UnityEngine.Object.Instantiate(this.gold.transform);
-		rk_bonus.transform.parent = base.transform;
-		rk_bonus.transform.localPosition = new UnityEngine.Vector3(0f, 16f,16f);
-		rk_bonus.transform.localRotation = UnityEngine.Quaternion.identity;
+		UnityEngine.Transform coin = (UnityEngine.Transform) UnityEngine.Object.Instantiate(this.gold.transform);
+		coin.transform.parent = base.transform;
+		coin.transform.localPosition = new UnityEngine.Vector3(0f, 16f,16f);
+		coin.transform.localRotation = UnityEngine.Quaternion.identity;
 		UnityEngine.Quaternion q;
-		Vector3 eu;
-		q = rk_bonus.transform.localRotation;
-		q.eulerAngles = eu = new Vector3(0f, 90f, 0f);
-		rk_bonus.transform.localRotation = q;
+		q = coin.transform.localRotation;
+		q.eulerAngles = new Vector3(0f, 90f, 0f);
+		coin.transform.localRotation = q;
 		CharContoller.collect += UnityEngine.Random.Range(2, 5);
-		UnityEngine.Transform rk_bonusInstance = (UnityEngine.Transform) UnityEngine.Object.Instantiate(this.pickup.transform);
-		rk_bonusInstance.transform.parent = base.transform;//* log : set local pos
-		rk_bonusInstance.transform.localPosition = new Vector3(0f,24f,16f);	
+		UnityEngine.Transform fx = (UnityEngine.Transform) UnityEngine.Object.Instantiate(this.pickup.transform);
+		fx.transform.parent = base.transform;//* log : set local pos
+		fx.transform.localPosition = new Vector3(0f,24f,16f);	
 	}
 	}

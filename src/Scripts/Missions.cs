@@ -45,49 +45,49 @@ public class Missions : MonoBehaviour {
 		GUI.skin.button.normal.background=null;		GUI.skin.button.active.background=null;		GUI.skin.button.hover.background=null;
 		GUI.skin.label.font=fnt;
 		GUI.BeginGroup(new Rect(0,-sho,Screen.width,Screen.height));		
-		int r=(Screen.width * zemin.width / 800);		int m = r*zemin.height/zemin.width;
+		int w=(Screen.width * zemin.width / 800);		int h = w*zemin.height/zemin.width;
 		GUI.skin.label.fontSize=(int)fnt40;
-		GUI.BeginGroup(new Rect(Screen.width/2-r/2,Screen.height/2-Screen.height/32-m/2,r,m));
-			GUI.DrawTexture( new Rect(0,0,r,m), zemin );		/// bg			
-			int v = (Screen.width * cap.width/800 );		int l = (v*cap.height/ cap.width);
-			GUI.DrawTexture( new Rect(r/2-v/2,m/64,v,l), cap );
+		GUI.BeginGroup(new Rect(Screen.width/2-w/2,Screen.height/2-Screen.height/32-h/2,w,h));
+			GUI.DrawTexture( new Rect(0,0,w,h), zemin );		/// bg			
+			int swd = (Screen.width * cap.width/800 );		int shd = (swd*cap.height/ cap.width);
+			GUI.DrawTexture( new Rect(w/2-swd/2,h/64,swd,shd), cap );
 			GUI.skin.label.alignment=TextAnchor.UpperCenter;
 			GUI.skin.label.normal.textColor=new Color32(6,77,111,255);
-			GUI.Label (new Rect (r/2-v/2, -m/64+2,v,l), txts[1]);
+			GUI.Label (new Rect (w/2-swd/2, -h/64+2,swd,shd), txts[1]);
 			GUI.skin.label.normal.textColor=Color.white;
-			GUI.Label (new Rect (r/2-v/2+2, -m/64,v,l), txts[1]);
+			GUI.Label (new Rect (w/2-swd/2+2, -h/64,swd,shd), txts[1]);
 			GUI.skin.label.normal.textColor=new Color32(6,77,111,255);
-			GUI.Label (new Rect (r/2-v/2, -m/64+l+2,v,l), txts[2]+rew);
+			GUI.Label (new Rect (w/2-swd/2, -h/64+shd+2,swd,shd), txts[2]+rew);
 			GUI.skin.label.normal.textColor=Color.white;
-			GUI.Label (new Rect (r/2-v/2+2, -m/64+l, v,l), txts[2]+rew);
+			GUI.Label (new Rect (w/2-swd/2+2, -h/64+shd, swd,shd), txts[2]+rew);
 			int ss= (Screen.width * cap.width/800 ) *cap.height / cap.width;
-			ss = ss + ((m/8)+(m/16));
+			ss = ss + ((h/8)+(h/16));
 			GUI.skin.label.fontSize=(int)fnt24;
 			for(int i=0;i < 3;i++) {
-				GUI.BeginGroup(new Rect(0,ss+(l+m/40)*i,r,l));		
-					v = (Screen.width * check[i].width/800 );		l = (v*check[i].height/ check[i].width);
-					GUI.DrawTexture (new Rect(r/32,0,v,l), check[i] );
-					v = (Screen.width * textarea.width/800 ) ;		l = (v*textarea.height/ textarea.width);
-					GUI.DrawTexture( new Rect(r/32+l,0,v,l), textarea );
+				GUI.BeginGroup(new Rect(0,ss+(shd+h/40)*i,w,shd));		
+					swd = (Screen.width * check[i].width/800 );		shd = (swd*check[i].height/ check[i].width);
+					GUI.DrawTexture (new Rect(w/32,0,swd,shd), check[i] );
+					swd = (Screen.width * textarea.width/800 ) ;		shd = (swd*textarea.height/ textarea.width);
+					GUI.DrawTexture( new Rect(w/32+shd,0,swd,shd), textarea );
 					GUI.skin.label.alignment=TextAnchor.MiddleLeft;
 					GUI.skin.label.normal.textColor=new Color32(6,77,111,255);
-					GUI.Label (new Rect (r/32+r/64+l,2,v,l), texts[i]);
+					GUI.Label (new Rect (w/32+w/64+shd,2,swd,shd), texts[i]);
 					GUI.skin.label.normal.textColor=Color.white;
-					GUI.Label (new Rect (r/32+r/64+l+2,0,v,l), texts[i]);	
+					GUI.Label (new Rect (w/32+w/64+shd+2,0,swd,shd), texts[i]);	
 				GUI.EndGroup();
 			}
 		GUI.EndGroup();
 		GUI.EndGroup();
 		
 		GUI.BeginGroup(new Rect(0,sho,Screen.width,Screen.height));
-		v = (Screen.width * home.width/768 );		l = (v*home.height/ home.width);
+		swd = (Screen.width * home.width/768 );		shd = (swd*home.height/ home.width);
 		GUI.skin.label.alignment=TextAnchor.UpperCenter;
 		GUI.skin.label.fontSize=(int)fnt24;
-		GUI.BeginGroup(new Rect(Screen.width/2-r/2,Screen.height/2-Screen.height/16+m/2,v,l));
-			GUI.DrawTexture( new Rect(0,0,v,l), home );		/// bg			
+		GUI.BeginGroup(new Rect(Screen.width/2-w/2,Screen.height/2-Screen.height/16+h/2,swd,shd));
+			GUI.DrawTexture( new Rect(0,0,swd,shd), home );		/// bg			
 			GUI.skin.label.normal.textColor=Color.white;
-			GUI.Label (new Rect (2, l/2,v,l/2), txts[4]);
-			if(GUI.Button(new Rect(0,0,v,l)," ")) {
+			GUI.Label (new Rect (2, shd/2,swd,shd/2), txts[4]);
+			if(GUI.Button(new Rect(0,0,swd,shd)," ")) {
 				sho=1;	shose=1;	home=(Texture2D)Resources.Load("textures/opps/homef");
 				transform.SendMessage("PlaySos",3);
 			}
@@ -186,18 +186,17 @@ public class Missions : MonoBehaviour {
 				this.texts[1]="Collect "+sta[1]+" coins.";
 				this.texts[2]="Collect "+sta[2]+" Pizza pieces.";		break;
 		}
-		int kl = lid;	
-		switch(kl){
+		switch(lid){
 			case 1: this.fnt=(Font)Resources.Load("fonts/calibri");	break;
 			default:	this.fnt=(Font)Resources.Load("fonts/fnt");	break;
 		}
 		this.SetAnim();
 	}
 	private void FreeSets () {
-		int l=PlayerPrefs.GetInt("freedom");if(l==0) l=1; this.FreeLevel(FreeGoals(l));
+		int lvl=PlayerPrefs.GetInt("freedom");if(lvl==0) lvl=1; this.FreeLevel(FreeGoals(lvl));
 	}
-	public static int [] FreeGoals (int l) { int [] sta = new int[3];
-			switch (l) {
+	public static int [] FreeGoals (int lvl) { int [] sta = new int[3];
+			switch (lvl) {
 				case 1: 	sta[0]=7000;	sta[1]=350;	sta[2]=1;		break;	
 				case 2: 	sta[0]=15000;	sta[1]=370;	sta[2]=1;		break;
 				case 3: 	sta[0]=21000;	sta[1]=470;	sta[2]=1;		break;

@@ -84,10 +84,10 @@ public class RewardScreen : MonoBehaviour {
 			int capW = Screen.width*cap.width/800;
 			int capH= capW*cap.height/cap.width;
 			
-			int zemH2 = Screen.width*cap.width/800*cap.height/cap.width;
+			int capH2 = Screen.width*cap.width/800*cap.height/cap.width;
 			
 		
-			GUI.BeginGroup(new Rect(Screen.width/2-zemW/2, Screen.height/2 - Screen.height/8 -zemH/2, zemW, zemH+zemH2/2));
+			GUI.BeginGroup(new Rect(Screen.width/2-zemW/2, Screen.height/2 - Screen.height/8 -zemH/2, zemW, zemH+capH2/2));
 		
 			GUI.DrawTexture(new Rect(0,capH/2-capH/8, zemW, zemH), zemin);
 		

@@ -181,18 +181,18 @@ public class RoadController : MonoBehaviour {
 		
 		for(int i=0;i<7; i++){
 			var dd = Random.Range(xx+2,xx+15);
-			var sss = false;
-			while(sss==false){
-				var dafak = false;
+			var done = false;
+			while(done==false){
+				var dup = false;
 				dd = Random.Range(xx+2,xx+15);
 				for(int j=0; j<i; j++){
 					if(dd==oarry[j] ){
-						dafak = true;
+						dup = true;
 						break;
 					}
 				}
-				if(dafak==false)
-					sss = true;
+				if(dup==false)
+					done = true;
 			}
 			
 			oarry[i] = dd;

@@ -31,8 +31,8 @@ public class EndScreen : MonoBehaviour {
 		play = (Texture2D) Resources.Load("textures/end/play");
 		home = (Texture2D) Resources.Load("textures/opps/home");
 		cap = (Texture2D) Resources.Load("textures/end/cap");
-		int a = PlayerPrefs.GetInt("scoud");
-		mychar = (Texture2D) Resources.Load("textures/end/char" + a);
+		int charId = PlayerPrefs.GetInt("scoud");
+		mychar = (Texture2D) Resources.Load("textures/end/char" + charId);
 		face = (Texture2D) Resources.Load("textures/end/face");
 		SetFonts();
 		gcnt = PlayerPrefs.GetInt("gold");
