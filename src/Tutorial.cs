@@ -51,26 +51,26 @@ public class Tutorial : MonoBehaviour
 		{
 			if (Input.GetTouch(0).phase == TouchPhase.Moved)
 			{
-				int num = (int)(Input.GetTouch(0).deltaPosition.x * 16);
-				int num2 = (int)(Input.GetTouch(0).deltaPosition.y * 16);
-				if (Mathf.Abs(num) > Mathf.Abs(num2))
+				int mx = (int)(Input.GetTouch(0).deltaPosition.x * 16);
+				int my = (int)(Input.GetTouch(0).deltaPosition.y * 16);
+				if (Mathf.Abs(mx) > Mathf.Abs(my))
 				{
-					if (num > 8)
+					if (mx > 8)
 					{
 						state = 0;
 					}
-					else if (num < -8)
+					else if (mx < -8)
 					{
 						state = 0;
 					}
 				}
-				else if (Mathf.Abs(num2) > Mathf.Abs(num))
+				else if (Mathf.Abs(my) > Mathf.Abs(mx))
 				{
-					if (num2 > 8)
+					if (my > 8)
 					{
 						state = 0;
 					}
-					else if (num2 < -8)
+					else if (my < -8)
 					{
 						state = 0;
 					}
@@ -144,25 +144,25 @@ public class Tutorial : MonoBehaviour
 		{
 			return;
 		}
-		int num = Screen.width * band.width / 800;
-		int num2 = num * band.height / band.width;
-		GUI.DrawTexture(new Rect(Screen.width / 2 - num / 2, Screen.height / 2 - num2 / 2, num, num2), band);
-		int num3 = Screen.width * hand.width / 800;
-		int num4 = num3 * hand.height / hand.width;
+		int bw = Screen.width * band.width / 800;
+		int bh = bw * band.height / band.width;
+		GUI.DrawTexture(new Rect(Screen.width / 2 - bw / 2, Screen.height / 2 - bh / 2, bw, bh), band);
+		int hw = Screen.width * hand.width / 800;
+		int hh = hw * hand.height / hand.width;
 		switch (arow)
 		{
 		case 1:
 			hhx += Screen.width / 128;
-			if (hhx > num / 2)
+			if (hhx > bw / 2)
 			{
-				hhx = -(num / 3) * 2;
+				hhx = -(bw / 3) * 2;
 			}
 			break;
 		case -1:
 			hhx -= Screen.width / 128;
-			if (hhx < -(num / 3) * 2)
+			if (hhx < -(bw / 3) * 2)
 			{
-				hhx = num / 2;
+				hhx = bw / 2;
 			}
 			break;
 		case 2:
@@ -180,7 +180,7 @@ public class Tutorial : MonoBehaviour
 			}
 			break;
 		}
-		GUI.DrawTexture(new Rect(Screen.width / 2 + hhx, Screen.height / 2 + hvy, num3, num4), hand);
+		GUI.DrawTexture(new Rect(Screen.width / 2 + hhx, Screen.height / 2 + hvy, hw, hh), hand);
 	}
 
 	public virtual void ByDest()

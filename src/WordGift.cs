@@ -4,7 +4,7 @@ using UnityEngine;
 public class WordGift : MonoBehaviour
 {
 private Texture2D banner;
-private Texture2D gold;
+private Texture2D pizza;
 
 private Font fnt;
 private int shose = 0;
@@ -17,7 +17,7 @@ private int fnt40;
 public void Start()
 {
 banner = (Texture2D)Resources.Load("textures/task/banner");
-gold = (Texture2D)Resources.Load("textures/store/pizza");
+pizza = (Texture2D)Resources.Load("textures/store/pizza");
 
 SetFonts();
 }
@@ -59,10 +59,10 @@ GUI.Label(new Rect(ww/8,2,ww/2,wh),"Won");
 GUI.skin.label.normal.textColor = Color.white;
 GUI.Label(new Rect(ww/8+2,0,ww/2,wh),"Won");
 
-int gw = Screen.width*gold.width/864;
-int gh = gw*gold.height/gold.width;
+int gw = Screen.width*pizza.width/864;
+int gh = gw*pizza.height/pizza.width;
 
-GUI.DrawTexture(new Rect(ww/2+ww/16, wh/2 - gh/2, gw, gh), gold);
+GUI.DrawTexture(new Rect(ww/2+ww/16, wh/2 - gh/2, gw, gh), pizza);
 
 GUI.skin.label.fontSize = fnt40;
 GUI.skin.label.alignment = TextAnchor.MiddleLeft;
@@ -91,9 +91,9 @@ transform.SendMessage("PlaySos", 2);
 
 private void SetFonts()
 {
-int lton = PlayerPrefs.GetInt("lan");
+int lan = PlayerPrefs.GetInt("lan");
 
-switch (lton)
+switch (lan)
 {
 case 1:
 fnt = (Font)Resources.Load("fonts/calibri");

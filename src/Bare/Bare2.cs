@@ -42,24 +42,24 @@ public class Bare2 : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		int x = (Screen.width * icon.width /1080);
-		int y = x * icon.height / icon.width;
+		int iw = (Screen.width * icon.width /1080);
+		int ih = iw * icon.height / icon.width;
 		
-		GUI.DrawTexture(new Rect(Screen.width/32, Screen.height - Screen.width/32 - y - very, x, y), icon);
+		GUI.DrawTexture(new Rect(Screen.width/32, Screen.height - Screen.width/32 - ih - very, iw, ih), icon);
 		
-		int z = (Screen.width * barbg.width /1080);
-		int t = z * barbg.height / barbg.width;
+		int bw = (Screen.width * barbg.width /1080);
+		int bh = bw * barbg.height / barbg.width;
 		
-		GUI.BeginGroup(new Rect(Screen.width/32 + x, Screen.height - Screen.width/32 - y - very,z,y));
+		GUI.BeginGroup(new Rect(Screen.width/32 + iw, Screen.height - Screen.width/32 - ih - very,bw,ih));
 		
-		GUI.DrawTexture(new Rect(0, (y/2 - t/2)+y/64,z,t), barbg);
+		GUI.DrawTexture(new Rect(0, (ih/2 - bh/2)+ih/64,bw,bh), barbg);
 		
-		z = (Screen.width * energy.width /1080);
-		t = z * energy.height / energy.width;
+		bw = (Screen.width * energy.width /1080);
+		bh = bw * energy.height / energy.width;
 		
-		GUI.BeginGroup(new Rect(0,(y/2 - t/2)+y/64,brx,t));
+		GUI.BeginGroup(new Rect(0,(ih/2 - bh/2)+ih/64,brx,bh));
 		
-		GUI.DrawTexture(new Rect(0,0,z,t), energy);
+		GUI.DrawTexture(new Rect(0,0,bw,bh), energy);
 		
 		GUI.EndGroup();
 		

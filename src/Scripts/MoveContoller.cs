@@ -16,9 +16,9 @@ public class MoveContoller : MonoBehaviour
 
     public virtual void Start()
     {
-        int so = PlayerPrefs.GetInt("scoud");
-        if (so < 0 || so > 3) so = 0;
-        SetDriver(so);
+        int scoud = PlayerPrefs.GetInt("scoud");
+        if (scoud < 0 || scoud > 3) scoud = 0;
+        SetDriver(scoud);
     }
 
     private void SetDriver(int cid)
@@ -43,17 +43,17 @@ public class MoveContoller : MonoBehaviour
             {
                 if (Input.GetTouch(0).phase == TouchPhase.Moved)
                 {
-                    int MouseX = (int)(Input.GetTouch(0).deltaPosition.x * 16);
-                    int MouseY = (int)(Input.GetTouch(0).deltaPosition.y * 16);
-                    if (Mathf.Abs(MouseX) > Mathf.Abs(MouseY) * 2)
+                    int mx = (int)(Input.GetTouch(0).deltaPosition.x * 16);
+                    int my = (int)(Input.GetTouch(0).deltaPosition.y * 16);
+                    if (Mathf.Abs(mx) > Mathf.Abs(my) * 2)
                     {
-                        if (MouseX > 16) swipId = 1;
-                        else if (MouseX < -16) swipId = -1;
+                        if (mx > 16) swipId = 1;
+                        else if (mx < -16) swipId = -1;
                     }
                     else
-                    if (Mathf.Abs(MouseY) > Mathf.Abs(MouseX) * 2)
-                        if (MouseY > 16) swipId = 2;
-                        else if (MouseY < -16) swipId = -2;
+                    if (Mathf.Abs(my) > Mathf.Abs(mx) * 2)
+                        if (my > 16) swipId = 2;
+                        else if (my < -16) swipId = -2;
                 }
             }
             if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled) touchId = 0;

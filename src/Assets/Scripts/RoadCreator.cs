@@ -23,9 +23,9 @@ public class RoadCreator : MonoBehaviour {
 	
 	public void  Update () {
 		
-		var rr = (int) this.transform.position.z ;
+		var posz = (int) this.transform.position.z ;
 		
-		if(rr%2000<10){
+		if(posz%2000<10){
 			if(gcreated==0){
 				gcreated = 1;
 			}
@@ -35,7 +35,7 @@ public class RoadCreator : MonoBehaviour {
 			}
 		}
 		
-		if(rr%1200<10){
+		if(posz%1200<10){
 			if(l2created==0){
 				l2created = 1;
 			}
@@ -55,52 +55,38 @@ public class RoadCreator : MonoBehaviour {
 		var pp = posz + 400;
 		for(int i=0;i<8;i++){
 			
-			var rr = Random.Range(1,4);
-			switch(rr){
+			switch(Random.Range(1,4)){
 				case 1:		
 					lev = (Instantiate(levha2) as GameObject);
-					var zx1 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx1);
-					var xx1 = Random.Range(-1,2)*10;
-					lev.transform.position = new Vector3(xx1, lev.transform.position.y, lev.transform.position.z);	
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
+					lev.transform.position = new Vector3(Random.Range(-1,2)*10, lev.transform.position.y, lev.transform.position.z);	
 					
 				break;
 				case 2:		
 					lev = (Instantiate(levha2) as GameObject);
-					var zx2 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx2);
-					var xx2 = 0;
-					lev.transform.position = new Vector3(xx2, lev.transform.position.y, lev.transform.position.z);	
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
+					lev.transform.position = new Vector3(0, lev.transform.position.y, lev.transform.position.z);	
 					lev = (Instantiate(levha2) as GameObject);
-					var zx3 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx3);
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
 					var dd = Random.Range(0,2);
 					if(dd==0){
-						var xx3 = -10;
-						lev.transform.position = new Vector3(xx3, lev.transform.position.y, lev.transform.position.z);	
+						lev.transform.position = new Vector3(-10, lev.transform.position.y, lev.transform.position.z);	
 					}
 					if(dd==1){
-						var xx4 = 10;
-						lev.transform.position = new Vector3(xx4, lev.transform.position.y, lev.transform.position.z);	
+						lev.transform.position = new Vector3(10, lev.transform.position.y, lev.transform.position.z);	
 					}
 					
 				break;
 				case 3:		
 					lev = (Instantiate(levha2) as GameObject);
-					var zx10 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx10);
-					var xx10 = 0;
-					lev.transform.position = new Vector3(xx10, lev.transform.position.y, lev.transform.position.z);	
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
+					lev.transform.position = new Vector3(0, lev.transform.position.y, lev.transform.position.z);	
 					lev = (Instantiate(levha2) as GameObject);
-					var zx20 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx20);
-					var xx20 = -10;
-					lev.transform.position = new Vector3(xx20, lev.transform.position.y, lev.transform.position.z);	
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
+					lev.transform.position = new Vector3(-10, lev.transform.position.y, lev.transform.position.z);	
 					lev = (Instantiate(levha2) as GameObject);
-					var zx30 =  pp+i*150;
-					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx30);
-					var xx30 = 10;
-					lev.transform.position = new Vector3(xx30, lev.transform.position.y, lev.transform.position.z);	
+					lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp+i*150);
+					lev.transform.position = new Vector3(10, lev.transform.position.y, lev.transform.position.z);	
 					
 				break;
 			}
@@ -125,10 +111,8 @@ public class RoadCreator : MonoBehaviour {
 				gcount = Random.Range(4,10);
 				gdirect = Random.Range(-1,2);
 			}
-			var dd = gdirect*10;
-			lev.transform.position = new Vector3(dd, lev.transform.position.y, lev.transform.position.z);
-			var zx =  pp + i*30;
-			lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, zx);	
+			lev.transform.position = new Vector3(gdirect*10, lev.transform.position.y, lev.transform.position.z);
+			lev.transform.position = new Vector3(lev.transform.position.x, lev.transform.position.y, pp + i*30);	
 			gcount--;
 		}
 	}
@@ -138,10 +122,8 @@ public class RoadCreator : MonoBehaviour {
 		for(int i=0; i<10; i++){
 			var yy = Random.Range(5,20);
 			var box = (Instantiate(waterbx) as GameObject);
-			var zz = i*3000+ yy*100 + 25;
-			box.transform.position = new Vector3(box.transform.position.x, box.transform.position.y, zz);
-			var xx = Random.Range(-1,2)*10;
-			box.transform.position = new Vector3(xx, box.transform.position.y, box.transform.position.z);	
+			box.transform.position = new Vector3(box.transform.position.x, box.transform.position.y, i*3000+ yy*100 + 25);
+			box.transform.position = new Vector3(Random.Range(-1,2)*10, box.transform.position.y, box.transform.position.z);	
 
 		}
 	}

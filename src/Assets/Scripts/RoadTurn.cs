@@ -12,10 +12,10 @@ public class RoadTurn : MonoBehaviour {
 		 py = new int[10];
 	}
 	
-	public void SetParameters (int bid) {
+	public void SetParameters (int angle) {
 		
 		this.transform.localRotation = Quaternion.identity;
-		Vector3 eu = new Vector3 (bid, 180, 180);
+		Vector3 eu = new Vector3 (angle, 180, 180);
 		Quaternion ss = this.transform.localRotation;
 		ss.eulerAngles = eu;
 		this.transform.localRotation = ss;
@@ -58,9 +58,9 @@ public class RoadTurn : MonoBehaviour {
 		for(int i=0; i<ops.length; i++)
 			opos[i] = (int)ops[i];
 		
-		var lev = this.transform.Find("coin");	
+		var coin = this.transform.Find("coin");	
 		var dd = Random.Range(5,11);
-		var xrr = Random.Range(-1,2);
+		var lane = Random.Range(-1,2);
 		var mrr = -1;
 		var mrr2 = Random.Range(0,3);
 		switch(RoadController.seccnt%4){
@@ -83,54 +83,53 @@ public class RoadTurn : MonoBehaviour {
 		
 		for(int i=1; i<22; i++){
 			dd--;	
-			var odds = 0;
+			var onobs = 0;
 			for(int j=0; j<ogx.Length; j++){
-				if (i==ogx[j] && xrr==opos[j]){
-					odds = 1;
+				if (i==ogx[j] && lane==opos[j]){
+					onobs = 1;
 					if(dd<3) 
 						dd = 3;
 					break;
-				}else if( i==ogx[j] && xrr!=opos[j] && dd<3)
+				}else if( i==ogx[j] && lane!=opos[j] && dd<3)
 					dd = 3;
 			}
-			Transform lll = null;
-			if(odds==1){
+			Transform item = null;
+			if(onobs==1){
 				for(int j=0; j<8; j++){
-					lll = (Instantiate(lev) as Transform);
-					lll.transform.parent = this.transform;
-					lll.transform.localRotation = Quaternion.identity;
+					item = (Instantiate(coin) as Transform);
+					item.transform.parent = this.transform;
+					item.transform.localRotation = Quaternion.identity;
 					var yy = 4+i*0.7f+(j-1)*0.3f;
 					Vector3 eu = new Vector3 (yy, 0, 0);
-					Quaternion ss = lll.transform.localRotation;
+					Quaternion ss = item.transform.localRotation;
 					ss.eulerAngles = eu;
-					lll.transform.localRotation = ss;
+					item.transform.localRotation = ss;
 
-					lll.transform.localPosition = new Vector3(xrr*13, py[j], 0);	
+					item.transform.localPosition = new Vector3(lane*13, py[j], 0);	
 				}
 				i+=2;
 			}else{
 				if( i == mrr ){
-					var mm = Random.Range(0,4);
-					lll = ( Instantiate(mats[mm].transform) as Transform);
+					item = ( Instantiate(mats[Random.Range(0,4)].transform) as Transform);
 				}else
-					lll = (Instantiate(lev) as Transform);
-				lll.transform.parent = this.transform;
-				lll.transform.localRotation = Quaternion.identity;
+					item = (Instantiate(coin) as Transform);
+				item.transform.parent = this.transform;
+				item.transform.localRotation = Quaternion.identity;
 				
 				var zz = new Vector3 (4+i*0.7f, 0, 0);
-				Quaternion ss = lll.transform.localRotation;
+				Quaternion ss = item.transform.localRotation;
 				ss.eulerAngles = zz;
-				lll.transform.localRotation = ss;
+				item.transform.localRotation = ss;
 				
-				lll.transform.localPosition = new Vector3(xrr*13, 0, 0);
+				item.transform.localPosition = new Vector3(lane*13, 0, 0);
 			}
 			if(i<17){
 				if(dd==0){
 					dd = Random.Range(5,12);
-					var zrr = Random.Range(-1,2);
-					while(xrr==zrr)
-						zrr = Random.Range(-1,2);
-					xrr = zrr;
+					var newlane = Random.Range(-1,2);
+					while(lane==newlane)
+						newlane = Random.Range(-1,2);
+					lane = newlane;
 				}	
 			}
 		}

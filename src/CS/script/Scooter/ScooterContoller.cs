@@ -96,8 +96,7 @@ public class ScooterContoller : MonoBehaviour {
 		}
 	}
 	public virtual void  SetStrip ( int dir  ) {
-		int option = (int) dir;
-		if (option == -1) {
+		if (dir == -1) {
 			if (ishigh == 1) {
 				return;
 			}
@@ -113,7 +112,7 @@ public class ScooterContoller : MonoBehaviour {
 				chr.SendMessage("SetChAnim",-1);
 				Camera.mainCamera.SendMessage("SetCmState",4);
 			}
-		} else if (option == 1) {
+		} else if (dir == 1) {
     			if (ishigh == 1) {
 				return;
 			}
@@ -129,34 +128,34 @@ public class ScooterContoller : MonoBehaviour {
 				chr.SendMessage("SetChAnim",1);
 				Camera.mainCamera.SendMessage("SetCmState",2);
 			}
-		} else if (option == 2) {
+		} else if (dir == 2) {
 			if (ishigh == 1) {
 				return;
 			}
 			chr.SendMessage("SetChAnim",2);
-		} else if (option == -2) {
+		} else if (dir == -2) {
 			if (ishigh == 1) {
 				return;
 			}
 			chr.SendMessage("SetChAnim",-2);
-		} else if (option == 7) {
+		} else if (dir == 7) {
 			if (ishigh == 1) {
 				return;
 			}
 			anim.Play("missuc");
 			Camera.mainCamera.SendMessage("SetCmState",7);
-		} else if (option == 3) {
+		} else if (dir == 3) {
 			if (ishigh == 1) {
 				return;
 			}
 			ishigh = 1;
 			anim.Play("high");
 			Camera.mainCamera.SendMessage("SetCmState",5);
-		} else if (option == 4) {
+		} else if (dir == 4) {
 			anim.Play("highdown");
 			Camera.mainCamera.SendMessage("SetCmState",6);
 			ishigh = 0;
-		} else if (option == 9) {
+		} else if (dir == 9) {
 			anim.Play("null");
 			strip = 0;
 		}

@@ -49,7 +49,7 @@ public class CharSelect : MonoBehaviour {
 			} 
 			if (touchId == 1 && touch.phase == TouchPhase.Moved) {
 				int swipHorizontal = (int)touch.deltaPosition.x;
-				int swipDirection = (int)touch.deltaPosition.y;
+				int swipVertical = (int)touch.deltaPosition.y;
 				int height = Screen.height/3;
 			    if (swipHorizontal >= 4) {
 					if (touch.position.y > height) {
@@ -65,10 +65,10 @@ public class CharSelect : MonoBehaviour {
 						}
 					}
 				}
-				if (swipDirection >= 4 && Mathf.Abs(swipDirection) > Mathf.Abs(swipHorizontal)) {
+				if (swipVertical >= 4 && Mathf.Abs(swipVertical) > Mathf.Abs(swipHorizontal)) {
 					swipId = 2;
 				} else 
-					if (swipDirection <= -4 && Mathf.Abs(swipDirection) > Mathf.Abs(swipHorizontal)) {
+					if (swipVertical <= -4 && Mathf.Abs(swipVertical) > Mathf.Abs(swipHorizontal)) {
 					swipId = -2;
 				}
 				if (swipId != 0) {
@@ -82,8 +82,7 @@ public class CharSelect : MonoBehaviour {
 			if (Input.GetKeyDown(KeyCode.RightArrow)) {
 			swipId = -1;
 		}
-		int switchTmp1 = (int) swipId;
-		if (switchTmp1 == -1) {
+		if (swipId == -1) {
 			if (characterId < 6 && mid <= 0) {
 				characterId++;
 				direction = 1;
@@ -94,7 +93,7 @@ public class CharSelect : MonoBehaviour {
 				if (characterId < 6 && mid > 0) {
 				curdir = 1;
 			}
-		} else if (switchTmp1 == 1) {
+		} else if (swipId == 1) {
 			if (characterId > 0 && mid <= 0) {
 				characterId--;
 				direction = -1;

@@ -3,8 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class SetWordSheet : MonoBehaviour {
 	public virtual  void  Start () {
-		SetWordSheet sheet = this;
-		sheet.WordChar();
+		WordChar();
 	}
 	private void  WordChar () {
 		string firstChar;
@@ -93,58 +92,57 @@ public class SetWordSheet : MonoBehaviour {
 		FindChar(charIndex);
 	}
 	public virtual  void  FindChar ( int type  ) {
-		int option = (int) type;
-		if (option == 0) {
+		if (type == 0) {
 			renderer.material.mainTextureOffset = new Vector2(0, 0.83f);
-		} else if (option == 1) {
+		} else if (type == 1) {
     			renderer.material.mainTextureOffset = new Vector2(0.166f, 0.83f);
-		} else if (option == 2) {
+		} else if (type == 2) {
     			renderer.material.mainTextureOffset = new Vector2(0.332f, 0.83f);
-		} else if (option == 3) {
+		} else if (type == 3) {
     			renderer.material.mainTextureOffset = new Vector2(0.498f, 0.83f);
-		} else if (option == 4) {
+		} else if (type == 4) {
     			renderer.material.mainTextureOffset = new Vector2(0.664f, 0.83f);
-		} else if (option == 5) {
+		} else if (type == 5) {
     			renderer.material.mainTextureOffset = new Vector2(0.83f, 0.83f);
-		} else if (option == 6) {
+		} else if (type == 6) {
     			renderer.material.mainTextureOffset = new Vector2(0, 0.664f);
-		} else if (option == 7) {
+		} else if (type == 7) {
     			renderer.material.mainTextureOffset = new Vector2(0.166f, 0.664f);
-		} else if (option == 8) {
+		} else if (type == 8) {
     			renderer.material.mainTextureOffset = new Vector2(0.332f, 0.664f);
-		} else if (option == 9) {
+		} else if (type == 9) {
     			renderer.material.mainTextureOffset = new Vector2(0.498f, 0.664f);
-		} else if (option == 10) {
+		} else if (type == 10) {
     			renderer.material.mainTextureOffset = new Vector2(0.664f, 0.664f);
-		} else if (option == 11) {
+		} else if (type == 11) {
     			renderer.material.mainTextureOffset = new Vector2(0.83f, 0.664f);
-		} else if (option == 12) {
+		} else if (type == 12) {
     			renderer.material.mainTextureOffset = new Vector2(0, 0.498f);
-		} else if (option == 13) {
+		} else if (type == 13) {
     			renderer.material.mainTextureOffset = new Vector2(0.166f, 0.498f);
-		} else if (option == 14) {
+		} else if (type == 14) {
     			renderer.material.mainTextureOffset = new Vector2(0.332f, 0.498f);
-		} else if (option == 15) {
+		} else if (type == 15) {
     			renderer.material.mainTextureOffset = new Vector2(0.498f, 0.498f);
-		} else if (option == 16) {
+		} else if (type == 16) {
     			renderer.material.mainTextureOffset = new Vector2(0.664f, 0.498f);
-		} else if (option == 17) {
+		} else if (type == 17) {
     			renderer.material.mainTextureOffset = new Vector2(0.83f, 0.498f);
-		} else if (option == 18) {
+		} else if (type == 18) {
     			renderer.material.mainTextureOffset = new Vector2(0, 0.332f);
-		} else if (option == 19) {
+		} else if (type == 19) {
     			renderer.material.mainTextureOffset = new Vector2(0.166f, 0.332f);
-		} else if (option == 20) {
+		} else if (type == 20) {
     			renderer.material.mainTextureOffset = new Vector2(0.332f, 0.332f);
-		} else if (option == 21) {
+		} else if (type == 21) {
     			renderer.material.mainTextureOffset = new Vector2(0.498f, 0.332f);
-		} else if (option == 22) {
+		} else if (type == 22) {
     			renderer.material.mainTextureOffset = new Vector2(0.664f, 0.332f);
-		} else if (option == 23) {
+		} else if (type == 23) {
     			renderer.material.mainTextureOffset = new Vector2(0.83f, 0.332f);
-		} else if (option == 24) {
+		} else if (type == 24) {
     			renderer.material.mainTextureOffset = new Vector2(0, 0.166f);
-		} else if (option == 25) {
+		} else if (type == 25) {
     			renderer.material.mainTextureOffset = new Vector2(0.166f, 0.166f);
 		}
 	}
