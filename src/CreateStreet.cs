@@ -24,23 +24,22 @@ public class CreateStreet : MonoBehaviour
 		int scoud = PlayerPrefs.GetInt("scoud");
 		GameObject obj = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("cses/Ces" + scoud));
 		obj.transform.parent = transform;
-		int num = scoud;
-		if (num == 0)
+		if (scoud == 0)
 		{
 			obj.transform.localPosition = new Vector3(30, -17, -42);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
-		else if (num == 1)
+		else if (scoud == 1)
 		{
 			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
-		else if (num == 2)
+		else if (scoud == 2)
 		{
 			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(1.1f, 1.1f, 1.1f);
 		}
-		else if (num == 3)
+		else if (scoud == 3)
 		{
 			obj.transform.localPosition = new Vector3(30, -17, -40);
 			obj.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);

@@ -27,9 +27,9 @@ public class FreeCar : MonoBehaviour
 
 	private void SetCarPos()
 	{
-		int num = UnityEngine.Random.Range(0, 2);
-		int num2 = UnityEngine.Random.Range(6, 10);
-		switch (num)
+		int dir = UnityEngine.Random.Range(0, 2);
+		int spd = UnityEngine.Random.Range(6, 10);
+		switch (dir)
 		{
 		case 0:
 		{
@@ -39,7 +39,7 @@ public class FreeCar : MonoBehaviour
 			Quaternion localRotation = transform.localRotation;
 			localRotation.eulerAngles = vector;
 			transform.localRotation = localRotation;
-			speed = -0.1f * (float)num2;
+			speed = -0.1f * (float)spd;
 			break;
 		}
 		case 1:
@@ -50,7 +50,7 @@ public class FreeCar : MonoBehaviour
 			Quaternion localRotation2 = transform.localRotation;
 			localRotation2.eulerAngles = vector2;
 			transform.localRotation = localRotation2;
-			speed = 0.1f * (float)num2;
+			speed = 0.1f * (float)spd;
 			break;
 		}
 		}

@@ -12,7 +12,7 @@ public class GoldStates : MonoBehaviour
 
 	private int time;
 
-	private Transform cern;
+	private Transform mac;
 
 	public virtual void Start()
 	{
@@ -20,12 +20,10 @@ public class GoldStates : MonoBehaviour
 		transform.localRotation = Quaternion.identity;
 		Vector3 eulerAngles = new Vector3(0, ax, 0);
 		Quaternion localRotation = transform.localRotation;
-		Vector3 value;
-		localRotation.eulerAngles = value = eulerAngles;
-		Quaternion value2;
-		transform.localRotation = value2 = localRotation;
+		localRotation.eulerAngles = eulerAngles;
+		transform.localRotation = localRotation;
 		time = (int)(UnityEngine.Mathf.Round(Time.timeSinceLevelLoad) + 2);
-		cern = UnityEngine.Camera.main.transform.parent.Find("driver").transform.Find("mac");
+		mac = UnityEngine.Camera.main.transform.parent.Find("driver").transform.Find("mac");
 	}
 
 	public virtual void Update()
@@ -38,10 +36,8 @@ public class GoldStates : MonoBehaviour
 		float distance;
 		Vector3 eulerAngles = new Vector3(0, ax, 0);
 		Quaternion localRotation = transform.localRotation;
-		Vector3 value;
-		localRotation.eulerAngles = value = eulerAngles;
-		Quaternion value2;
-		transform.localRotation = value2 = localRotation;
+		localRotation.eulerAngles = eulerAngles;
+		transform.localRotation = localRotation;
 		if (CameraController.isMagnet == 1)
 		{
 			if (state == 0)
@@ -55,7 +51,7 @@ public class GoldStates : MonoBehaviour
 		}
 		if (state == 1)
 		{
-			distance = Vector3.Distance(transform.position, cern.position);
+			distance = Vector3.Distance(transform.position, mac.position);
 			if (!((double)distance >= 160.0))
 			{
 				state = 2;
@@ -64,7 +60,7 @@ public class GoldStates : MonoBehaviour
 		else if (state == 2)
 		{
 			speed += 2;
-			transform.position = Vector3.MoveTowards(transform.position, cern.position, (float)speed);
+			transform.position = Vector3.MoveTowards(transform.position, mac.position, (float)speed);
 		}
 	}
 }

@@ -48,15 +48,15 @@ public class Touchhh : MonoBehaviour
 	{
 		if (state > 1 && time > 60)
 		{
-			int num = Screen.width * hand.width / 800;
-			int num2 = num * hand.height / hand.width;
+			int w = Screen.width * hand.width / 800;
+			int h = w * hand.height / hand.width;
 			if (time % 8 < 4)
 			{
-				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, num, num2), hand);
+				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, w, h), hand);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, num, num2), band);
+				GUI.DrawTexture(new Rect(Screen.width / 2, Screen.height / 3, w, h), band);
 			}
 		}
 	}

@@ -6,22 +6,22 @@ public class ObjHorPos : MonoBehaviour
 {
     public virtual void Start()
     {
-        int sh1 = UnityEngine.Random.Range(0, 3);
-        if (sh1 == 0)
+        int lane = UnityEngine.Random.Range(0, 3);
+        if (lane == 0)
         {
             Vector3 pos = transform.localPosition;
             pos.x = 0;
             transform.localPosition = pos;
         }
         else
-        if (sh1 == 1)
+        if (lane == 1)
         {
             Vector3 pos = transform.localPosition;
             pos.x = -13.5f;
             transform.localPosition = pos;
         }
         else
-        if (sh1 == 2)
+        if (lane == 2)
         {
             Vector3 pos = transform.localPosition;
             pos.x = 13.5f;

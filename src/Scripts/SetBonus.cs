@@ -16,16 +16,16 @@ public class SetBonus : MonoBehaviour {
 		miss=PlayerPrefs.GetInt("missid");
 		if(miss > 0) this.Gid ();
 		else this.WordGift ();
-		int ko = Random.Range(0,6);
-		Transform got = transform.Find("gif"+ko);
-		if(got==null) return;
+		int slot = Random.Range(0,6);
+		Transform gif = transform.Find("gif"+slot);
+		if(gif==null) return;
 		int ran=Random.Range(0,5);
 		if (ran == 4) if (PlayerPrefs.GetInt("bonpiz") == 1) ran=Random.Range(0,4); else PlayerPrefs.SetInt("bonpiz",1);
 		if (gid != -1) ran = gid;
-		GameObject gol = (GameObject)Instantiate(Resources.Load("gifts/"+ran));
-		gol.transform.parent = transform;
-		gol.transform.localPosition = got.transform.localPosition;
-		Destroy(got.gameObject);
+		GameObject gift = (GameObject)Instantiate(Resources.Load("gifts/"+ran));
+		gift.transform.parent = transform;
+		gift.transform.localPosition = gif.transform.localPosition;
+		Destroy(gif.gameObject);
 	}
 	private void Gid (){
 		switch(miss-1) {
@@ -46,8 +46,8 @@ public class SetBonus : MonoBehaviour {
 	}
 	
 	private void WordGift () {
-		string name = PlayerPrefs.GetString("word");
-		if(name.Equals(string.Empty) || name.Length <= 0) return;
+		string word = PlayerPrefs.GetString("word");
+		if(word.Equals(string.Empty) || word.Length <= 0) return;
 		gid=9;
 	}
 }

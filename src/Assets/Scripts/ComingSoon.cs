@@ -4,7 +4,7 @@ public class ComingSoon : MonoBehaviour
 {
 	void Start ()
 	{
-		TextMesh uriPattern = (TextMesh) GetComponent (typeof(TextMesh));
-		uriPattern.text = "?";
+		TextMesh textMesh = (TextMesh) GetComponent (typeof(TextMesh));
+		textMesh.text = "?";
 	}
 }

@@ -5,8 +5,7 @@ public class ObjectTurn : MonoBehaviour
 {
 	public virtual void Start () 
 	{
-		int r = 0;
-		r = Random.Range(0, 60);
+		int r = Random.Range(0, 60);
 		transform.Rotate(Vector3.back * r);
 	}
 	

@@ -37,8 +37,8 @@ public class SpeedCo : MonoBehaviour {
 			transform.localPosition = pos;
 		}
 	}
-	public virtual  void  CoSpeed ( int type  ) {
-		spd = type;
+	public virtual  void  CoSpeed ( int speed  ) {
+		spd = speed;
 	}
 	public virtual  void  PassiveDriver () {
 		transform.Find("driver").SendMessage("SetStrip",9);

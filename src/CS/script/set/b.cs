@@ -19,15 +19,14 @@ public class b : MonoBehaviour {
 	}
 	public virtual void  SetCarDir ( int dir  ) {
 		transform.localRotation = Quaternion.identity;
-		int option = (int) dir;
-		if (option == 0) {
+		if (dir == 0) {
 			Vector3 angles;
 			Quaternion rotation;
 			angles = new Vector3(0,90,0);
 			rotation = transform.localRotation;
 			rotation.eulerAngles = angles;
 			transform.localRotation = rotation;
-		} else if (option == 1) {
+		} else if (dir == 1) {
     			Vector3 angles;
 			Quaternion rotation;
 			angles = new Vector3(0,270,0);
