@@ -370,10 +370,10 @@ public class Boosts : MonoBehaviour
 	private void SetPower (int id)
 	{
 		int pow = 0;
-		string neo = "e"+(id+1);
-		pow     = PlayerPrefs.GetInt(neo);
+		string key = "e"+(id+1);
+		pow     = PlayerPrefs.GetInt(key);
 		pow     += 128;
-		PlayerPrefs.SetInt(neo,pow);
+		PlayerPrefs.SetInt(key,pow);
 	}
 
 	private void SetFonts ()
@@ -413,8 +413,8 @@ public class Boosts : MonoBehaviour
 	{
 		txts        = new string[7];
 		names       = new string[5];
-	int vconts = PlayerPrefs.GetInt("lan");
-	switch (vconts) {
+	int lang = PlayerPrefs.GetInt("lan");
+	switch (lang) {
 	case 1:
 	txts[0] = "Yükselt";
 	txts[1] = "Geliştir";
@@ -560,7 +560,7 @@ public class Boosts : MonoBehaviour
 
 	break;
 	}
-	switch (vconts) {
+	switch (lang) {
 	case 1:	fnt  = Resources.Load("fonts/calibri",typeof(Font)) as Font; break;
 	default:	fnt  = Resources.Load("fonts/fnt",typeof(Font)) as Font; break;
 	}

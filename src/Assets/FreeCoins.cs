@@ -90,8 +90,8 @@ public class FreeCoins : MonoBehaviour
 		
 		    if (touch.phase == TouchPhase.Moved) 
 		    {
-				int vobjsy = (int)touch.deltaPosition.y;
-				accy += vobjsy*6;
+				int dy = (int)touch.deltaPosition.y;
+				accy += dy*6;
 				finger = 1;			    
 		    }	
 		    
@@ -416,9 +416,9 @@ public class FreeCoins : MonoBehaviour
 			{
 		        if (PlayerPrefs.GetInt("Like") == 0)
 		        {
-		            int lll = PlayerPrefs.GetInt("gold");
-		            lll+=2000;
-		            PlayerPrefs.SetInt("gold", lll);
+		            int con = PlayerPrefs.GetInt("gold");
+		            con+=2000;
+		            PlayerPrefs.SetInt("gold", con);
 		            PlayerPrefs.SetInt("Like", 1);
 				}
 				Application.OpenURL("https://social.example/pages/studio");					
@@ -430,9 +430,9 @@ public class FreeCoins : MonoBehaviour
 			{
 		        if (PlayerPrefs.GetInt("Follow") == 0)
 		        {
-		            int lll = PlayerPrefs.GetInt("gold");
-		            lll+=2000;
-		            PlayerPrefs.SetInt("gold", lll);
+		            int con = PlayerPrefs.GetInt("gold");
+		            con+=2000;
+		            PlayerPrefs.SetInt("gold", con);
 		            PlayerPrefs.SetInt("Follow", 1);
 				}	
 				Application.OpenURL("https://microblog.example/studio");	

@@ -13,10 +13,10 @@ public class CharContoller : MonoBehaviour
 	private int ramp;
 	private int multiple;
 	private int gmultiple;
-	private int wime1;
-	private int wime2;
+	private int x2time;
+	private int gx2time;
 	private int wime3;
-	private int wime4;
+	private int shitime;
 	private int wingtype;
 	public static int runtype;
 	private int colltime;
@@ -28,7 +28,7 @@ public class CharContoller : MonoBehaviour
 	private Texture2D mist;
 	private int mhx;
 	private int mid;
-	private int mime;
+	private int succtime;
 	private int freem;
 	private int extime;
 	private int upp;
@@ -47,7 +47,7 @@ public class CharContoller : MonoBehaviour
 		SetFonts ();
 		collect = 0;
 		runtype = 0;
-		mype = 0; mime = -1;
+		mype = 0; succtime = -1;
 		mhx = Screen.width - (Screen.width / 32) - ((Screen.width * marea.width) / 720) - ((Screen.width * mull.width) / 720);
 		SetMulti ();
 	}
@@ -56,34 +56,34 @@ public class CharContoller : MonoBehaviour
 	void Update () {
 		if (runtype == -9)
 		{
-			if (mime == Mathf.Round (Time.timeSinceLevelLoad))
+			if (succtime == Mathf.Round (Time.timeSinceLevelLoad))
 			{
 				MissSucc ();
-				mime = -1;
+				succtime = -1;
 			}
 			return;
 		}
-		if (wime1 > 0)
+		if (x2time > 0)
 		{
-			wime1 -= 1;
-			if (wime1 == 0)
+			x2time -= 1;
+			if (x2time == 0)
 			{
 				multiple /= 2;
 				freem /= 2;
 			}
 		}
-		if (wime2 > 0)
+		if (gx2time > 0)
 		{
-			wime2 -= 1;
-			if (wime2 == 0)
+			gx2time -= 1;
+			if (gx2time == 0)
 			{
 				gmultiple = 1;
 			}
 		}
-		if (wime4 > 0)
+		if (shitime > 0)
 		{
-			wime4 -= 1;
-			if (wime4 == 0)
+			shitime -= 1;
+			if (shitime == 0)
 			{
 				runtype = 0;
 			}
@@ -238,7 +238,7 @@ public class CharContoller : MonoBehaviour
 		}
 		else if (other.transform.tag.Equals ("time"))
 		{
-			mime = (int)(Mathf.Round(Time.timeSinceLevelLoad)+3);
+			succtime = (int)(Mathf.Round(Time.timeSinceLevelLoad)+3);
 		}
 		else if (other.transform.tag.Equals ("word"))
 		{
@@ -354,15 +354,15 @@ public class CharContoller : MonoBehaviour
 			runtype = -9;
 			collider.enabled = false;
 			character.SendMessage ("SetChAnim", 7);
-			mime = (int)(Mathf.Round(Time.timeSinceLevelLoad)+3);
+			succtime = (int)(Mathf.Round(Time.timeSinceLevelLoad)+3);
 			Camera.mainCamera.SendMessage ("SuccessAdmob");
 		}
 	}
 
 	void MissSucc ()
 	{
-		var outight = new int[] {point, collect, hdf};
-		Camera.mainCamera.SendMessage ("MissSucc", outight);
+		var stats = new int[] {point, collect, hdf};
+		Camera.mainCamera.SendMessage ("MissSucc", stats);
 	}
 
 	void RamColl ()
@@ -397,7 +397,7 @@ public class CharContoller : MonoBehaviour
 	void SetFailed ()
 	{
 		runtype = -9;
-		mime = -1;
+		succtime = -1;
 		transform.root.SendMessage ("PassiveDriver");
 		if (mid > 0)
 		{
@@ -405,23 +405,23 @@ public class CharContoller : MonoBehaviour
 		}
 		else
 		{
-			var outight = new int[] {point, collect, pie};
-			Camera.mainCamera.SendMessage ("GameFailed", outight);
+			var stats = new int[] {point, collect, pie};
+			Camera.mainCamera.SendMessage ("GameFailed", stats);
 		}
 	}
 
 	void SetPause ()
 	{
 		runtype = -9;
-		mime = -1;
+		succtime = -1;
 		if (mid > 0)
 		{
 			MissInfo (0);
 		}
 		else
 		{
-			var outight = new int[] {point, collect, pie};
-			Camera.mainCamera.SendMessage ("GamePaused", outight);
+			var stats = new int[] {point, collect, pie};
+			Camera.mainCamera.SendMessage ("GamePaused", stats);
 		}
 	}
 
@@ -614,7 +614,7 @@ public class CharContoller : MonoBehaviour
 			
 		misbg = (Texture2D) Resources.Load ("textures/mini/bg");
 		mist = (Texture2D) Resources.Load ("textures/mini/"+mype);
-		mime = -1;
+		succtime = -1;
 	}
 
 	void SetMulti ()
@@ -640,44 +640,44 @@ public class CharContoller : MonoBehaviour
 
 	void MissInfo (int type)
 	{
-		var outight = new int[] {point, collect, 0};
+		var stats = new int[] {point, collect, 0};
 		switch (mype)
 		{
 			case 1:
-				outight[2] = collect;
+				stats[2] = collect;
 				break;
 			case 2:
-				outight[2] = (int)Mathf.Round (Time.timeSinceLevelLoad) + extime;
+				stats[2] = (int)Mathf.Round (Time.timeSinceLevelLoad) + extime;
 				break;
 			case 3:
-				outight[2] = point;
+				stats[2] = point;
 				break;
 			case 4:
-				outight[2] = upp;
+				stats[2] = upp;
 				break;
 			case 5:
-				outight[2] = pie;
+				stats[2] = pie;
 				break;
 			case 6:
-				outight[2] = unn;
+				stats[2] = unn;
 				break;
 			case 7:
-				outight[2] = mag;
+				stats[2] = mag;
 				break;
 			case 8:
-				outight[2] = ramp;
+				stats[2] = ramp;
 				break;
 			case 9:
-				outight[2] = shie;
+				stats[2] = shie;
 				break;
 		}
 		if (type == 0)
 		{	
-			Camera.mainCamera.SendMessage ("GamePaused", outight);
+			Camera.mainCamera.SendMessage ("GamePaused", stats);
 		}
 		else
 		{
-			Camera.mainCamera.SendMessage ("GameFailed", outight);
+			Camera.mainCamera.SendMessage ("GameFailed", stats);
 		}
 	}
 
@@ -712,17 +712,17 @@ public class CharContoller : MonoBehaviour
 				Camera.mainCamera.SendMessage ("DrawBar", 1);
 				break;
 			case 3:
-				if (wime1 == 0)
+				if (x2time == 0)
 				{
 					multiple *= 2;
 					freem *= 2;
 				}
-				wime1 = PlayerPrefs.GetInt ("e5");
+				x2time = PlayerPrefs.GetInt ("e5");
 				Camera.mainCamera.SendMessage ("DrawBar", 5);
 				break;
 			case 4:
 				gmultiple = 2;
-				wime2 = PlayerPrefs.GetInt ("e4");
+				gx2time = PlayerPrefs.GetInt ("e4");
 				Camera.mainCamera.SendMessage ("DrawBar", 4);
 				break;
 			case 5:
@@ -732,7 +732,7 @@ public class CharContoller : MonoBehaviour
 			case 6:
 				shie ++;
 				runtype = -4;
-				wime4 = PlayerPrefs.GetInt ("e2");
+				shitime = PlayerPrefs.GetInt ("e2");
 				Camera.mainCamera.SendMessage ("DrawBar", 2);
 				break;
 			case 7:
