@@ -127,7 +127,7 @@ internal static class Scenes
 			GameObject car = Obj("car" + i);
 			car.Add<Animator>();
 			car.Add<FreeCar>();
-			car.Add<b>();
+			car.Add<SetCar>();
 			car.Add<Char2AnimContoller>();
 			create.cars[i] = car;
 		}

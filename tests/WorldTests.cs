@@ -174,7 +174,7 @@ public class WorldTests : Play
 	public void AnimationEventTargetsDoTheirPart()
 	{
 		Load("SelectScreen", 2);
-		GameObject car = Host.All().First(g => g.GetComponent("b") != null && !g.destroyed);
+		GameObject car = Host.All().First(g => g.GetComponent("SetCar") != null && !g.destroyed);
 		Assert.False(car.transform.GetComponent<Animator>().enabled);
 		car.SendMessage("SetCarDir", 1);
 		Same(new Vector3(0, 270, 0), car.transform.localRotation);

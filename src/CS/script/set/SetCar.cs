@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class b : MonoBehaviour {
+public class SetCar : MonoBehaviour {
 	 internal int state;
 	 internal int time;
 
