@@ -59,7 +59,7 @@ public class CameraController : MonoBehaviour {
 		StopRun();
 		if(PlayerPrefs.GetInt("missid")>0){
 			gameObject.AddComponent("MissionPause");
-			SendMessage("SetStatics",new int[]{CharContoller.mype,CharContoller.hdf,sts[2]});
+			SendMessage("SetStatics",new int[]{CharContoller.mtype,CharContoller.hdf,sts[2]});
 		}else{
 			int[] goal=Missions.FreeGoals(FreeLevel());
 			gameObject.AddComponent("PauseScreen");
@@ -78,7 +78,7 @@ public class CameraController : MonoBehaviour {
 		if(PlayerPrefs.GetInt("missid")>0){
 			SaveRun(sts[0],sts[1],0);
 			gameObject.AddComponent("MissionFailed");
-			SendMessage("SetStatics",new int[]{CharContoller.mype,CharContoller.hdf,sts[2],sts[0],sts[1]});
+			SendMessage("SetStatics",new int[]{CharContoller.mtype,CharContoller.hdf,sts[2],sts[0],sts[1]});
 		}else{
 			gameObject.AddComponent("ContinueScreen");
 			SendMessage("PizzaCount",conts+1);
@@ -109,7 +109,7 @@ public class CameraController : MonoBehaviour {
 		if(GetComponent("MissionSuccess")!=null)return;
 		Destroy(GetComponent("RewardScreen"));
 		gameObject.AddComponent("MissionSuccess");
-		SendMessage("SetStatics",new int[]{CharContoller.mype,CharContoller.hdf,CharContoller.hdf,stats[0],stats[1]});
+		SendMessage("SetStatics",new int[]{CharContoller.mtype,CharContoller.hdf,CharContoller.hdf,stats[0],stats[1]});
 	}
 	public virtual void DrawBar(int n){
 		if(n==1)isMagnet=1;

@@ -37,7 +37,7 @@ public class CharContoller : MonoBehaviour
 	private System.Object fnt32;
 	private System.Object fnt24;
 	public static int hdf;
-	public static int mype;
+	public static int mtype;
 
 	void Start () {
 		goldarea = (Texture2D) Resources.Load ("textures/game/gorea");
@@ -47,7 +47,7 @@ public class CharContoller : MonoBehaviour
 		SetFonts ();
 		collect = 0;
 		runtype = 0;
-		mype = 0; succtime = -1;
+		mtype = 0; succtime = -1;
 		mhx = Screen.width - (Screen.width / 32) - ((Screen.width * marea.width) / 720) - ((Screen.width * mull.width) / 720);
 		SetMulti ();
 	}
@@ -113,11 +113,11 @@ public class CharContoller : MonoBehaviour
 		{
 			time = 0;
 			point += multiple;
-			if (mid > 0 && mype == 3 && point >= hdf)
+			if (mid > 0 && mtype == 3 && point >= hdf)
 			{
 				ControllMiss ();
 			}
-			else if (mid > 0 && mype == 2)
+			else if (mid > 0 && mtype == 2)
 			{
 				curcnt = (int)(Mathf.Round (Time.timeSinceLevelLoad) + extime);
 				if (curcnt > hdf)
@@ -126,7 +126,7 @@ public class CharContoller : MonoBehaviour
 					ControllMiss ();
 				}
 			}
-			else if (mid > 0 && mype == 3)
+			else if (mid > 0 && mtype == 3)
 			{
 				curcnt = point;
 			}
@@ -285,7 +285,7 @@ public class CharContoller : MonoBehaviour
 			return;
 		}
 		bool succ = false;
-		switch (mype)
+		switch (mtype)
 		{
 			case 1:
 				curcnt = collect;
@@ -451,169 +451,169 @@ public class CharContoller : MonoBehaviour
 		{
 			case 0:
 				hdf = 190;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 9:
 				hdf = 750;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 18:
 				hdf = 2100;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 27:
 				hdf = 2800;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 31:
 				hdf = 3200;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 33:
 				hdf = 3500;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 36:
 				hdf = 3700;
-				mype = 1;
+				mtype = 1;
 				break;
 			case 38:
 				hdf = 390;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 34:
 				hdf = 350;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 30:
 				hdf = 320;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 28:
 				hdf = 300;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 19:
 				hdf = 180;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 10:
 				hdf = 120;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 1:
 				hdf = 45;
-				mype = 2;
+				mtype = 2;
 				break;
 			case 39:
 				hdf = 41000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 37:
 				hdf = 38000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 35:
 				hdf = 34000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 32:
 				hdf = 30000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 29:
 				hdf = 27000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 20:
 				hdf = 11000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 11:
 				hdf = 8000;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 2:
 				hdf = 3700;
-				mype = 3;
+				mtype = 3;
 				break;
 			case 21:
 				hdf = 32;
-				mype = 4;
+				mtype = 4;
 				break;
 			case 12:
 				hdf = 25;
-				mype = 4;
+				mtype = 4;
 				break;
 			case 3:
 				hdf = 10;
-				mype = 4;
+				mtype = 4;
 				break;
 			case 22:
 				hdf = 11;
-				mype = 5;
+				mtype = 5;
 				break;
 			case 13:
 				hdf = 8;
-				mype = 5;
+				mtype = 5;
 				break;
 			case 4:
 				hdf = 4;
-				mype = 5;
+				mtype = 5;
 				break;
 			case 23:
 				hdf = 34;
-				mype = 6;
+				mtype = 6;
 				break;
 			case 14:
 				hdf = 25;
-				mype = 6;
+				mtype = 6;
 				break;
 			case 5:
 				hdf = 13;
-				mype = 6;
+				mtype = 6;
 				break;	
 			case 24:
 				hdf = 12;
-				mype = 7;
+				mtype = 7;
 				break;
 			case 15:
 				hdf = 8;
-				mype = 7;
+				mtype = 7;
 				break;
 			case 6:
 				hdf = 5;
-				mype = 7;
+				mtype = 7;
 				break;
 			case 25:
 				hdf = 4;
-				mype = 8;
+				mtype = 8;
 				break;
 			case 16:
 				hdf = 2;
-				mype = 8;
+				mtype = 8;
 				break;
 			case 7:
 				hdf = 1;
-				mype = 8;
+				mtype = 8;
 				break;
 			case 26:
 				hdf = 13;
-				mype = 9;
+				mtype = 9;
 				break;
 			case 17:
 				hdf = 8;
-				mype = 9;
+				mtype = 9;
 				break;
 			case 8:
 				hdf = 4;
-				mype = 9;
+				mtype = 9;
 				break;
 		}
 			
 			
 		misbg = (Texture2D) Resources.Load ("textures/mini/bg");
-		mist = (Texture2D) Resources.Load ("textures/mini/"+mype);
+		mist = (Texture2D) Resources.Load ("textures/mini/"+mtype);
 		succtime = -1;
 	}
 
@@ -641,7 +641,7 @@ public class CharContoller : MonoBehaviour
 	void MissInfo (int type)
 	{
 		var stats = new int[] {point, collect, 0};
-		switch (mype)
+		switch (mtype)
 		{
 			case 1:
 				stats[2] = collect;
@@ -750,7 +750,7 @@ public class CharContoller : MonoBehaviour
 
 	void AddPizza ()
 	{
-		if (mype != 5)
+		if (mtype != 5)
 		{
 			int pz = PlayerPrefs.GetInt ("pizza");
 			pz += 1;
