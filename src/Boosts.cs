@@ -38,10 +38,10 @@ public class Boosts : MonoBehaviour
 	private int shose;
 	private int sho;
 	private int shy;
-	private object fnt40;
-	private object fnt28;
-	private object fnt24;
-	private object fnt18;
+	private int fnt40;
+	private int fnt28;
+	private int fnt24;
+	private int fnt18;
 	private int boid;
 	private string[] txts;
 
@@ -153,7 +153,7 @@ public class Boosts : MonoBehaviour
 		int gah     = Screen.width*garea.width/768;
 		int gav     = gah*garea.height/garea.width;
 
-		GUI.skin.label.fontSize 		= (int)fnt24;
+		GUI.skin.label.fontSize 		= fnt24;
 		GUI.skin.label.alignment 		= TextAnchor.MiddleCenter;
 		GUI.BeginGroup(new Rect(Screen.width/2-gah/2,Screen.height/2-gv/2-gv/32-gh/32-gav,gah,gav));
 		GUI.DrawTexture (new Rect(0, 0, gah, gav),garea);
@@ -164,7 +164,7 @@ public class Boosts : MonoBehaviour
 		GUI.Label (new Rect(-(gah/24)+2,gav/32,gah,gav), string.Empty+gcnt);
 		GUI.EndGroup();
 
-		GUI.skin.label.fontSize 		= (int)fnt40;
+		GUI.skin.label.fontSize 		= fnt40;
 		GUI.BeginGroup(new Rect(Screen.width/2-gh/2,Screen.height/2-gv/2-gv/32,gh,gv));
 		GUI.DrawTexture (new Rect(0, 0, gh, gv),zemin);
 
@@ -186,7 +186,7 @@ public class Boosts : MonoBehaviour
 		vh      = Screen.width*icons[0].width/864;
 		vv      = vh*icons[0].height/icons[0].width;
 
-		GUI.skin.label.fontSize 		= (int)fnt28;
+		GUI.skin.label.fontSize 		= fnt28;
 		GUI.BeginGroup(new Rect(0,gv/4+gv/64,gh,gv-gv/4-gv/32));
 
 	        for (int i = 0; i < 5; i++) {
@@ -256,7 +256,7 @@ public class Boosts : MonoBehaviour
 	vh      = Screen.width*home.width/864;
 	vv      = vh*home.height/home.width;
 	GUI.skin.label.alignment= TextAnchor.MiddleCenter;
-	GUI.skin.label.fontSize 		= (int)fnt24;
+	GUI.skin.label.fontSize 		= fnt24;
 
 	GUI.BeginGroup(new Rect(gh/16,Screen.height/2-gh/64+gv/2,vh,vv));
 	GUI.DrawTexture (new Rect(0, 0, vh, vv),home);

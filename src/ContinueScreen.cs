@@ -76,7 +76,7 @@ public class ContinueScreen : MonoBehaviour
 		int ph = pw * pizz.height / pizz.width;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - pw / 2, Screen.height / 2 - h / 2 - Screen.width / 8 - ph, pw, ph));
 		GUI.DrawTexture(new Rect(0f, 0f, pw, ph), pizz);
-		GUI.skin.label.fontSize = (int)fnt32;
+		GUI.skin.label.fontSize = fnt32;
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect(0f, 0f, pw, ph), string.Empty + pcnt);
 		GUI.EndGroup();
@@ -86,14 +86,14 @@ public class ContinueScreen : MonoBehaviour
 		int shd = swd * cap.height / cap.width;
 		GUI.DrawTexture(new Rect(w / 2 - swd / 2, h / 64, swd, shd), cap);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, byte.MaxValue);
 		GUI.Label(new Rect(w / 2 - swd / 2, -h / 64 + 2, swd, shd), txts);
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect(w / 2 - swd / 2 + 2, -h / 64, swd, shd), txts);
 		swd = Screen.width * pizza.width / 800;
 		shd = swd * pizza.height / pizza.width;
-		GUI.skin.label.fontSize = (int)fnt52;
+		GUI.skin.label.fontSize = fnt52;
 		GUI.BeginGroup(new Rect(w / 2 - w / 32, h - h / 16 - h / 64 - shd * 2 - h / 10, swd, shd));
 		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), pizza);
 		if (GUI.Button(new Rect(0f, 0f, swd, shd), string.Empty))
@@ -108,7 +108,7 @@ public class ContinueScreen : MonoBehaviour
 		GUI.EndGroup();
 		swd = Screen.width * free.width / 800;
 		shd = swd * free.height / free.width;
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		GUI.BeginGroup(new Rect(w / 2 - w / 32, h - h / 16 - shd - h / 10, swd, shd));
 		GUI.DrawTexture(new Rect(0f, 0f, swd, shd), free);
 		if (GUI.Button(new Rect(0f, 0f, swd, shd), string.Empty))
@@ -320,9 +320,9 @@ public class ContinueScreen : MonoBehaviour
 	private int sho;
 	private int shy;
 	private int scsend;
-	private object fnt52;
-	private object fnt40;
-	private object fnt32;
+	private int fnt52;
+	private int fnt40;
+	private int fnt32;
 	private string txts;
 	private string txtf;
 	private int heywait;

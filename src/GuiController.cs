@@ -47,11 +47,11 @@ public class GuiController : MonoBehaviour
 
 	private int shy;
 
-	private object fnt40;
+	private int fnt40;
 
-	private object fnt28;
+	private int fnt28;
 
-	private object fnt24;
+	private int fnt24;
 
 	private string[] txts;
 
@@ -155,7 +155,7 @@ public class GuiController : MonoBehaviour
 		GUI.skin.label.font = fnt;
 		int width = Screen.width * price.width / 768;
 		int height = width * price.height / price.width;
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		GUI.BeginGroup(new Rect(Screen.width / 4 - width / 2, Screen.height / 2 - height / 2, width, height));
 		GUI.DrawTexture(new Rect(0, 0, width, height), price);
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
@@ -177,7 +177,7 @@ public class GuiController : MonoBehaviour
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect(5, 0, width, height), names[cid]);
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = (int)fnt24;
+		GUI.skin.label.fontSize = fnt24;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.BeginGroup(new Rect(0, -sho, Screen.width, Screen.height));
 		width = Screen.width * gold.width / 768;

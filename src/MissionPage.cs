@@ -47,9 +47,9 @@ public class MissionPage : MonoBehaviour
     private int butid;
     private string mext;
     private int misid;
-    private object fnt40;
-    private object fnt28;
-    private object fnt24;
+    private int fnt40;
+    private int fnt28;
+    private int fnt24;
     private string[] txts;
     private int showtime;
     
@@ -436,7 +436,7 @@ public class MissionPage : MonoBehaviour
         hei = 0;
         if(drawstate == 0)
         {
-            GUI.skin.label.fontSize = (int)fnt24;
+            GUI.skin.label.fontSize = fnt24;
             wit = Screen.width*home.width/768;
             hei = wit*home.height/home.width;
             GUI.BeginGroup(new Rect(0f, sho, Screen.width, Screen.height));
@@ -480,7 +480,7 @@ public class MissionPage : MonoBehaviour
             GUI.BeginGroup(new Rect(0f, -sho, Screen.width, Screen.height));
             var zw = Screen.width*zemin.width/864;
             var zh = zw*zemin.height/zemin.width;
-            GUI.skin.label.fontSize = (int)fnt40;
+            GUI.skin.label.fontSize = fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.BeginGroup(new Rect((Screen.width/2) - (zw/2), (Screen.height/16) + (Screen.height/32), zw, zh));
             GUI.DrawTexture(new Rect(0f, 0f, zw, zh), zemin);
@@ -511,14 +511,14 @@ public class MissionPage : MonoBehaviour
                 btnso.Play();
                 Application.LoadLevel("GameScreen");
             }
-            GUI.skin.label.fontSize = (int)fnt40;
+            GUI.skin.label.fontSize = fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleLeft;
             GUI.skin.label.normal.textColor = Color.white;
             GUI.Label(new Rect((wit/3) + 2, 0f, (wit/3)*2, hei), txts[3]);
             GUI.EndGroup();
             wit = Screen.width*back.width/864;
             hei = wit*back.height/back.width;
-            GUI.skin.label.fontSize = (int)fnt28;
+            GUI.skin.label.fontSize = fnt28;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.BeginGroup(new Rect((Screen.width/2) - (zw/2), ((Screen.height/16) - (Screen.height/128)) + zh, wit, hei));
             GUI.DrawTexture(new Rect(0f, 0f, wit, hei), back);

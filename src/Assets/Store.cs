@@ -31,10 +31,10 @@ public class Store : MonoBehaviour {
 	private int shose;
 	private int sho;
 	private int shy;
-	private object fnt40;
-	private object fnt28;
-	private object fnt24;
-	private object fnt18;
+	private int fnt40;
+	private int fnt28;
+	private int fnt24;
+	private int fnt18;
 	private int boid;
 	private string[] txts;
 
@@ -127,7 +127,7 @@ public class Store : MonoBehaviour {
 		var by = bx*zemin.height/zemin.width;
 		var barx = Screen.width*garea.width/768;
 		var bary = barx*garea.height/garea.width;
-		GUI.skin.label.fontSize = (int)fnt24;
+		GUI.skin.label.fontSize = fnt24;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
 		GUI.BeginGroup(new Rect(by/32, Screen.height/2-by/2-by/32-bx/32-bary, barx, bary));
 		GUI.DrawTexture(new Rect(0, 0, barx, bary), garea);
@@ -145,7 +145,7 @@ public class Store : MonoBehaviour {
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect(-barx/24+2, bary/32, barx, bary), string.Empty+pcnt);
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		GUI.BeginGroup(new Rect(Screen.width/2-bx/2, Screen.height/2-by/2-by/32, bx, by));
 		GUI.DrawTexture(new Rect(0, 0, bx, by), zemin);
 		var capx = Screen.width*cap.width/864;
@@ -172,12 +172,12 @@ public class Store : MonoBehaviour {
 			GUI.DrawTexture(new Rect(bx/32+ix, iy/10, bubx, buby), buy);
 			GUI.DrawTexture(new Rect(bx/32+ix, iy/10, bubx, buby), buylock);
 			GUI.skin.label.alignment = TextAnchor.LowerLeft;
-			GUI.skin.label.fontSize = (int)fnt28;
+			GUI.skin.label.fontSize = fnt28;
 			GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
 			GUI.Label(new Rect(bx/32+ix, buby/5+buby/16+2, bubx/5*4, buby/2), names[j]);
 			GUI.skin.label.normal.textColor = new Color32(255, 216, 0, 255);
 			GUI.Label(new Rect(bx/32+ix+2, buby/5+buby/16, bubx/5*4, buby/2), names[j]);
-			GUI.skin.label.fontSize = (int)fnt18;
+			GUI.skin.label.fontSize = fnt18;
 			GUI.skin.label.alignment = TextAnchor.UpperLeft;
 			GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
 			GUI.Label(new Rect(bx/32+ix, buby/3*2+2, bubx/5*4, buby/2), text[j]);
@@ -192,7 +192,7 @@ public class Store : MonoBehaviour {
 		var homex = Screen.width*home.width/864;
 		var homey = homex*home.height/home.width;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.fontSize = (int)fnt24;
+		GUI.skin.label.fontSize = fnt24;
 		GUI.BeginGroup(new Rect(bx/32, Screen.height/2-bx/64+by/2, homex, homey));
 		GUI.DrawTexture(new Rect(0, 0, homex, homey), home);
 		GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);

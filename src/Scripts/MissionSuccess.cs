@@ -44,11 +44,11 @@ public class MissionSuccess : MonoBehaviour
 
     private int shy;
 
-    private object fnt40;
+    private int fnt40;
 
-    private object fnt28;
+    private int fnt28;
 
-    private object fnt24;
+    private int fnt24;
 
     private string[] txts;
 
@@ -106,7 +106,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.BeginGroup(new Rect(0, -sho, Screen.width, Screen.height));
         int xs = Screen.width * zemin.width / 800;
         int ys = xs * zemin.height / zemin.width;
-        GUI.skin.label.fontSize = (int)fnt40;
+        GUI.skin.label.fontSize = fnt40;
         int xsx = Screen.width * cap.width / 800;
         int ysx = xsx * cap.height / cap.width;
         int caph = Screen.width * cap.width / 800 * cap.height / cap.width;
@@ -122,7 +122,7 @@ public class MissionSuccess : MonoBehaviour
             txts[0]);
         xsx = Screen.width * textarea.width / 800;
         ysx = xsx * textarea.height / textarea.width;
-        GUI.skin.label.fontSize = (int)fnt28;
+        GUI.skin.label.fontSize = fnt28;
         GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys / 2 - ysx - ys / 10, xsx, ysx));
         GUI.skin.label.alignment = TextAnchor.LowerCenter;
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
@@ -130,7 +130,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.skin.label.normal.textColor = Color.white;
         GUI.Label(new Rect(xsx / 8 + 2, 0, xsx - xsx / 8, ysx), texts);
         GUI.EndGroup();
-        GUI.skin.label.fontSize = (int)fnt40;
+        GUI.skin.label.fontSize = fnt40;
         GUI.BeginGroup(new Rect(0, ys / 2 - ysx / 2 - ys / 10, xs, ysx * 2));
         GUI.DrawTexture(new Rect(xs / 2 - xsx / 2, ysx / 2, xsx, ysx), textarea);
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
@@ -146,7 +146,7 @@ public class MissionSuccess : MonoBehaviour
         GUI.EndGroup();
         xsx = Screen.width * banner.width / 800;
         ysx = xsx * banner.height / banner.width;
-        GUI.skin.label.fontSize = (int)fnt40;
+        GUI.skin.label.fontSize = fnt40;
         GUI.BeginGroup(new Rect(xs / 2 - xsx / 2, ys - ys / 32 - ys / 16 - ysx * 3 + caph / 3 - ys / 10,
             xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), banner);
@@ -189,7 +189,7 @@ public class MissionSuccess : MonoBehaviour
             PlayerPrefs.SetInt("missid", mid + 1);
             Application.LoadLevel("MissionScene");
         }
-        GUI.skin.label.fontSize = (int)fnt40;
+        GUI.skin.label.fontSize = fnt40;
         GUI.skin.label.alignment = TextAnchor.MiddleLeft;
         GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
         GUI.Label(new Rect(xsx / 3, 2, xsx / 3 * 2, ysx), txts[2]);
@@ -199,7 +199,7 @@ public class MissionSuccess : MonoBehaviour
         xsx = Screen.width * home.width / 800;
         ysx = xsx * home.height / home.width;
         GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-        GUI.skin.label.fontSize = (int)fnt24;
+        GUI.skin.label.fontSize = fnt24;
         GUI.BeginGroup(new Rect(Screen.width / 2 - xs / 2,
             Screen.height / 32 + Screen.height / 48 + ys, xsx, ysx));
         GUI.DrawTexture(new Rect(0, 0, xsx, ysx), home);

@@ -14,7 +14,7 @@ public class Missions : MonoBehaviour {
 	private Texture2D [] check ;	
 	private int  rew;
 	private int shy; private int sho; private int shose;
-	private object  fnt40;	private object  fnt28;	private object  fnt24;
+	private int  fnt40;	private int  fnt28;	private int  fnt24;
 	private string [] txts;
 	public virtual void Start () {
 		zemin=(Texture2D)Resources.Load("textures/opps/zemin");
@@ -46,7 +46,7 @@ public class Missions : MonoBehaviour {
 		GUI.skin.label.font=fnt;
 		GUI.BeginGroup(new Rect(0,-sho,Screen.width,Screen.height));		
 		int w=(Screen.width * zemin.width / 800);		int h = w*zemin.height/zemin.width;
-		GUI.skin.label.fontSize=(int)fnt40;
+		GUI.skin.label.fontSize=fnt40;
 		GUI.BeginGroup(new Rect(Screen.width/2-w/2,Screen.height/2-Screen.height/32-h/2,w,h));
 			GUI.DrawTexture( new Rect(0,0,w,h), zemin );		/// bg			
 			int swd = (Screen.width * cap.width/800 );		int shd = (swd*cap.height/ cap.width);
@@ -62,7 +62,7 @@ public class Missions : MonoBehaviour {
 			GUI.Label (new Rect (w/2-swd/2+2, -h/64+shd, swd,shd), txts[2]+rew);
 			int ss= (Screen.width * cap.width/800 ) *cap.height / cap.width;
 			ss = ss + ((h/8)+(h/16));
-			GUI.skin.label.fontSize=(int)fnt24;
+			GUI.skin.label.fontSize=fnt24;
 			for(int i=0;i < 3;i++) {
 				GUI.BeginGroup(new Rect(0,ss+(shd+h/40)*i,w,shd));		
 					swd = (Screen.width * check[i].width/800 );		shd = (swd*check[i].height/ check[i].width);
@@ -82,7 +82,7 @@ public class Missions : MonoBehaviour {
 		GUI.BeginGroup(new Rect(0,sho,Screen.width,Screen.height));
 		swd = (Screen.width * home.width/768 );		shd = (swd*home.height/ home.width);
 		GUI.skin.label.alignment=TextAnchor.UpperCenter;
-		GUI.skin.label.fontSize=(int)fnt24;
+		GUI.skin.label.fontSize=fnt24;
 		GUI.BeginGroup(new Rect(Screen.width/2-w/2,Screen.height/2-Screen.height/16+h/2,swd,shd));
 			GUI.DrawTexture( new Rect(0,0,swd,shd), home );		/// bg			
 			GUI.skin.label.normal.textColor=Color.white;

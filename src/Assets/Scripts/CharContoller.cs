@@ -34,8 +34,8 @@ public class CharContoller : MonoBehaviour
 	private int upp;
 	private int unn;
 	private int curcnt;
-	private System.Object fnt32;
-	private System.Object fnt24;
+	private int fnt32;
+	private int fnt24;
 	public static int hdf;
 	public static int mtype;
 
@@ -150,7 +150,7 @@ public class CharContoller : MonoBehaviour
 		}
 		GUI.skin.label.font = fnt;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.fontSize = (int)fnt32;
+		GUI.skin.label.fontSize = fnt32;
 		int tx, ty;
 		tx = (Screen.width * marea.width) / 720;
 		ty = (tx * marea.height) / marea.width;
@@ -194,7 +194,7 @@ public class CharContoller : MonoBehaviour
 
 		if (mid > 0)
 		{
-			GUI.skin.label.fontSize = (int)fnt24;
+			GUI.skin.label.fontSize = fnt24;
 			tx = (Screen.width * mist.width) / 1096;
 			int mh = (tx * mist.height) / mist.width;
 			int wx = (Screen.width * misbg.width) / 1096;

@@ -35,13 +35,13 @@ public class MissionPause : UnityEngine.MonoBehaviour
 
 	private int shy;
 
-	private object fnt80;
+	private int fnt80;
 
-	private object fnt40;
+	private int fnt40;
 
-	private object fnt28;
+	private int fnt28;
 
-	private object fnt24;
+	private int fnt24;
 
 	private string[] txts;
 
@@ -107,7 +107,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0, -sho, UnityEngine.Screen.width, UnityEngine.Screen.height));
 			var zeminw = UnityEngine.Screen.width * zemin.width / 800;
 			var zeminh = zeminw * zemin.height / zemin.width;
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
+			UnityEngine.GUI.skin.label.fontSize = fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - zeminw / 2, UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 - zeminh / 2, zeminw, zeminh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, zeminw, zeminh), zemin);
 			var capw = UnityEngine.Screen.width * cap.width / 800;
@@ -120,7 +120,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.Label(new UnityEngine.Rect(zeminw / 2 - capw / 2 + 2, -zeminh / 64, capw, caph), txts[0]);
 			var textareaw = UnityEngine.Screen.width * textarea.width / 800;
 			var textareah = textareaw * textarea.height / textarea.width;
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt28;
+			UnityEngine.GUI.skin.label.fontSize = fnt28;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(zeminw / 2 - textareaw / 2, zeminh / 2 - textareah * 2 + textareah / 3 - zeminh / 16, textareaw, textareah));
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.LowerCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
@@ -128,7 +128,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.skin.label.normal.textColor = UnityEngine.Color.white;
 			UnityEngine.GUI.Label(new UnityEngine.Rect(textareaw / 8 + 2, 0, textareaw - textareaw / 8, textareah), texts);
 			UnityEngine.GUI.EndGroup();
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
+			UnityEngine.GUI.skin.label.fontSize = fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(0, zeminh / 2 - textareah - zeminh / 16, zeminw, textareah * 2));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(zeminw / 2 - textareaw / 2, textareah / 2, textareaw, textareah), textarea);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
@@ -142,7 +142,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.EndGroup();
 			var bannerw = UnityEngine.Screen.width * banner.width / 800;
 			var bannerh = bannerw * banner.height / banner.width;
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
+			UnityEngine.GUI.skin.label.fontSize = fnt40;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(zeminw / 2 - bannerw / 2, zeminh - zeminh / 16 - bannerh - zeminh / 10, bannerw, bannerh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, bannerw, bannerh), banner);
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
@@ -164,7 +164,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 				shose = 1;
 				transform.SendMessage("PlaySos", 3);
 			}
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt40;
+			UnityEngine.GUI.skin.label.fontSize = fnt40;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
 			UnityEngine.GUI.Label(new UnityEngine.Rect(0, 2, resumew, resumeh), txts[2]);
@@ -173,7 +173,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.EndGroup();
 			var homew = UnityEngine.Screen.width * home.width / 800;
 			var homeh = homew * home.height / home.width;
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt24;
+			UnityEngine.GUI.skin.label.fontSize = fnt24;
 			UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - zeminw / 2, UnityEngine.Screen.height / 2 - UnityEngine.Screen.height / 32 + UnityEngine.Screen.height / 64 + zeminh / 2 - zeminh / 10, homew, homeh));
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, homew, homeh), home);
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
@@ -191,7 +191,7 @@ public class MissionPause : UnityEngine.MonoBehaviour
 		}
 		else if (state == 1)
 		{
-			UnityEngine.GUI.skin.label.fontSize = (int)fnt80;
+			UnityEngine.GUI.skin.label.fontSize = fnt80;
 			UnityEngine.GUI.skin.label.alignment = UnityEngine.TextAnchor.MiddleCenter;
 			UnityEngine.GUI.skin.label.normal.textColor = new UnityEngine.Color32(6, 77, 111, 255);
 			UnityEngine.GUI.Label(new UnityEngine.Rect(0, 2, UnityEngine.Screen.width, UnityEngine.Screen.height), string.Empty + dtime);

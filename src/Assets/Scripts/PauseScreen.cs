@@ -21,10 +21,10 @@ public class PauseScreen : MonoBehaviour
     private int rew;
     private int shose;
     private int shy;
-    private object fnt80;
-    private object fnt40;
-    private object fnt28;
-    private object fnt24;
+    private int fnt80;
+    private int fnt40;
+    private int fnt28;
+    private int fnt24;
     private string[] txts;
 
     public void Start()
@@ -97,7 +97,7 @@ public class PauseScreen : MonoBehaviour
             int w = Screen.width * zemin.width / 800;
             int h = w * zemin.height / zemin.width;
 
-            GUI.skin.label.fontSize = (int)fnt40;
+            GUI.skin.label.fontSize = fnt40;
 
             GUI.BeginGroup(new Rect(Screen.width / 2 - w / 2, Screen.height / 2 - Screen.height / 32 - h / 2, w, h));
             GUI.DrawTexture(new Rect(0, 0, w, h), zemin);
@@ -112,7 +112,7 @@ public class PauseScreen : MonoBehaviour
             GUI.skin.label.normal.textColor = Color.white;
             GUI.Label(new Rect(w / 2 - fw / 2 + 2, -h / 64, fw, fh), txts[0]);
 
-            GUI.skin.label.fontSize = (int)fnt28;
+            GUI.skin.label.fontSize = fnt28;
 
             GUI.BeginGroup(new Rect(w / 8, h / 10, w, fh));
             GUI.skin.label.alignment = TextAnchor.LowerLeft;
@@ -133,7 +133,7 @@ public class PauseScreen : MonoBehaviour
             int tfh = Screen.width * cap.width / 800 * cap.height / cap.width;
             tfh += h / 10 - h / 128;
 
-            GUI.skin.label.fontSize = (int)fnt24;
+            GUI.skin.label.fontSize = fnt24;
             for (int i = 0; i < 3; i++)
             {
                 GUI.BeginGroup(new Rect(0, tfh + (fh + h / 40) * i, w, fh));
@@ -157,7 +157,7 @@ public class PauseScreen : MonoBehaviour
 
             fw = Screen.width * banner.width / 800;
             fh = fw * banner.height / banner.width;
-            GUI.skin.label.fontSize = (int)fnt40;
+            GUI.skin.label.fontSize = fnt40;
             GUI.BeginGroup(new Rect(w / 2 - fw / 2, h - h / 4 - h / 32 - fh / 2, fw, fh));
 
             GUI.DrawTexture(new Rect(0, 0, fw, fh), banner);
@@ -187,7 +187,7 @@ public class PauseScreen : MonoBehaviour
                 shose = 1;
             }
 
-            GUI.skin.label.fontSize = (int)fnt40;
+            GUI.skin.label.fontSize = fnt40;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
             GUI.Label(new Rect(0, 2, fw, fh), txts[4]);
@@ -198,7 +198,7 @@ public class PauseScreen : MonoBehaviour
             fw = Screen.width * home.width / 800;
             fh = fw * home.height / home.width;
 
-            GUI.skin.label.fontSize = (int)fnt24;
+            GUI.skin.label.fontSize = fnt24;
 
             GUI.BeginGroup(new Rect(Screen.width / 2 - w / 2, Screen.height / 2 - Screen.height / 32 + Screen.height / 64 + h / 2 - h / 10, fw, fh));
             GUI.DrawTexture(new Rect(0, 0, fw, fh), home);
@@ -218,7 +218,7 @@ public class PauseScreen : MonoBehaviour
         }
         else if (state == 1)
         {
-            GUI.skin.label.fontSize = (int)fnt80;
+            GUI.skin.label.fontSize = fnt80;
             GUI.skin.label.alignment = TextAnchor.MiddleCenter;
             GUI.skin.label.normal.textColor = new Color32(6, 77, 111, 255);
             GUI.Label(new Rect(0, 2, Screen.width, Screen.height), string.Empty + dtime);

@@ -15,9 +15,9 @@ public class RewardScreen : MonoBehaviour {
 	private int shose;
 	private int shy;
 	private int sho;
-	private object fnt52;
-	private object fnt40;
-	private object fnt32;
+	private int fnt52;
+	private int fnt40;
+	private int fnt32;
 	private string txts;
 	private string txtf;
 	private string txtp;
@@ -99,7 +99,7 @@ public class RewardScreen : MonoBehaviour {
 			GUI.DrawTexture(new Rect(zemW/2-sapW/2, zemH/2-sapH/2 +capH/16, sapW, sapH), suprise);
 		
 			GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-			GUI.skin.label.fontSize = (int)fnt52;
+			GUI.skin.label.fontSize = fnt52;
 			GUI.skin.label.normal.textColor = new Color32(6,77,111,255);
 			GUI.Label(new Rect(zemW/2-capW/2, capH/2-capH/8 + 2, capW, capH/2),txtf );
 			GUI.skin.label.normal.textColor = Color.white;
@@ -109,7 +109,7 @@ public class RewardScreen : MonoBehaviour {
 			capW = Screen.width*banner.width/800;
 			capH = capW*banner.height/banner.width;
 		
-			GUI.skin.label.fontSize = (int)fnt40;
+			GUI.skin.label.fontSize = fnt40;
 		
 			GUI.BeginGroup(new Rect(zemW/2-capW/2, zemH/2+sapH/2+capH/8, capW, capH));
 			GUI.DrawTexture(new Rect(0,0, capW, capH), banner);

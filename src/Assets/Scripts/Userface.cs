@@ -34,8 +34,8 @@ public class Userface : MonoBehaviour {
 	private int shy=0;
 	private int ourtime;
 	private int tapup;
-	private object fnt28;
-	private object fnt24;
+	private int fnt28;
+	private int fnt24;
 	private string[] txts;
 
 	public virtual void Start (){
@@ -142,7 +142,7 @@ public class Userface : MonoBehaviour {
 		GUI.skin.button.active.background=null;
 		GUI.skin.button.hover.background=null;
 		GUI.skin.label.font=fnt;
-		GUI.skin.label.fontSize=(int)fnt28;
+		GUI.skin.label.fontSize=fnt28;
 
 		GUI.BeginGroup(new Rect(0,-sho,Screen.width,Screen.height));
 		int fnth=Screen.width*score.width/640,fntv=fnth*score.height/score.width;
@@ -174,7 +174,7 @@ public class Userface : MonoBehaviour {
 		}
 		GUI.EndGroup();
 		fnth=Screen.width*options.width/640;fntv=fnth*options.height/options.width;
-		GUI.skin.label.fontSize=(int)fnt24;
+		GUI.skin.label.fontSize=fnt24;
 		GUI.BeginGroup(new Rect(Screen.width-fnth,Screen.width/32,fnth,fntv));
 		GUI.DrawTexture(new Rect (0,0,fnth,fntv),options);
 		GUI.skin.label.alignment=TextAnchor.MiddleCenter;
@@ -191,7 +191,7 @@ public class Userface : MonoBehaviour {
 		GUI.EndGroup();
 
 		fnth=Screen.width*board.width/640;fntv=fnth*board.height/board.width;
-		GUI.skin.label.fontSize=(int)fnt24;
+		GUI.skin.label.fontSize=fnt24;
 		GUI.BeginGroup(new Rect(Screen.width-fnth,Screen.width/32+fntv+fntv/4,fnth,fntv));
 		GUI.DrawTexture(new Rect (0,0,fnth,fntv),board);
 		
@@ -207,7 +207,7 @@ public class Userface : MonoBehaviour {
 			
 		if(ufrpzz<1){
 			fnth=Screen.width*pizza.width/640;fntv=fnth*pizza.height/pizza.width;
-			GUI.skin.label.fontSize=(int)fnt28;
+			GUI.skin.label.fontSize=fnt28;
 			GUI.BeginGroup(new Rect(Screen.width-Screen.width/32-fnth,Screen.width/16+Screen.width*options.width/640*options.height/options.width+fntv*3/2,fnth,fntv));
 			GUI.DrawTexture(new Rect (0,0,fnth,fntv),pizza);
 			GUI.skin.label.alignment=TextAnchor.MiddleCenter;

@@ -19,7 +19,7 @@ public class EndScreen : MonoBehaviour {
 	private int[] checks = new int[3];
 	private int gcnt,pcnt,cntsc,pscore,cntcl,pcollect,sayid,sayl;
 	private int sho,shy;
-	private object fnt80,fnt40,fnt24,fnt18;
+	private int fnt80,fnt40,fnt24,fnt18;
 	private string[] txts;
 	
 	// Use this for initialization
@@ -71,7 +71,7 @@ public class EndScreen : MonoBehaviour {
 		GUI.BeginGroup(new Rect(0,-sho,Screen.width,Screen.height));
 		int w = Screen.width*zemin.width/800;
 		int h = w*zemin.height/zemin.width;
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		int swd = Screen.width*cap.width/800;
 		int shd = swd*cap.height/cap.width;
 		int smh = Screen.width*cap.width/800*cap.height/cap.width;
@@ -88,7 +88,7 @@ public class EndScreen : MonoBehaviour {
 		GUI.BeginGroup(new Rect(w/64,h+h/32-h/10-shd,swd,shd));
 		GUI.DrawTexture(new Rect(0,0,swd,shd),mychar);
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		swd = Screen.width*sarea.width/800;
 		shd = swd*sarea.height/sarea.width;
 		GUI.BeginGroup(new Rect(w/2-swd/10,smh+h/16,swd,shd));
@@ -108,7 +108,7 @@ public class EndScreen : MonoBehaviour {
 		GUI.skin.label.normal.textColor = Color.white;
 		GUI.Label(new Rect(swd/8+2,0,swd-swd/4,shd),string.Empty+cntcl);
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = (int)fnt24;
+		GUI.skin.label.fontSize = fnt24;
 		swd = Screen.width*banner.width/800;
 		shd = swd*banner.height/banner.width;
 		GUI.BeginGroup(new Rect(w/2-swd/10,h+(smh/2-smh/8)-h/16-shd-h/10,swd,shd));
@@ -121,7 +121,7 @@ public class EndScreen : MonoBehaviour {
 		if (GUI.Button(new Rect(0,0,swd,shd)," ")) {
 		}
 		GUI.EndGroup();
-		GUI.skin.label.fontSize = (int)fnt18;
+		GUI.skin.label.fontSize = fnt18;
 		swd = Screen.width*face.width/800;
 		shd = swd*face.height/face.width;
 		GUI.BeginGroup(new Rect(w/2-swd/10,h+(smh/2-smh/8)-h/40-h/16-shd*2-h/10,swd,shd));
@@ -148,7 +148,7 @@ public class EndScreen : MonoBehaviour {
 			play = (Texture2D) Resources.Load("textures/end/playf");
 			Application.LoadLevel("GameScreen");
 		}
-		GUI.skin.label.fontSize = (int)fnt40;
+		GUI.skin.label.fontSize = fnt40;
 		GUI.skin.label.alignment = TextAnchor.MiddleLeft;
 		GUI.skin.label.normal.textColor = new Color32(6,77,111,255);
 		GUI.Label(new Rect(swd/3,2,swd/3*2,shd),txts[4]);
@@ -158,7 +158,7 @@ public class EndScreen : MonoBehaviour {
 		swd = Screen.width*home.width/800;
 		shd = swd*home.height/home.width;
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.skin.label.fontSize = (int)fnt24;
+		GUI.skin.label.fontSize = fnt24;
 		GUI.BeginGroup(new Rect(Screen.width/2-w/2,Screen.height/32+Screen.height/48+h,swd,shd));
 		GUI.DrawTexture(new Rect(0,0,swd,shd),home);
 		GUI.skin.label.normal.textColor = new Color32(6,77,111,255);
