@@ -119,7 +119,7 @@ public class GuiController : MonoBehaviour
 			if (touch.phase == TouchPhase.Moved)
 			{
 				int deltaX = (int)touch.deltaPosition.x;
-				int rowHeight = Screen.width * (charcs[0]).width / 768 * (charcs[0]).height / (charcs[0]).width;
+				int rowHeight = Screen.width * charcs[0].width / 768 * charcs[0].height / charcs[0].width;
 				if (touch.position.y < (float)(rowHeight * 3) && touch.position.y > (float)rowHeight)
 				{
 					accx += deltaX * 8;
@@ -225,8 +225,8 @@ public class GuiController : MonoBehaviour
 		}
 		GUI.EndGroup();
 		GUI.EndGroup();
-		width = Screen.width * (charcs[0]).width / 768;
-		height = width * (charcs[0]).height / (charcs[0]).width;
+		width = Screen.width * charcs[0].width / 768;
+		height = width * charcs[0].height / charcs[0].width;
 		int step = width + Screen.width / 32;
 		GUI.BeginGroup(new Rect(0, Screen.height - height * 2 - height / 4, Screen.width, height));
 		for (int i = 0; i < 7; i++)
